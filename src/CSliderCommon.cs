@@ -10,6 +10,25 @@ internal class CSliderCommon : IDisposable
 {
     private int m_nMouseDown;
 
+    /// <summary>
+    /// Builds the slider parts for a slider of lSliderWidth pixels, A and the knob at lStartPoint
+    /// and B at the right end, with nothing held. The part images are blank placeholders.
+    /// </summary>
+    public CSliderCommon(int lSliderWidth, int lStartPoint)
+    {
+        m_stSliderBar = new stSliderBar();
+        m_stSliderBar.lSliderWidth = lSliderWidth;
+        m_stSliderBar.RepA = new stRepA { bmRepA_N = new Bitmap(10, 8), bmRepA_M = new Bitmap(10, 8), nWidth = 10, nHeight = 8 };
+        m_stSliderBar.RepB = new stRepB { bmRepB_N = new Bitmap(10, 8), bmRepB_M = new Bitmap(10, 8), nWidth = 10, nHeight = 8 };
+        m_stSliderBar.SeekNob = new stSeekNob { bmSeekNob = new Bitmap(12, 12), nWidth = 12, nHeight = 12 };
+        m_stSliderBar.BarM = new stBarM { bmBar_M = new Bitmap(lSliderWidth, 4), nWidth = lSliderWidth, nHeight = 4 };
+        m_stSliderBar.Memory = new stMemoryMark { bmMemory_L = new Bitmap(5, 9), bmMemory_S = new Bitmap(5, 5) };
+        m_stSliderBar.RepA.lNowPoint = lStartPoint;
+        m_stSliderBar.SeekNob.lNowPoint = lStartPoint + m_stSliderBar.RepA.nWidth;
+        m_stSliderBar.RepB.lNowPoint = lSliderWidth - m_stSliderBar.RepB.nWidth;
+        m_nMouseDown = 4;
+    }
+
     public void SetMouseDownFlag(int nMouseDown)
     {
         m_nMouseDown = nMouseDown;

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds the program, its stand-ins and the tests, then runs the tests under Mono inside Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/IcdAp.Tests/IcdAp.Tests.csproj -nologo -v q
+out=tests/IcdAp.Tests/bin/Debug/net48
+rc=0
+MONO_IOMAP=all xvfb-run -a mono "$out/runner/xunit.console.exe" "$out/IcdAp.Tests.dll" -xml "$out/results.xml" "$@" || rc=$?
+python3 - "$out/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as E
+a = E.parse(sys.argv[1]).getroot().find("assembly")
+print(f"tests: {a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
+PY
+exit $rc
