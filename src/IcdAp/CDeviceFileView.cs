@@ -6,7 +6,7 @@ using System.Windows.Forms;		// ListView
 
 using IcdInfo;
 
-namespace icdAp
+namespace IcdAp
 {
 	/// <summary>
 	/// DEVICEÉtÉ@ÉCÉãÉäÉXÉg[ÅFListView]Class

@@ -3,7 +3,7 @@ using System.Threading;
 using System.Collections;
 using System.Windows.Forms;	// ListView
 
-namespace icdAp
+namespace IcdAp
 {
 	/// <summary>
 	/// DeviceÉtÉHÉãÉ_Te[ view

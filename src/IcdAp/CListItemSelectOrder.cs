@@ -3,7 +3,7 @@ using System.Collections;
 
 using System.Windows.Forms;		// ListView
 
-namespace icdAp
+namespace IcdAp
 {
 	/// <summary>ListView Ú»‚â^“®“®—pClass</summary>
 	internal class CListItemSelectOrder
@@ -65,6 +65,19 @@ namespace icdAp
 			{
 				return m_SelectOrder.Count;
 			}
+		}
+
+		public void	AddSelectOrderItem(ListViewItem item)
+		{
+			if (m_SelectOrder == null)
+				return;
+			m_SelectOrder.Remove(item);
+			m_SelectOrder.Add(item);
+		}
+		public void	SetSelectOrderReverse(ListView.SelectedListViewItemCollection items)
+		{
+			for (int i = items.Count-1; i >= 0; i--)
+				AddSelectOrderItem(items[i]);
 		}
 
 		~CListItemSelectOrder()

@@ -1,6 +1,6 @@
 using IcdInfo;					// CT_DISC_TYPE
 
-namespace icdAp
+namespace IcdAp
 {
 	/// <summary> IADﬁÃ Mem’l ÁÈÓÁ </summary>
 	internal class DeviceRemainInfo

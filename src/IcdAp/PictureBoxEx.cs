@@ -1,7 +1,7 @@
 using System.Drawing;			// Graphics
 using System.Windows.Forms;		// UserControl
 
-namespace icdAp
+namespace IcdAp
 {
 	/* MouseÇ∆KeyboardÇÃè¡Ç¿Ç§EventÇ∆ÇÃÇ›ïsóv */
 	/// <summary>
