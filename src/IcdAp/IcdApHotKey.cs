@@ -22,6 +22,24 @@ namespace IcdAp
         /// threw. A failure does not stop the loop, so the remaining ids are still released. An
         /// empty array returns true.
         /// </summary>
+        /// <summary>
+        /// Registers each id with its modifier and key, replacing an earlier registration of the
+        /// id; false when any of them fails.
+        /// </summary>
+        public bool UpdateHotKey(ICDHK_HOTKEY_ID[] nArrID, int[] nArrMod, int[] nArrKey)
+        {
+            bool bResult = true;
+            for (int i = 0; i < nArrID.Length; i++)
+            {
+                this.UnregistHotKey(nArrID[i]);
+                if (this.RegistHotKey(nArrID[i], nArrMod[i], nArrKey[i]) != ICDHK_ERR.ICDHK_OK)
+                {
+                    bResult = false;
+                }
+            }
+            return bResult;
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public bool CancelHotKey(ICDHK_HOTKEY_ID[] nArrID)
         {
@@ -83,10 +101,10 @@ namespace IcdAp
                 {
                     return ICDHK_ERR.ICDHK_KEY_NG;
                 }
-                if (0 == IcdApDecl.RegisterHotKey(hWnd, (int)nId, (uint)nMod, (uint)nKey))
+                if (0 == Module1.RegisterHotKey(hWnd, (int)nId, (uint)nMod, (uint)nKey))
                 {
                     // The result is read but discarded; only ICDHK_REG_NG reaches the caller.
-                    IcdApDecl.GetLastError();
+                    Module1.GetLastError();
                     return ICDHK_ERR.ICDHK_REG_NG;
                 }
                 return icdhk_ERR;
@@ -111,9 +129,9 @@ namespace IcdAp
                 {
                     return ICDHK_ERR.ICDHK_ID_NG;
                 }
-                if (0 == IcdApDecl.UnregisterHotKey(hWnd, (int)nId))
+                if (0 == Module1.UnregisterHotKey(hWnd, (int)nId))
                 {
-                    IcdApDecl.GetLastError();
+                    Module1.GetLastError();
                     return ICDHK_ERR.ICDHK_REG_NG;
                 }
                 return icdhk_ERR;

@@ -32,7 +32,7 @@ namespace IcdAp
 				}
 				while (*ptr == ' ');
 			}
-			*pbRet = ((UnsafeNativeMethods.atoi(ptr) >= 4) ? 1 : 0);
+			*pbRet = ((Module1.atoi(ptr) >= 4) ? 1 : 0);
 			return 0;
 		}
 
@@ -51,7 +51,7 @@ namespace IcdAp
 				}
 				while (*ptr == ' ');
 			}
-			if (UnsafeNativeMethods.atof(ptr) < 7.2)
+			if (Module1.atof(ptr) < 7.2)
 			{
 				*p_pboolRet = 0;
 			}
@@ -87,7 +87,7 @@ namespace IcdAp
 			{
 				this.Close();
 			}
-			this.m_hFile = (void*)UnsafeNativeMethods.CreateFileA(lpszFile, dwDesiredAccess, 3, 0, 3, 0, 0);
+			this.m_hFile = (void*)Module1.CreateFileA(lpszFile, dwDesiredAccess, 3, null, 3, 0, null);
 			if (((int)this.m_hFile != -1))
 			{
 				return 0;
@@ -95,7 +95,7 @@ namespace IcdAp
 			this.m_hFile = (void*)0;
 			// Common Win32 errors map to fixed HRESULT-style codes, and others are returned with
 			// 0x80040000 ORed in.
-			switch (num = UnsafeNativeMethods.GetLastError())
+			switch (num = Module1.GetLastError())
 			{
 				case 2:
 				{
@@ -119,7 +119,7 @@ namespace IcdAp
 
 		public unsafe uint Flush()
 		{
-			return (uint)((UnsafeNativeMethods.FlushFileBuffers(this.m_hFile) == 0) ? 0x80004005 : 0);
+			return (uint)((Module1.FlushFileBuffers(this.m_hFile) == 0) ? 0x80004005 : 0);
 		}
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace IcdAp
 			if (((int)this.m_hFile != 0))
 			{
 				this.Flush();
-				if (((UnsafeNativeMethods.CloseHandle(this.m_hFile) != 0) ? 0 : 1) != 0)
+				if (((Module1.CloseHandle(this.m_hFile) != 0) ? 0 : 1) != 0)
 				{
 					return 0x80004005;
 				}
@@ -149,13 +149,13 @@ namespace IcdAp
 			{
 				this.Close();
 			}
-			this.m_hFile = (void*)UnsafeNativeMethods.CreateFileA(lpszIdxFileName, (uint)0xc0000000, 3, 0, 2, 0, 0);
+			this.m_hFile = (void*)Module1.CreateFileA(lpszIdxFileName, (uint)0xc0000000, 3, null, 2, 0, null);
 			if (((int)this.m_hFile != -1))
 			{
 				return 0;
 			}
 			// Unlike Open, a failed create keeps the invalid handle value in m_hFile.
-			switch (num = UnsafeNativeMethods.GetLastError())
+			switch (num = Module1.GetLastError())
 			{
 				case 3:
 				{
