@@ -1,4 +1,218 @@
 // Stand-in for the outside IadMan library: the IC recorder (a device this machine lacks) as a folder on this machine.
+// The folder is named by the environment variable ICDAP_RECORDER_DIR. Its subfolders are the recorder's
+// folders and their files its recordings, both numbered from 0 in name order; names starting with '.' are
+// neither. A folder's icon id and title are kept in its files .icon and .title. The manager tells the
+// window of the recorder with the WM_IADMAN_* messages below.
+using System;
+using System.Collections;
+using System.IO;
+using System.Runtime.InteropServices;
+
 namespace IadMan
 {
+	public class IcdApDeviceManager
+	{
+		public const int WM_IADMAN_FIND_DEVICE	= 0xA001;	// wParam: ANSI device name, lParam: ANSI path of the device
+		public const int WM_IADMAN_LOST_DEVICE	= 0xA002;	// wParam: ANSI device name, lParam: device number
+		public const int WM_IADMAN_DEVICE_OTHER	= 0xA003;	// a device change that is not the recorder's
+		public const int WM_IADMAN_DIRWATCH		= 0xA004;	// wParam: device number whose contents changed
+
+		private static IcdApDeviceManager s_pInstance;
+
+		private IntPtr	m_hWnd;
+		private string	m_strDevicePath;
+		private int		m_nSelectDeviceNo = -1;
+
+		/// <summary>One PluginManageInfo per attached recorder, in device-number order.</summary>
+		public ArrayList m_PluginManagerList = new ArrayList();
+
+		public static IcdApDeviceManager getInstance()
+		{
+			if (s_pInstance == null)
+			{
+				s_pInstance = new IcdApDeviceManager();
+			}
+			return s_pInstance;
+		}
+
+		public int InitializeManager(IntPtr hWnd)
+		{
+			m_hWnd = hWnd;
+			return 0;
+		}
+
+		public int CreateIcdApDevice()
+		{
+			CheckDevice();
+			return 0;
+		}
+
+		public void DeviceStateChange(uint wParam, int lParam)
+		{
+			if (!CheckDevice())
+			{
+				Win32Bridge.Post(m_hWnd, WM_IADMAN_DEVICE_OTHER, IntPtr.Zero, IntPtr.Zero);
+			}
+		}
+
+		public int GetState()
+		{
+			CheckDevice();
+			return GetCurrentSelectDeviceStatus();
+		}
+
+		public int GetCurrentSelectDeviceNo()
+		{
+			return m_nSelectDeviceNo;
+		}
+
+		/// <summary>1 when a recorder is selected, else 0.</summary>
+		public int GetCurrentSelectDeviceStatus()
+		{
+			return (m_nSelectDeviceNo < 0) ? 0 : 1;
+		}
+
+		public int CanCreateNewFolder()
+		{
+			return Directory.Exists(m_strDevicePath) ? 0 : -1;
+		}
+
+		public int CanDeleteFolders()
+		{
+			return Directory.Exists(m_strDevicePath) ? 0 : -1;
+		}
+
+		/// <summary>Moves nCount recordings of one folder to another: 0 done, 2 nothing to do, 1 failed.</summary>
+		unsafe public int MoveMessages(short nSrcFolderNo, short nCount, short* pMsgNo, short nDstFolderNo)
+		{
+			if (nCount <= 0 || nSrcFolderNo == nDstFolderNo)
+			{
+				return 2;
+			}
+			try
+			{
+				string[] arrFolder = List(Directory.GetDirectories(m_strDevicePath));
+				string[] arrMsg = List(Directory.GetFiles(arrFolder[nSrcFolderNo]));
+				string[] arrMove = new string[nCount];
+				for (int i = 0; i < nCount; i++)
+				{
+					arrMove[i] = arrMsg[pMsgNo[i]];
+				}
+				foreach (string strMsg in arrMove)
+				{
+					File.Move(strMsg, Path.Combine(arrFolder[nDstFolderNo], Path.GetFileName(strMsg)));
+				}
+			}
+			catch (Exception)
+			{
+				return 1;
+			}
+			return 0;
+		}
+
+		public int UpdateFolderIcon(short nFolderNo, ushort wIconId)
+		{
+			return WriteFolderFile(nFolderNo, ".icon", wIconId.ToString());
+		}
+
+		unsafe public int UpdateFolderTitle(short nFolderNo, sbyte* pTitle)
+		{
+			return WriteFolderFile(nFolderNo, ".title", Marshal.PtrToStringAnsi((IntPtr)pTitle));
+		}
+
+		/// <summary>Deletes one bookmark picture of a recording; 0 done, -1 failed.</summary>
+		unsafe public int DeleteBookmarkPicture(short nFolderNo, short nMsgNo, sbyte* pPath)
+		{
+			try
+			{
+				File.Delete(Marshal.PtrToStringAnsi((IntPtr)pPath));
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
+
+		private int WriteFolderFile(short nFolderNo, string strName, string strText)
+		{
+			try
+			{
+				File.WriteAllText(Path.Combine(List(Directory.GetDirectories(m_strDevicePath))[nFolderNo], strName), strText);
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
+
+		/// <summary>The paths without names starting with '.', in name order.</summary>
+		private static string[] List(string[] arrPath)
+		{
+			ArrayList arrList = new ArrayList();
+			foreach (string strPath in arrPath)
+			{
+				if (!Path.GetFileName(strPath).StartsWith("."))
+				{
+					arrList.Add(strPath);
+				}
+			}
+			arrList.Sort(StringComparer.Ordinal);
+			return (string[])arrList.ToArray(typeof(string));
+		}
+
+		/// <summary>
+		/// Looks for the recorder folder and tells the window when it came or went; false when
+		/// nothing changed. The posted strings stay allocated, since the window reads them later.
+		/// </summary>
+		private bool CheckDevice()
+		{
+			string strPath = Environment.GetEnvironmentVariable("ICDAP_RECORDER_DIR");
+			bool bExist = !string.IsNullOrEmpty(strPath) && Directory.Exists(strPath);
+			if (bExist == (m_PluginManagerList.Count > 0))
+			{
+				return false;
+			}
+			if (bExist)
+			{
+				string strName = Path.GetFileName(Path.GetFullPath(strPath).TrimEnd(Path.DirectorySeparatorChar));
+				m_PluginManagerList.Add(new PluginManageInfo(strName));
+				m_strDevicePath = strPath;
+				m_nSelectDeviceNo = 0;
+				Win32Bridge.Post(m_hWnd, WM_IADMAN_FIND_DEVICE, Marshal.StringToHGlobalAnsi(strName), Marshal.StringToHGlobalAnsi(strPath));
+			}
+			else
+			{
+				string strName = ((PluginManageInfo)m_PluginManagerList[0]).GetDevDispName();
+				m_PluginManagerList.RemoveAt(0);
+				m_strDevicePath = null;
+				m_nSelectDeviceNo = -1;
+				Win32Bridge.Post(m_hWnd, WM_IADMAN_LOST_DEVICE, Marshal.StringToHGlobalAnsi(strName), IntPtr.Zero);
+			}
+			return true;
+		}
+	}
+}
+
+/// <summary>One attached recorder in IcdApDeviceManager.m_PluginManagerList.</summary>
+public class PluginManageInfo
+{
+	private string m_strDispName;
+
+	public PluginManageInfo(string strDispName)
+	{
+		m_strDispName = strDispName;
+	}
+
+	/// <summary>0x80: the IC recorder (the program also knows 0x02 hard disk and 0x07 memory stick).</summary>
+	public int GetDevType()
+	{
+		return 0x80;
+	}
+
+	public string GetDevDispName()
+	{
+		return m_strDispName;
+	}
 }
