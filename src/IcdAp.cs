@@ -460,9 +460,9 @@ public partial class LabelEdit : TextBox
 	{
 		// When the length from ctm is over m_MaxSize, the text is cut with ctn and the caret moved
 		// to the end, so typing continues after the kept part.
-		if (ctm(Text) > m_MaxSize)
+		if (Module1.ctm(Text) > m_MaxSize)
 		{
-			Text = ctn(Text, m_MaxSize);
+			Text = Module1.ctn(Text, m_MaxSize);
 			this.SelectionStart = Text.Length;
 			this.SelectionLength = 0;
 		}

@@ -61,7 +61,7 @@ unsafe internal partial class FolderNode : System.Windows.Forms.TreeNode
 		for( int n=Nodes.Count-1; n >= 0; n-- )
 			((FolderNode)Nodes[n]).Release();
 		this.Remove();
-		this.Finalize();
+		Marshal.FreeCoTaskMem( (IntPtr)m_pidl );
 	}
 } // end of class FolderNode
 
@@ -455,6 +455,11 @@ public class CUnitFolder
 			return 1;
 		}
 		return 0;
+	}
+
+	public static int isDirectory( string path )
+	{
+		return System.IO.Directory.Exists( path ) ? 1 : 0;
 	}
 
 	public static int isDrive( string path )
