@@ -1,5 +1,5 @@
 // Stand-in for the outside IcdInfo library: the recorder information types the program names.
-// No member of them is used yet; VMDInfoDLL and ICDInfoDLL are named only by using aliases
+// ICD_MESSAGE_INFO_t carries what CDeviceFileView shows of a recording; VMDInfoDLL and ICDInfoDLL are named only by using aliases
 // (src/IcdAp/MainForm.11.cs), which look them up in the global namespace.
 namespace IcdInfo
 {
@@ -10,6 +10,15 @@ namespace IcdInfo
 	/// <summary>One recording on the recorder, as the device file list shows it.</summary>
 	public struct ICD_MESSAGE_INFO_t
 	{
+		public short	nMessageNo;		// 0-based number in its folder
+		public string	szUserName;
+		public string	szTitle;
+		public string	szRecDate;
+		public string	szRecTime;
+		public string	szFileName;
+		public string	szFullPath;
+		public ushort	wExtType;		// ConvertTool.GetCodecString's file type
+		public ushort	wCodec;
 	}
 }
 

@@ -54,7 +54,7 @@ uint32_t MAPISendMail(uintptr_t lhSession, uintptr_t ulUIParam, MapiMessage* lpM
 {
 	static unsigned int s_nMail;
 	const char* lpOutbox = getenv("ICDAP_MAIL_OUTBOX");
-	char szDir[PATH_MAX], szPath[PATH_MAX], szSrc[PATH_MAX];
+	char szDir[PATH_MAX], szPath[2 * PATH_MAX + 16], szSrc[PATH_MAX];
 	uint32_t i, nRet = SUCCESS_SUCCESS;
 	FILE* f;
 
