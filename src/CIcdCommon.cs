@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 /// <summary>Display-name flags of the shell (SHGDN)</summary>
@@ -49,6 +50,62 @@ unsafe internal static class CIcdCommon
 			return strPath;
 		string strName = Path.GetFileName(strPath.TrimEnd(Path.DirectorySeparatorChar));
 		return (strName.Length == 0) ? strPath : strName;
+	}
+
+	/// <summary>
+	/// One item of a PC file into pOut[0]: command 1 its name (ANSI string), 21 the format tag of
+	/// its WAV data (int). False for a file that can't answer, or another command.
+	/// </summary>
+	public static bool IcdAPFileCommandGet(CIcdApFile* pIaf, int nCommand, CVariableArray* pIn, CVariableArray* pOut)
+	{
+		string strPath = new string((sbyte*)pIaf);
+		if (*(int*)((byte*)pOut + 12) < 1)		// count (djp)
+			Module1.djs(pOut, 1);
+		switch (nCommand)
+		{
+		case 1:
+			IntPtr hName = Marshal.StringToHGlobalAnsi(Path.GetFileName(strPath));
+			Module1.djc(Module1.djt(pOut, 0), (sbyte*)hName);
+			Marshal.FreeHGlobal(hName);
+			return true;
+		case 21:
+			int nFormatTag = GetWaveFormatTag(strPath);
+			if (nFormatTag < 0)
+				return false;
+			Module1.dvy(Module1.djt(pOut, 0), nFormatTag);
+			return true;
+		}
+		return false;
+	}
+
+	public static bool IcdAPFileCommandGet(IntPtr pIaf, int nCommand, IntPtr pIn, IntPtr pOut)
+	{
+		return IcdAPFileCommandGet((CIcdApFile*)pIaf, nCommand, (CVariableArray*)pIn, (CVariableArray*)pOut);
+	}
+
+	// The format tag of the fmt chunk of a RIFF WAVE file; -1 when it is none
+	private static int GetWaveFormatTag(string strPath)
+	{
+		try
+		{
+			using (BinaryReader br = new BinaryReader(File.OpenRead(strPath)))
+			{
+				if (br.ReadUInt32() != 0x46464952 || br.ReadUInt32() < 4 || br.ReadUInt32() != 0x45564157)
+					return -1;
+				while (true)
+				{
+					uint dwId = br.ReadUInt32();
+					uint dwSize = br.ReadUInt32();
+					if (dwId == 0x20746D66)
+						return br.ReadUInt16();
+					br.BaseStream.Seek(dwSize + (dwSize & 1), SeekOrigin.Current);
+				}
+			}
+		}
+		catch (Exception)
+		{
+			return -1;
+		}
 	}
 
 	/// <summary>Nonzero when the file, or a file of the folder (a Voiscape set), is read-only</summary>
