@@ -14,7 +14,8 @@ internal enum TOOLBAR_TYPE
     /// <summary>
     /// 小さいボタン（英語）
     /// </summary>
-    SMALLICON
+    SMALLICON,
+    TOOLBAR_NON = NOTHING, TOOLBAR_SMALL = LARGEICON, TOOLBAR_LARGE = SMALLICON    // MainForm の名前 (SMALL に imageList4 24px)
 };
 
 /// <summary>
@@ -40,6 +41,7 @@ internal enum LIST_TYPE
     ///  　フォルダのみ表示されているとき
     /// </summary>
     FOLDER_LIST,
+    JUSTVIEW_FLAG = NOTHING    // 両方
 };
 
 /// <summary>
@@ -73,7 +75,8 @@ internal enum VIEW_SELECT_SIDE
     /// <summary>
     /// PC側
     /// </summary>
-    PC_SIDE
+    PC_SIDE,
+    JUSTVIEW_FLAG = NOTHING    // 両方
 };
 
 /// <summary>
@@ -88,7 +91,8 @@ internal enum LISTVIEW_ITEM_DEMAND_TYPE
     /// <summary>
     /// 被選択状態
     /// </summary>
-    SELECT = 0
+    SELECT = 0,
+    SELECTED = SELECT
 };
 
 /// <summary>

@@ -175,7 +175,7 @@ namespace IcdAp
 
 		private int MenuViewPictureWindowSeparation_Click(System.Object sender, System.EventArgs e) 
 		{
-			SeparationPictureWindow();
+			SeparatePictureWindow();
 
 			return (0);
 		}
@@ -946,7 +946,7 @@ namespace IcdAp
 
 		private int ContextPicWindowSeparation_Click(System.Object sender, System.EventArgs e) 
 		{
-			SeparationPictureWindow();
+			SeparatePictureWindow();
 
 			return (0);
 		}

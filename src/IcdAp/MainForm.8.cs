@@ -729,7 +729,7 @@ namespace IcdAp
 		public unsafe MainForm()
 		{
 			m_PictureBoxDocking = true;
-			m_pQualeviaFormat = null;
+			m_pVoiscapeFormat = null;
 			m_bResizeFlag = false;
 			//
 			// Windows フォーム デザイナ サポートに必要です。

@@ -579,12 +579,14 @@ namespace IcdAp
 			// 
 			this.imageList_Save.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
 			this.imageList_Save.ImageSize = new System.Drawing.Size(39, 33);
+			this.imageList_Save.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList_Save.ImageStream")));
 			this.imageList_Save.TransparentColor = System.Drawing.Color.Transparent;
 			// 
 			// imageList_Add
 			// 
 			this.imageList_Add.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
 			this.imageList_Add.ImageSize = new System.Drawing.Size(39, 33);
+			this.imageList_Add.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList_Add.ImageStream")));
 			this.imageList_Add.TransparentColor = System.Drawing.Color.Transparent;
 			// 
 			// contextMenu7
