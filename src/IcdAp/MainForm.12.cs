@@ -290,8 +290,7 @@ namespace IcdAp
 			m_lstUtil = new CListUtil();
 
 			// PCフォルダの監視 (通知は本体のウィンドウへ)
-			m_pIafManager = IcdApFileManager.getInstance();
-			m_pIafManager.InitializeManager(this.Handle);
+			m_pIafManager = new IcdApFileManager(this.Handle);
 
 			m_nPCFileSortColumnNo = 0;
 			m_nPCFileSortOrder = 0;
