@@ -128,6 +128,19 @@ namespace IcdAp
 			base.WndProc(ref m);
 		}
 
+		//--------------------------
+		// 名前の変更の終了 (他の EditChg* と同じく編集欄を片付ける)
+		//--------------------------
+		private void EditChgDevFolderTitle(ref Message m)
+		{
+			EditChgDevUserName(ref m);
+		}
+
+		private void EditChgDevTitleName(ref Message m)
+		{
+			EditChgDevUserName(ref m);
+		}
+
 		#endregion
 
 		#region Form Event
@@ -384,6 +397,44 @@ namespace IcdAp
 			m_pIadManager.GetState();
 
 			Module1.SetEvent(m_hEventDevInit);
+		}
+
+		//--------------------------
+		// ホットキーの登録 (MainOptionForm.SetHotKey と同じ並び、値は設定から)
+		//--------------------------
+		private unsafe void SetHotKey()
+		{
+			try {
+				ICDHK_HOTKEY_ID[]	nIdList = {ICDHK_HOTKEY_ID.ICDHK_ID_PLAY, ICDHK_HOTKEY_ID.ICDHK_ID_STOP, ICDHK_HOTKEY_ID.ICDHK_ID_SRH_SKIP, ICDHK_HOTKEY_ID.ICDHK_ID_SRH_BACK, ICDHK_HOTKEY_ID.ICDHK_ID_MSG_SKIP, ICDHK_HOTKEY_ID.ICDHK_ID_MSG_BACK};
+				int [] nMods = new int[6] {icdRegData.GetPlayMod(), icdRegData.GetStopMod(), icdRegData.GetSrhSkipMod(),
+					icdRegData.GetSrhBackMod(), icdRegData.GetMsgSkipMod(), icdRegData.GetMsgBackMod()};
+				int [] nCods = new int[6] {icdRegData.GetPlayKey(), icdRegData.GetStopKey(), icdRegData.GetSrhSkipKey(),
+					icdRegData.GetSrhBackKey(), icdRegData.GetMsgSkipKey(), icdRegData.GetMsgBackKey()};
+
+				IcdApHotKey icdHk = new IcdApHotKey((HWND__*)this.Handle.ToPointer());
+
+				icdHk.UpdateHotKey(nIdList, nMods, nCods);
+			}
+			catch(Exception ex) {
+				Debug.WriteLine(ex.ToString());
+			}
+		}
+
+		//--------------------------
+		// ホットキーの解除
+		//--------------------------
+		private unsafe void CancelHotKey()
+		{
+			try {
+				ICDHK_HOTKEY_ID[]	nIdList = {ICDHK_HOTKEY_ID.ICDHK_ID_PLAY, ICDHK_HOTKEY_ID.ICDHK_ID_STOP, ICDHK_HOTKEY_ID.ICDHK_ID_SRH_SKIP, ICDHK_HOTKEY_ID.ICDHK_ID_SRH_BACK, ICDHK_HOTKEY_ID.ICDHK_ID_MSG_SKIP, ICDHK_HOTKEY_ID.ICDHK_ID_MSG_BACK};
+
+				IcdApHotKey icdHk = new IcdApHotKey((HWND__*)this.Handle.ToPointer());
+
+				icdHk.CancelHotKey(nIdList);
+			}
+			catch(Exception ex) {
+				Debug.WriteLine(ex.ToString());
+			}
 		}
 
 		//--------------------------
