@@ -21,12 +21,14 @@ public static class Win32Bridge
 
 	private delegate IntPtr WindowCall(IntPtr hWnd, int nMsg, IntPtr wParam, IntPtr lParam);
 	private delegate int WindowQuery(IntPtr hWnd);
+	private delegate int MetricQuery(int nIndex);
 	// Kept here so that the collector leaves the delegates the native library calls.
 	private static WindowCall s_postCall, s_sendCall;
-	private static WindowQuery s_enabledQuery, s_metricQuery;
+	private static WindowQuery s_enabledQuery;
+	private static MetricQuery s_metricQuery;
 
 	[DllImport("libIcdApStubs.so")]
-	private static extern void Win32Connect(WindowCall post, WindowCall send, WindowQuery enabled, WindowQuery metric);
+	private static extern void Win32Connect(WindowCall post, WindowCall send, WindowQuery enabled, MetricQuery metric);
 
 	/// <summary>Connects the native stand-in to the WinForms windows; the program's start calls it once.</summary>
 	public static void Connect()
@@ -34,7 +36,7 @@ public static class Win32Bridge
 		s_postCall = (h, n, w, l) => Guard(() => Post(h, n, w, l) ? (IntPtr)1 : IntPtr.Zero);
 		s_sendCall = (h, n, w, l) => Guard(() => Send(h, n, w, l));
 		s_enabledQuery = h => (int)Guard(() => (IntPtr)(IsEnabled(h) ? 1 : 0));
-		s_metricQuery = n => (int)Guard(() => (IntPtr)Metric((int)n));
+		s_metricQuery = n => (int)Guard(() => (IntPtr)Metric(n));
 		Win32Connect(s_postCall, s_sendCall, s_enabledQuery, s_metricQuery);
 	}
 

@@ -14,12 +14,13 @@
 
 w32_window_call w32_post;
 static w32_window_call s_send;
-static w32_window_query s_enabled, s_metric;
+static w32_window_query s_enabled;
+static w32_metric_query s_metric;
 static pthread_mutex_t s_lock = PTHREAD_MUTEX_INITIALIZER;
 static Display* s_display;
 
 /* Called once by Win32Bridge.Connect with the managed halves. */
-void Win32Connect(w32_window_call post, w32_window_call send, w32_window_query enabled, w32_window_query metric)
+void Win32Connect(w32_window_call post, w32_window_call send, w32_window_query enabled, w32_metric_query metric)
 {
 	w32_post = post;
 	s_send = send;
@@ -56,7 +57,7 @@ int IsWindowEnabled(void* hWnd)
 
 int GetSystemMetrics(int nIndex)
 {
-	return s_metric ? s_metric((void*)(intptr_t)nIndex) : 0;
+	return s_metric ? s_metric(nIndex) : 0;
 }
 
 /* ---- Timers: one thread each, posting WM_TIMER to the window until killed or replaced. */

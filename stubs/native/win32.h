@@ -14,6 +14,7 @@
 
 typedef intptr_t (*w32_window_call)(void* hWnd, int nMsg, intptr_t wParam, intptr_t lParam);
 typedef int (*w32_window_query)(void* hWnd);
+typedef int (*w32_metric_query)(int nIndex);
 
 extern w32_window_call w32_post W32_HIDDEN;
 
