@@ -1,4 +1,5 @@
-/* Stand-in for the _mbs* functions of msvcrt.dll that glibc lacks (the rest of msvcrt maps to libc).
+/* Stand-in for the _mbs* functions of msvcrt.dll that glibc lacks, and for its wcslen, whose wchar_t
+ * is 16 bits where glibc's is 32 (the rest of msvcrt maps to libc).
  * The multibyte code page here is UTF-8, since Mono marshals ANSI strings as UTF-8. A character's
  * code is its bytes read big-endian, as Windows gives a double-byte character as lead * 256 + trail. */
 #include <stddef.h>
@@ -90,3 +91,11 @@ int _mbscmp(const unsigned char* s1, const unsigned char* s2) { return mb_compar
 int _mbsicmp(const unsigned char* s1, const unsigned char* s2) { return mb_compare(s1, s2, (size_t)-1, 1); }
 
 int _mbsnicmp(const unsigned char* s1, const unsigned char* s2, unsigned int count) { return mb_compare(s1, s2, count, 1); }
+
+size_t wcslen(const unsigned short* str)
+{
+	size_t n = 0;
+	while (str[n])
+		n++;
+	return n;
+}
