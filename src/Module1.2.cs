@@ -335,8 +335,8 @@ static partial class Module1
     {
         // Killing the timer first restarts timer 102 with the new delay instead of leaving an
         // earlier countdown running.
-        KillTimer(*(Int32*)(unchecked((IntPtr)c + 4)), 102);
-        SetTimer(*(Int32*)(unchecked((IntPtr)c + 4)), 102, (UInt32)lDelayTime, null);
+        KillTimer((HWND__*)*(Int32*)(unchecked((IntPtr)c + 4)), 102);
+        SetTimer((HWND__*)*(Int32*)(unchecked((IntPtr)c + 4)), 102, (UInt32)lDelayTime, null);
     }
 
     public unsafe static void dfc(IcdApVoicePlayer* c)
@@ -511,7 +511,7 @@ static partial class Module1
 
     public unsafe static void dgp(IcdApVoicePlayer* c)
     {
-        PostMessageA(*(Int32*)(unchecked((IntPtr)c + 4)), 37379, 26, 0);
+        PostMessageA((HWND__*)*(Int32*)(unchecked((IntPtr)c + 4)), 37379, 26, 0);
     }
 
     public unsafe static Int32 dgs(CIcdApFileList* c)
@@ -523,15 +523,15 @@ static partial class Module1
     {
         Int32 AlocSize;
         ab* pFileList;
-        UInt32* ppArray;
+        UInt64* ppArray;
 
         pFileList = (ab*)(unchecked((IntPtr)c + 4));
-        ppArray = (UInt32*)(unchecked((IntPtr)pFileList + 4));
+        ppArray = (UInt64*)(unchecked((IntPtr)pFileList + 16));
         // The old pointer array is freed and cleared before the new allocation, so existing
         // entries are dropped rather than kept.
         if (*ppArray != 0)
         {
-            delete(*ppArray);
+            delete((void*)*ppArray);
             *ppArray = 0;
         }
         // Five spare slots are allocated beyond the requested size; the capacity is kept at offset
@@ -559,10 +559,10 @@ static partial class Module1
 
     public unsafe static void dhe(CIcdApFileList* c)
     {
-        UInt32* ppArray = (UInt32*)(unchecked((IntPtr)c + 4 + 4));
+        UInt64* ppArray = (UInt64*)(unchecked((IntPtr)c + 4 + 16));
         if (*ppArray != 0)
         {
-            delete(*ppArray);
+            delete((void*)*ppArray);
             *ppArray = 0;
         }
         *(Int32*)(unchecked((IntPtr)c + 4 + 8)) = 0;
@@ -606,12 +606,12 @@ static partial class Module1
     public unsafe static void dhl(ab* c, Int32 Size)
     {
         Int32 AlocSize;
-        UInt32* ppArray;
+        UInt64* ppArray;
 
-        ppArray = (UInt32*)(unchecked((IntPtr)c + 4));
+        ppArray = (UInt64*)(unchecked((IntPtr)c + 16));
         if (*ppArray != 0)
         {
-            delete(*ppArray);
+            delete((void*)*ppArray);
             *ppArray = 0;
         }
         AlocSize = Size + 5;
@@ -622,10 +622,10 @@ static partial class Module1
 
     public unsafe static void dhr(ab* c)
     {
-        UInt32* ppArray = (UInt32*)(unchecked((IntPtr)c + 4));
+        UInt64* ppArray = (UInt64*)(unchecked((IntPtr)c + 16));
         if (*ppArray != 0)
         {
-            delete(*ppArray);
+            delete((void*)*ppArray);
             *ppArray = 0;
         }
         *(Int32*)(unchecked((IntPtr)c + 8)) = 0;
@@ -640,10 +640,10 @@ static partial class Module1
     public unsafe static void dhw(ab* c, CIcdApFile*** ptr, UInt32 Size)
     {
         // Only the array is freed here; Size is not used and the count fields are left unchanged.
-        if (*(UInt32*)ptr != 0)
+        if (*ptr != null)
         {
-            delete(*(UInt32*)ptr);
-            *(UInt32*)ptr = 0;
+            delete(*ptr);
+            *ptr = null;
         }
     }
 
@@ -1207,7 +1207,7 @@ static partial class Module1
         // The length at vLength is reset only when a buffer was actually freed.
         if (*pValue != null)
         {
-            delete((UInt32)(*pValue));
+            delete(*pValue);
             *pValue = null;
             *(Int32*)(unchecked((IntPtr)c + offsetof_vLength)) = 0;
         }

@@ -5,7 +5,7 @@ using IcdCom;
 using System.Runtime.InteropServices;
 using IadMan;
 using IafMan;
-using ConvertTool;
+using static ConvertTool;
 using StringTools;
 using System.Drawing;
 using System.Diagnostics;

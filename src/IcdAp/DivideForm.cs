@@ -146,7 +146,7 @@ namespace IcdAp
 
 			//Slider 값 복귀
 			myForm.SetSliderValue(m_lMainSliderTime);
-			NativeMethods.des(m_pPlayer);
+			Module1.des(m_pPlayer);
 		}
 
 		unsafe private void StopABRepeat()
@@ -157,7 +157,7 @@ namespace IcdAp
 
 			//중단하기 연결
 			myForm.EnableABRepeat(false);
-			NativeMethods.des(m_pPlayer);
+			Module1.des(m_pPlayer);
 			// Setting this flag stops the Closing handler from restoring the old A-B repeat and
 			// slider position after a completed divide.
 			m_blDivided = true;
@@ -170,7 +170,7 @@ namespace IcdAp
 			IntPtr hFileName = Marshal.StringToHGlobalAnsi(strFileName);
 			
 			//다른 파일이름 확인
-			if(NativeMethods.PathFileExistsA((sbyte*)hFileName) == 0)
+			if(Module1.PathFileExistsA((sbyte*)hFileName) == 0)
 				nResult = true;
 			else
 				nResult = false;
@@ -391,7 +391,7 @@ namespace IcdAp
 
 		unsafe private void DeleteDivideSourceFile(string strFilePath)
 		{
-			NativeMethods.dex(m_pPlayer);
+			Module1.dex(m_pPlayer);
 			try
 			{
 			System.IO.File.Delete(strFilePath);
@@ -431,9 +431,9 @@ namespace IcdAp
 
 				ConvertTool.ChkFileLength(this.m_strSelectFileFullPath, ref nMinute, ref nSecond);
 
-				if(NativeMethods.ctm(txtBeforeMessage.Text) > nSecond)
+				if(Module1.ctm(txtBeforeMessage.Text) > nSecond)
 				{
-					this.txtBeforeMessage.Text		= NativeMethods.ctn(txtBeforeMessage.Text, nSecond);
+					this.txtBeforeMessage.Text		= Module1.ctn(txtBeforeMessage.Text, nSecond);
 					// Replacing Text moves the caret to the start, so it is put back at the end.
 					this.txtBeforeMessage.SelectionStart	= this.txtBeforeMessage.Text.Length;
 					this.txtBeforeMessage.SelectionLength	= 0;
@@ -451,9 +451,9 @@ namespace IcdAp
 
 				ConvertTool.ChkFileLength(this.m_strSelectFileFullPath, ref nMinute, ref nSecond);
 
-				if(NativeMethods.ctm(txtAfterMessage.Text) > nSecond)
+				if(Module1.ctm(txtAfterMessage.Text) > nSecond)
 				{
-					this.txtAfterMessage.Text		= NativeMethods.ctn(txtAfterMessage.Text, nSecond);
+					this.txtAfterMessage.Text		= Module1.ctn(txtAfterMessage.Text, nSecond);
 					this.txtAfterMessage.SelectionStart	= this.txtAfterMessage.Text.Length;
 					this.txtAfterMessage.SelectionLength	= 0;
 					return;

@@ -26,7 +26,7 @@ namespace IcdAp
 
 			// Read before any control changes, so the check below sees whether the form was
 			// enabled when the detach began.
-			retEnabled = User32.IsWindowEnabled(this.Handle);
+			retEnabled = IsWindowEnabled(this.Handle);
 
 			// The manager's selected device number is taken before the removal, so the combo can
 			// be pointed back at it afterwards.

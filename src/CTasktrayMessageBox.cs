@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace IcdAp
+{
+	/// <summary>
+	/// The message box the main window shows, the same one as Module1.cuj.
+	/// </summary>
+	internal class CTasktrayMessageBox
+	{
+		public static DialogResult Show(IWin32Window pWnd, string pText, string pCaption, MessageBoxButtons Mbb, MessageBoxIcon Mbi)
+		{
+			return Module1.cuj(pWnd, pText, pCaption, Mbb, Mbi);
+		}
+	}
+}
