@@ -16,5 +16,15 @@ namespace IcdAp.Tests
 			Assert.Equal("a", Module1.ctn("aあい", 3));
 			Assert.Equal("aあい", Module1.ctn("aあい", 7));
 		}
+
+		[Fact]
+		public void GetCodecStringPicksTheKeyByCodecThenExtType()
+		{
+			Assert.Equal(ConvertTool.GetString(ResourceDB.m_strResGUI, "DVF_LPEC_SP"), ConvertTool.GetCodecString(1, 42));
+			Assert.Equal(ConvertTool.GetString("MSV_LPEC_SP"), ConvertTool.GetCodecString(2, 42));
+			Assert.Equal(ConvertTool.GetString("WAV_STEREO_44"), ConvertTool.GetCodecString(4, 99));
+			Assert.NotNull(ConvertTool.GetCodecString(4, 99));
+			Assert.Null(ConvertTool.GetCodecString(4, 7));
+		}
 	}
 }
