@@ -10,13 +10,6 @@ namespace IcdAp.Tests
 	// The Win32 stand-in as the program calls it: a file call, and a posted message reaching a form.
 	public unsafe class Win32StubTests
 	{
-		// Until Module1 is in the build (issue 3), the two calls it declares are made here.
-		[DllImport("libIcdApStubs.so")]
-		private static extern int PathFileExistsA(sbyte* p0);
-
-		[DllImport("libIcdApStubs.so")]
-		private static extern int PostMessageA(void* p0, uint p1, uint p2, int p3);
-
 		private class MessageForm : Form
 		{
 			public Message m_received;
@@ -36,9 +29,9 @@ namespace IcdAp.Tests
 			IntPtr p = Marshal.StringToHGlobalAnsi(path);
 			try
 			{
-				Assert.Equal(1, PathFileExistsA((sbyte*)p));
+				Assert.Equal(1, Module1.PathFileExistsA((sbyte*)p));
 				File.Delete(path);
-				Assert.Equal(0, PathFileExistsA((sbyte*)p));
+				Assert.Equal(0, Module1.PathFileExistsA((sbyte*)p));
 			}
 			finally
 			{
@@ -53,7 +46,7 @@ namespace IcdAp.Tests
 			using (MessageForm form = new MessageForm())
 			{
 				form.Show();
-				Assert.Equal(1, PostMessageA(form.Handle.ToPointer(), 0x8001, 7, 9));
+				Assert.Equal(1, Module1.PostMessageA((HWND__*)form.Handle.ToPointer(), 0x8001, 7, 9));
 				Stopwatch watch = Stopwatch.StartNew();
 				while (form.m_received.Msg == 0 && watch.ElapsedMilliseconds < 5000)
 					Application.DoEvents();
