@@ -1,7 +1,8 @@
 // Stand-in for the outside IadMan library: the IC recorder (a device this machine lacks) as a folder on this machine.
 // The folder is named by the environment variable ICDAP_RECORDER_DIR. Its subfolders are the recorder's
 // folders and their files its recordings, both numbered from 0 in name order; names starting with '.' are
-// neither. A folder's icon id and title are kept in its files .icon and .title. The manager tells the
+// neither. A folder's icon id and title are kept in its files .icon and .title, the recorder's settings
+// in .settings at its root. The manager tells the
 // window of the recorder with the WM_IADMAN_* messages below.
 using System;
 using System.Collections;
@@ -191,6 +192,239 @@ namespace IadMan
 				Win32Bridge.Post(m_hWnd, WM_IADMAN_LOST_DEVICE, Marshal.StringToHGlobalAnsi(strName), IntPtr.Zero);
 			}
 			return true;
+		}
+
+		/// <summary>Number of folders of the recorder; 0 without one.</summary>
+		public int GetFolderCount()
+		{
+			return Directory.Exists(m_strDevicePath) ? List(Directory.GetDirectories(m_strDevicePath)).Length : 0;
+		}
+
+		/// <summary>A folder's icon id and title (its name until a title is set); 0 done, -1 no such folder.</summary>
+		public int GetFolderInfo(short nFolderNo, ref ushort wIconId, ref string strTitle)
+		{
+			try
+			{
+				string strFolder = List(Directory.GetDirectories(m_strDevicePath))[nFolderNo];
+				string strIcon = Path.Combine(strFolder, ".icon");
+				string strTitleFile = Path.Combine(strFolder, ".title");
+				wIconId = File.Exists(strIcon) ? ushort.Parse(File.ReadAllText(strIcon)) : (ushort)0;
+				strTitle = File.Exists(strTitleFile) ? File.ReadAllText(strTitleFile) : Path.GetFileName(strFolder);
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
+
+		/// <summary>Full paths of a folder's recordings in their order; none when there is no such folder.</summary>
+		public string[] GetMessageFiles(short nFolderNo)
+		{
+			try
+			{
+				return List(Directory.GetFiles(List(Directory.GetDirectories(m_strDevicePath))[nFolderNo]));
+			}
+			catch (Exception)
+			{
+				return new string[0];
+			}
+		}
+
+		/// <summary>The folder that holds the selected recorder; empty without one.</summary>
+		public string GetDevicePath()
+		{
+			return (m_strDevicePath == null) ? string.Empty : m_strDevicePath;
+		}
+
+		/// <summary>Free bytes on the recorder's drive; 0 without one.</summary>
+		public long GetRemainDisk()
+		{
+			if (!Directory.Exists(m_strDevicePath))
+			{
+				return 0;
+			}
+			return new DriveInfo(Path.GetPathRoot(Path.GetFullPath(m_strDevicePath))).AvailableFreeSpace;
+		}
+
+		/// <summary>Makes a folder named strName, or strName (2), (3)... while the name is taken; its number, -1 failed.</summary>
+		public int CreateFolder(string strName)
+		{
+			try
+			{
+				string strFolder = Path.Combine(m_strDevicePath, strName);
+				for (int i = 2; Directory.Exists(strFolder) || File.Exists(strFolder); i++)
+				{
+					strFolder = Path.Combine(m_strDevicePath, strName + " (" + i + ")");
+				}
+				Directory.CreateDirectory(strFolder);
+				return Array.IndexOf(List(Directory.GetDirectories(m_strDevicePath)), strFolder);
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+		}
+
+		/// <summary>Deletes a folder with its recordings; 0 done, -1 failed.</summary>
+		public int DeleteFolder(short nFolderNo)
+		{
+			try
+			{
+				Directory.Delete(List(Directory.GetDirectories(m_strDevicePath))[nFolderNo], true);
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
+
+		/// <summary>Deletes recordings of a folder by number; 0 done, -1 failed.</summary>
+		public int DeleteMessages(short nFolderNo, short[] nMsgNo)
+		{
+			try
+			{
+				string[] arrMsg = GetMessageFiles(nFolderNo);
+				foreach (short n in nMsgNo)
+				{
+					File.Delete(arrMsg[n]);
+				}
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// Swaps the places of two recordings of a folder. The names hold the order, so the two
+		/// swap their names, each keeping its own extension; 0 done, -1 failed.
+		/// </summary>
+		public int SwapMessages(short nFolderNo, short nMsgNoA, short nMsgNoB)
+		{
+			try
+			{
+				string[] arrMsg = GetMessageFiles(nFolderNo);
+				string strA = arrMsg[nMsgNoA];
+				string strB = arrMsg[nMsgNoB];
+				string strDir = Path.GetDirectoryName(strA);
+				string strTemp = Path.Combine(strDir, ".swap");
+				File.Move(strA, strTemp);
+				File.Move(strB, Path.Combine(strDir, Path.GetFileNameWithoutExtension(strA) + Path.GetExtension(strB)));
+				File.Move(strTemp, Path.Combine(strDir, Path.GetFileNameWithoutExtension(strB) + Path.GetExtension(strA)));
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// Copies recordings to a folder of the PC and adds each copy's path to arrSaved; a name
+		/// that is taken is overwritten only with bOverwrite. 0 done, 1 a name was taken, -1 failed.
+		/// </summary>
+		public int SaveMessages(short nFolderNo, short[] nMsgNo, string strDstFolder, bool bOverwrite, ArrayList arrSaved)
+		{
+			int nRet = 0;
+			try
+			{
+				string[] arrMsg = GetMessageFiles(nFolderNo);
+				foreach (short n in nMsgNo)
+				{
+					string strDst = Path.Combine(strDstFolder, Path.GetFileName(arrMsg[n]));
+					if (File.Exists(strDst) && !bOverwrite)
+					{
+						nRet = 1;
+						continue;
+					}
+					File.Copy(arrMsg[n], strDst, true);
+					arrSaved.Add(strDst);
+				}
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return nRet;
+		}
+
+		/// <summary>
+		/// Adds a copy of a PC file to a folder as the recording nInsertNo (-1: the last), moving
+		/// the later ones one place on; its number, -1 failed.
+		/// </summary>
+		public int AddMessage(short nFolderNo, string strPath, int nInsertNo)
+		{
+			try
+			{
+				string strFolder = List(Directory.GetDirectories(m_strDevicePath))[nFolderNo];
+				string strDst = Path.Combine(strFolder, Path.GetFileName(strPath));
+				for (int i = 2; File.Exists(strDst); i++)
+				{
+					strDst = Path.Combine(strFolder, Path.GetFileNameWithoutExtension(strPath) + " (" + i + ")" + Path.GetExtension(strPath));
+				}
+				File.Copy(strPath, strDst);
+				int nNo = Array.IndexOf(GetMessageFiles(nFolderNo), strDst);
+				for (; 0 <= nInsertNo && nInsertNo < nNo; nNo--)
+				{
+					if (SwapMessages(nFolderNo, (short)(nNo - 1), (short)nNo) != 0)
+					{
+						return -1;
+					}
+				}
+				return nNo;
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+		}
+
+		/// <summary>One setting of the recorder (kept in its file .settings as name=value lines); 0 read, -1 not set.</summary>
+		public int GetDeviceSetting(string strItem, ref string strValue)
+		{
+			string strFile = Path.Combine(GetDevicePath(), ".settings");
+			if (File.Exists(strFile))
+			{
+				foreach (string strLine in File.ReadAllLines(strFile))
+				{
+					if (strLine.StartsWith(strItem + "="))
+					{
+						strValue = strLine.Substring(strItem.Length + 1);
+						return 0;
+					}
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>Sets one setting of the recorder; 0 done, -1 failed.</summary>
+		public int SetDeviceSetting(string strItem, string strValue)
+		{
+			try
+			{
+				string strFile = Path.Combine(m_strDevicePath, ".settings");
+				ArrayList arrLine = new ArrayList();
+				if (File.Exists(strFile))
+				{
+					foreach (string strLine in File.ReadAllLines(strFile))
+					{
+						if (!strLine.StartsWith(strItem + "="))
+						{
+							arrLine.Add(strLine);
+						}
+					}
+				}
+				arrLine.Add(strItem + "=" + strValue);
+				File.WriteAllLines(strFile, (string[])arrLine.ToArray(typeof(string)));
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
 		}
 	}
 }
