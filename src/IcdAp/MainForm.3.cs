@@ -1373,7 +1373,7 @@ namespace IcdAp
 			if ( !m_InsertMode ) 
 			{
 				wParamPtr = (System.IntPtr)m.WParam;
-				m_PCFileView.DirWatch_Create(wParamPtr.ToPointer());
+				m_PCFileView.DirWatch_Create((CIcdApFile*)wParamPtr.ToPointer());
 				// リストビューのソートマークを入れる
 				CIcdCommon.SetSortIcon(listView2, m_nPCFileSortColumnNo, m_nPCFileSortOrder, SortMarkList);
 			} 
@@ -1381,7 +1381,7 @@ namespace IcdAp
 			{
 				// In insert mode the new path is also taken from WParam.
 				lParamPtr = (System.IntPtr)m.WParam;
-				m_PCFileView.DirWatch_Create_Combine(lParamPtr.ToPointer(), m_nCombineIndex);                
+				m_PCFileView.DirWatch_Create_Combine((CIcdApFile*)lParamPtr.ToPointer(), m_nCombineIndex);                
 
                 if (!m_DivideFlg)
                 {

@@ -380,14 +380,14 @@ namespace IcdAp
 			return SelectDeviceFileListItem();
 		}
 
-		private int DeviceFileList_DoubleClick( object sender, EventArgs e ) 
+		private unsafe int DeviceFileList_DoubleClick( object sender, EventArgs e ) 
 		{	
 			// 再生するファイルをセットしてからプレイ画面に移る
-			if( m_pVoicePlayer != IntPtr.Zero )
+			if( (IntPtr)m_pVoicePlayer != IntPtr.Zero )
 			{
 				// Sets one byte at offset 3024 in the unmanaged player block to 1 before the play
 				// screen opens. This is skipped when no player exists.
-				Runtime.Marshal.WriteByte( m_pVoicePlayer, 3024, 1 );
+				Runtime.Marshal.WriteByte( (IntPtr)m_pVoicePlayer, 3024, 1 );
 			}
 			
 			button10_Click( sender, null );
@@ -491,7 +491,7 @@ namespace IcdAp
 				case 2:		// 「貼り付け」ボタン
 					m_strCurrentLocatePath = m_strCurrentSearchPath;
 					m_treeCurrent = treeView2.SelectedNode as FolderNode;
-					ExecuteClippingData( 4 );
+					ExecuteClippingData( (CLIPPING_DATA_PASTE_TYPE)4 );
 					break;
 				case 3:
 					Rectangle r = m_tbtnPCSort.Rectangle;
@@ -623,7 +623,7 @@ namespace IcdAp
 
 		private int AddButton_Click(object sender, EventArgs e)
 		{
-			AddDevice( true, 2, -1 );
+			AddDevice( true, (DEVICE_ADD_TYPE)2, -1 );
 			return 0;
 		}
 
