@@ -366,10 +366,12 @@ namespace IadMan
 					strDst = Path.Combine(strFolder, Path.GetFileNameWithoutExtension(strPath) + " (" + i + ")" + Path.GetExtension(strPath));
 				}
 				File.Copy(strPath, strDst);
-				int nNo = Array.IndexOf(GetMessageFiles(nFolderNo), strDst);
-				for (; 0 <= nInsertNo && nInsertNo < nNo; nNo--)
+				string[] arrMsg = GetMessageFiles(nFolderNo);
+				int nNo = Array.IndexOf(arrMsg, strDst);
+				int nTarget = (nInsertNo < 0 || arrMsg.Length <= nInsertNo) ? arrMsg.Length - 1 : nInsertNo;
+				for (int nStep = (nNo < nTarget) ? 1 : -1; nNo != nTarget; nNo += nStep)
 				{
-					if (SwapMessages(nFolderNo, (short)(nNo - 1), (short)nNo) != 0)
+					if (SwapMessages(nFolderNo, (short)nNo, (short)(nNo + nStep)) != 0)
 					{
 						return -1;
 					}

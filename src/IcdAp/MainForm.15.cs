@@ -71,8 +71,9 @@ namespace IcdAp
 
 			if (!b)
 			{
+				// 初期化中はまだ大アイコンのイメージリストが無いので一覧だけ消す
 				listView3.Items.Clear();
-				ClearDeviceFileView();
+				listView1.Items.Clear();
 				m_DeviceFileOrder.Clear();
 				m_nSelectFolderNo = MyConst.IDC_ERR;
 				m_nSelectMessageNo = MyConst.IDC_ERR;

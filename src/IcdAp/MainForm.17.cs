@@ -62,8 +62,9 @@ namespace IcdAp
 			}
 
 			// 貼り付け時の動作 (2：移動、5：コピー)
-			DataObject data = new DataObject();
-			data.SetFileDropList(strPaths);
+			string[] arrPath = new string[strPaths.Count];
+			strPaths.CopyTo(arrPath, 0);
+			DataObject data = new DataObject(DataFormats.FileDrop, arrPath);
 			data.SetData("Preferred DropEffect", new MemoryStream(BitConverter.GetBytes((nMode == 1) ? 2 : 5)));
 			Clipboard.SetDataObject(data, true);
 
@@ -99,7 +100,7 @@ namespace IcdAp
 			}
 
 			bool bMove = (m_nClipFunction == 1);
-			string[] arrSrc = (string[])data.GetData(DataFormats.FileDrop);
+			string[] arrSrc = GetFileDropList(data);
 
 			m_pIafManager.StopDirWatch();
 			CopyPCPaths(arrSrc, strTarget, bMove);
@@ -119,6 +120,22 @@ namespace IcdAp
 			sfop.bFindVoiscapeFile = 1;
 			ExecTaskAfterExecuteClippingData(sfop);
 			EnabledPCToolBarButtons();
+		}
+
+		//--------------------------
+		// ファイル一覧 (他のプログラムからは StringCollection で来ることもある)
+		//--------------------------
+		private string[] GetFileDropList(IDataObject data)
+		{
+			StringCollection strPaths = data.GetData(DataFormats.FileDrop) as StringCollection;
+
+			if (strPaths == null)
+			{
+				return (string[])data.GetData(DataFormats.FileDrop);
+			}
+			string[] arrPath = new string[strPaths.Count];
+			strPaths.CopyTo(arrPath, 0);
+			return arrPath;
 		}
 
 		//--------------------------
@@ -459,7 +476,7 @@ namespace IcdAp
 			}
 			else if (data.GetDataPresent(DataFormats.FileDrop))
 			{
-				strPaths.AddRange((string[])data.GetData(DataFormats.FileDrop));
+				strPaths.AddRange(GetFileDropList(data));
 			}
 			return strPaths;
 		}

@@ -936,7 +936,7 @@ namespace IcdAp
 				return nRet;
 			}
 
-			if (StringTools.CStringTools.StrCutOfLeftAtLast(strSaveOutFolderFullPath, "\\").IndexOfAny(strWrongTestMethod.ToCharArray()) > -1)
+			if (StringTools.CStringTools.StrCutOfLeftAtLast(strSaveOutFolderFullPath, Path.DirectorySeparatorChar.ToString()).IndexOfAny(strWrongTestMethod.ToCharArray()) > -1)
 			{
 				strMessage = ConvertTool.GetString("FORM_CFN_MSG_WRONG_FILE_NAME1")
 					+ System.Environment.NewLine
