@@ -87,7 +87,11 @@ namespace IcdAp
 		//--------------------------
 		private int ExecTaskAttachForFindDevice(string path, string name)
 		{
-			comboBox1.Items.Add(name);
+			// 起動時に initDriveSelectCombo が並べたものは足さない (コンボは録音機の一覧と同じ順)
+			if (comboBox1.Items.Count < m_pIadManager.m_PluginManagerList.Count)
+			{
+				comboBox1.Items.Add(name);
+			}
 
 			// 何も選ばれていなければ録音機の選んでいるものにする
 			if (comboBox1.SelectedIndex < 0)
@@ -198,6 +202,8 @@ namespace IcdAp
 			m_DeviceFileOrder.Clear();
 			m_nSelectMessageNo = MyConst.IDC_ERR;
 
+			// 録音機の順に並べる
+			listView1.ListViewItemSorter = null;
 			string[] arrFile = m_pIadManager.GetMessageFiles(m_nSelectFolderNo);
 			listView1.BeginUpdate();
 			for (short i = 0; i < arrFile.Length; i++)
@@ -243,7 +249,10 @@ namespace IcdAp
 						listView1.Items[nIndex].Selected = true;
 					}
 				}
-				SortDeviceList();
+				if (m_nDeviceFileSortColumnNo >= 0)
+				{
+					SortDeviceList();
+				}
 			}
 			else
 			{
@@ -619,7 +628,10 @@ namespace IcdAp
 		{
 			listView1.View = View.Details;
 			ViewSelection[0] = (int)LIST_VIEW_STYLE.DETAIL;
-			SortDeviceList();
+			if (m_nDeviceFileSortColumnNo >= 0)
+			{
+				SortDeviceList();
+			}
 		}
 
 		#endregion

@@ -31,14 +31,19 @@ namespace IcdAp
 
 			if (!Directory.Exists(strPath))
 			{
-				if (m_treeOld != null && m_treeOld != node && m_treeOld.TreeView != null)
-				{
-					treeView2.SelectedNode = m_treeOld;
-				}
+				ReselectOldTreeNode(node);
 				return -1;
 			}
 			path.Append(strPath);
 			return 0;
+		}
+
+		private void ReselectOldTreeNode(FolderNode node)
+		{
+			if (m_treeOld != null && m_treeOld != node && m_treeOld.TreeView != null)
+			{
+				treeView2.SelectedNode = m_treeOld;
+			}
 		}
 
 		//--------------------------
@@ -51,6 +56,7 @@ namespace IcdAp
 			if (m_bDevViewEnable && strDevice.Length > 0 &&
 				Path.GetFullPath(path.ToString()).TrimEnd(Path.DirectorySeparatorChar).Equals(Path.GetFullPath(strDevice).TrimEnd(Path.DirectorySeparatorChar)))
 			{
+				ReselectOldTreeNode(node);
 				return -1;
 			}
 			return 0;
@@ -566,6 +572,7 @@ namespace IcdAp
 			}
 
 			InitializePlayer();
+			nameForm.SetMaxFileNameLength(247);		// 名前欄の MaxLength と同じ
 			nameForm.setSelectedFilePath(Path.GetDirectoryName(strPath));
 			nameForm.setSelectedFileName(Path.GetFileName(strPath));
 			if (nameForm.ShowDialog(this) == DialogResult.OK)
