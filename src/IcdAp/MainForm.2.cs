@@ -507,8 +507,8 @@ namespace IcdAp
                 {
                     // The player gets a preset start with 1500 before the slider is updated. When
                     // there is no player, the slider and rate are still updated.
-                    m_pVoicePlayer.StartABRepeat(PLAYER_STATUS.ABREPEAT_PRESET_START, 1500);
-                    m_pVoicePlayer.SkipForward();
+                    m_pVoicePlayer->StartABRepeat(PLAYER_STATUS.ABREPEAT_PRESET_START, 1500);
+                    m_pVoicePlayer->SkipForward();
                 }
 
                 // The A marker is placed at the seek knob minus the marker's own width.
@@ -538,8 +538,8 @@ namespace IcdAp
             {
                 if (m_pVoicePlayer != null)
                 {
-                    m_pVoicePlayer.StartABRepeat(PLAYER_STATUS.ABREPEAT_PRESET_END, 1500);
-                    m_pVoicePlayer.SkipForward();
+                    m_pVoicePlayer->StartABRepeat(PLAYER_STATUS.ABREPEAT_PRESET_END, 1500);
+                    m_pVoicePlayer->SkipForward();
                 }
 
                 // The B marker is placed at the seek knob plus the knob width, which is the
@@ -569,7 +569,7 @@ namespace IcdAp
         {
             // m_pVoicePlayer is used without a null check, so callers must only call this while a
             // player exists.
-            m_pVoicePlayer.SetABRepeat(m_bSetABRepeat, lRepeatTimeA, lRepeatTimeB);
+            m_pVoicePlayer->SetABRepeat(m_bSetABRepeat, lRepeatTimeA, lRepeatTimeB);
         }
 
         private int GetSliderPosition()
@@ -879,7 +879,7 @@ namespace IcdAp
             // This toggles mute from the player's own state, not from the button image.
             if (this.m_pVoicePlayer != null)
             {
-                SetMute(!this.m_pVoicePlayer.GetMute());
+                SetMute(!this.m_pVoicePlayer->GetMute());
             }
         }
 
@@ -891,7 +891,7 @@ namespace IcdAp
         {
             if (this.m_pVoicePlayer != null)
             {
-                this.m_pVoicePlayer.SetMute(bMute);
+                this.m_pVoicePlayer->SetMute(bMute);
 
                 int nIndex = this.button5.ImageIndex;
 
@@ -1034,7 +1034,7 @@ namespace IcdAp
         {
             if (this.m_pVoicePlayer != null)
             {
-                m_pVoicePlayer.SetDisplayArrow();
+                m_pVoicePlayer->SetDisplayArrow();
             }
 
             // The voice-up state flips on every call, even when there is no player.
@@ -1354,8 +1354,8 @@ namespace IcdAp
             if (m_pVoicePlayer != null)
             {
                 // The wave view is refreshed after pausing so it shows the stopped position.
-                m_pVoicePlayer.TransPause();
-                m_pVoicePlayer.SetRefreshWaveView();
+                m_pVoicePlayer->TransPause();
+                m_pVoicePlayer->SetRefreshWaveView();
             }
             return 0;
         }

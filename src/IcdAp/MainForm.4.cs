@@ -143,7 +143,7 @@ namespace IcdAp
 		//--------------------------
 		// ボリュームフェイダボタン変更
 		//--------------------------
-		private int WndProcMixerCtrlChanged(ref Message m)
+		private unsafe int WndProcMixerCtrlChanged(ref Message m)
 		{
 			bool buttonflag;
 			

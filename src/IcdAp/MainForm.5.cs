@@ -1104,7 +1104,7 @@ namespace IcdAp
 			return (0);
 		}
 
-		private int MenuPlayer_Update(System.Object sender, System.EventArgs e)
+		private unsafe int MenuPlayer_Update(System.Object sender, System.EventArgs e)
 		{
 			try {
 				// A-Bリピート
@@ -1129,7 +1129,7 @@ namespace IcdAp
 
 				// 音声のミュート
 				if(m_pVoicePlayer != null) {
-					if(m_pVoicePlayer.GetMute()) {
+					if(m_pVoicePlayer->GetMute()) {
 						m_miPlayer_VolumeMute.Checked = true;
 					}
 					else {
@@ -1160,7 +1160,7 @@ namespace IcdAp
 		/// device, refreshes the file list, updates the toolbar and records the node in the
 		/// history.
 		/// </summary>
-		private int PCFolderView_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private unsafe int PCFolderView_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			FolderNode	selectNode = e.Node as FolderNode;
 			StringBuilder	pathBuffer = new StringBuilder();
@@ -1181,7 +1181,7 @@ namespace IcdAp
 			DeleteThumbnail(true);
 
 			// The player is reset to the start, since the selected file is about to change.
-			m_pVoicePlayer.CurrentPosition = 0.0;
+			m_pVoicePlayer->CurrentPosition = 0.0;
 
 			if(CheckDriveExistsForTreeAfterSelect(selectNode , pathBuffer) != 0) {
 				return (0);

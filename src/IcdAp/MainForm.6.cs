@@ -903,7 +903,7 @@ namespace IcdAp
         {
             String strBlank;
 
-            CIcdMapiCtrl* pIcdMapiCtrl = GetMapiCtrl();
+            CIcdMapiCtrl pIcdMapiCtrl = GetMapiCtrl();
 
             if (pIcdMapiCtrl != null)
             {

@@ -663,7 +663,7 @@ namespace IcdAp
         /// used after that.
         /// </summary>
         private unsafe CVoiscapeFormat* m_pVoiscapeFormat;
-        private unsafe CIcdMapiCtrl* m_pIcdMapiCtrl;
+        private unsafe CIcdMapiCtrl m_pIcdMapiCtrl;
         private short m_nDeviceFolderSortColumnNo;
 	    private short m_nDeviceFileSortColumnNo;
 	    private short m_nPCFileSortColumnNo;
