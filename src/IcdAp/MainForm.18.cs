@@ -15,7 +15,6 @@ namespace IcdAp
 
 		// プレーヤーから本体への要求 (WM_REQ_PLAYER の wParam；Module1.dgp は 26 を投げる)
 		private const int REQ_PLAYER_END_OF_FILE	= 26;	// 最後まで再生した：次のファイルへ
-		private const int REQ_PLAYER_TOP_OF_FILE	= 27;	// 早戻しで先頭に来た：前のファイルの最後へ
 
 		// プレーヤーで開いているファイルのブックマーク (画像・オフセット)
 		private BookmarkEdit m_bmePlayFile;
@@ -244,9 +243,6 @@ namespace IcdAp
 			{
 				case REQ_PLAYER_END_OF_FILE:
 					NextPlayFile(false);
-					break;
-				case REQ_PLAYER_TOP_OF_FILE:
-					LastPlayFileAtLast();
 					break;
 			}
 		}

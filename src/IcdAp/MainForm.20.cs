@@ -102,7 +102,6 @@ namespace IcdAp
 			divideForm.SetDivideSourceFile(strPath);
 			divideForm.SetSelectFilePath(Path.GetDirectoryName(strPath));
 			divideForm.SetSelectFileName(Path.GetFileName(strPath));
-			SetDivideDuration(divideForm, lvi.SubItems[4].Text);
 			divideForm.SetVoicePlayer(m_pVoicePlayer);
 			divideForm.SetAppWnd((HWND__*)this.Handle.ToPointer());
 			divideForm.SetCallback(new CallbackDivide(SetDisplayFileName));
@@ -111,6 +110,13 @@ namespace IcdAp
 			if (!IsPlayerOpenedFile(strPath))
 			{
 				OpenPlayFile(lv, lvi, false);
+			}
+
+			// 録音時間の欄が空ならプレーヤーの長さ
+			SetDivideDuration(divideForm, lvi.SubItems[4].Text);
+			if (lvi.SubItems[4].Text.Length == 0)
+			{
+				divideForm.SetDivideFileDuration(GetPlayDuration());
 			}
 
 			SuspendHotKey();

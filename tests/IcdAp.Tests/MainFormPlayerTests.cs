@@ -1,0 +1,83 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IcdAp.Tests
+{
+	// The player, the picture window and undo, through the main window as the start makes it (the
+	// transfer tests' window, with the recorder stand-in on a temporary folder).
+	public class MainFormPlayerTests : IClassFixture<MainFormTransferTests.Window>
+	{
+		private readonly MainFormTransferTests.Window w;
+
+		public MainFormPlayerTests(MainFormTransferTests.Window window)
+		{
+			w = window;
+		}
+
+		// 2 seconds of 8 kHz 8-bit mono PCM silence
+		private static void WriteSilence(string strPath)
+		{
+			using (BinaryWriter bw = new BinaryWriter(File.Create(strPath)))
+			{
+				bw.Write(0x46464952); bw.Write(36 + 16000); bw.Write(0x45564157);
+				bw.Write(0x20746D66); bw.Write(16); bw.Write((short)1); bw.Write((short)1);
+				bw.Write(8000); bw.Write(8000); bw.Write((short)1); bw.Write((short)8);
+				bw.Write(0x61746164); bw.Write(16000); bw.Write(Enumerable.Repeat((byte)0x80, 16000).ToArray());
+			}
+		}
+
+		[Fact]
+		public void PlayAdvancesThePosition()
+		{
+			WriteSilence(Path.Combine(w.Root, "rec", "Folder2", "silence.wav"));
+			w.Get<ListView>("listView3").Items[1].Selected = true;
+			w.Pump();
+			w.Call("DeviceFileList_Enter", w.Form, EventArgs.Empty);
+			ListView listView1 = w.Get<ListView>("listView1");
+			listView1.Items[0].Selected = true;
+			listView1.Items[0].Focused = true;
+			w.Call("SelectDeviceFileListItem");
+
+			w.Get<Button>("button10").PerformClick();
+			for (int i = 0; i < 5; i++)
+			{
+				w.Pump();
+			}
+
+			Assert.InRange((int)w.Call("GetPlayPosition"), 1, 2000);
+		}
+
+		[Fact]
+		public void PictureWindowSeparatesAndDocksBack()
+		{
+			PictureBox pictureBox2 = w.Get<PictureBox>("pictureBox2");
+
+			w.Call("SeparatePictureWindow");
+			Form6 pictureWindow = w.Form.F6;
+			Assert.Same(pictureWindow, pictureBox2.FindForm());
+
+			w.Call("SeparatePictureWindow");
+			Assert.Null(w.Form.F6);
+			Assert.Same(w.Get<Panel>("m_PicturePanel"), pictureBox2.Parent);
+			Assert.True(pictureWindow.IsDisposed);
+		}
+
+		[Fact]
+		public void UndoOfARenamedFileThatIsGoneIsDropped()
+		{
+			string strBefore = Path.Combine(w.Root, "before.wav");
+			Undo undo = new Undo(UNDO_TYPE.RENAME_FILE, Path.Combine(w.Root, "gone.wav"));
+			undo.AddRestore(Path.Combine(w.Root, "gone.wav"), strBefore);
+			w.Get<ArrayList>("m_arrUndoInfo").Add(undo);
+
+			w.Form.ExecuteUndo();
+
+			Assert.Empty(w.Get<ArrayList>("m_arrUndoInfo"));
+			Assert.False(File.Exists(strBefore));
+		}
+	}
+}
