@@ -29,6 +29,29 @@ typedef struct { uint16_t tag, ch, bits, align; uint32_t rate, size; long data; 
 static const uint16_t s_codecs[] = { 2, 5, 7, 9, 18, 21, 23, 25, 34, 36, 38, 40, 42, 44, 50, 53, 55, 74, 76 };
 static int s_app;
 
+/* A path as the program hands it over, with Windows separators ('\\') turned into '/'. */
+static const char *unix_path(const char *path, char *buf, size_t size)
+{
+	size_t i;
+
+	for (i = 0; path[i] != 0 && i < size - 1; i++)
+		buf[i] = path[i] == '\\' ? '/' : path[i];
+	buf[i] = 0;
+	return buf;
+}
+
+static FILE *open_path(const char *path, const char *mode)
+{
+	char buf[4096];
+	return fopen(unix_path(path, buf, sizeof buf), mode);
+}
+
+static void remove_path(const char *path)
+{
+	char buf[4096];
+	remove(unix_path(path, buf, sizeof buf));
+}
+
 static uint32_t le32(const unsigned char *p) { return p[0] | p[1] << 8 | p[2] << 16 | (uint32_t)p[3] << 24; }
 static uint16_t le16(const unsigned char *p) { return (uint16_t)(p[0] | p[1] << 8); }
 
@@ -41,7 +64,7 @@ static int wav_open(const char *path, wav_t *w)
 	int fmt = 0;
 
 	memset(w, 0, sizeof *w);
-	if ((w->f = fopen(path, "rb")) == NULL)
+	if ((w->f = open_path(path, "rb")) == NULL)
 		return CONV_NOT_FOUND;
 	fseek(w->f, 0, SEEK_END);
 	end = ftell(w->f);
@@ -85,7 +108,7 @@ static void put16(unsigned char *p, uint16_t v) { p[0] = v; p[1] = v >> 8; }
 static FILE *wav_create(const char *path, const wav_t *w, uint32_t size)
 {
 	unsigned char h[44];
-	FILE *f = fopen(path, "wb");
+	FILE *f = open_path(path, "wb");
 
 	if (f == NULL)
 		return NULL;
@@ -126,7 +149,7 @@ static int write_part(wav_t *w, uint32_t from, uint32_t n, const char *path)
 		return CONV_NG;
 	rc = copy_data(w, from, n, f);
 	if (fclose(f) != 0 || rc != CONV_OK) {
-		remove(path);
+		remove_path(path);
 		return CONV_NG;
 	}
 	return CONV_OK;
@@ -144,7 +167,7 @@ static int divide(const char *src, const char *out1, const char *out2, uint32_t 
 		offset = w.size;
 	rc = write_part(&w, 0, offset, out1);
 	if (rc == CONV_OK && (rc = write_part(&w, offset, w.size - offset, out2)) != CONV_OK && offset > 0)
-		remove(out1);
+		remove_path(out1);
 	fclose(w.f);
 	return rc;
 }
@@ -169,7 +192,7 @@ static int combine(char **srcs, int n, const char *out)
 	for (i = 0; i < n && rc == CONV_OK; i++)
 		rc = copy_data(&w[i], 0, w[i].size, f);
 	if (f != NULL && (fclose(f) != 0 || rc != CONV_OK)) {
-		remove(out);
+		remove_path(out);
 		rc = CONV_NG;
 	}
 	for (i = 0; i < n; i++)
@@ -244,7 +267,7 @@ static int convert(const char *src, uint32_t type, const char *out)
 			if (fwrite(dst, 1, o.size, f) != o.size)
 				rc = CONV_NG;
 			if (fclose(f) != 0 || rc != CONV_OK) {
-				remove(out);
+				remove_path(out);
 				rc = CONV_NG;
 			}
 		}
