@@ -26,7 +26,7 @@ namespace IcdAp
 
 			// Read before any control changes, so the check below sees whether the form was
 			// enabled when the detach began.
-			retEnabled = User32.IsWindowEnabled(this.Handle);
+			retEnabled = IsWindowEnabled(this.Handle);
 
 			// The manager's selected device number is taken before the removal, so the combo can
 			// be pointed back at it afterwards.
@@ -175,7 +175,7 @@ namespace IcdAp
 
 		private int MenuViewPictureWindowSeparation_Click(System.Object sender, System.EventArgs e) 
 		{
-			SeparationPictureWindow();
+			SeparatePictureWindow();
 
 			return (0);
 		}
@@ -946,7 +946,7 @@ namespace IcdAp
 
 		private int ContextPicWindowSeparation_Click(System.Object sender, System.EventArgs e) 
 		{
-			SeparationPictureWindow();
+			SeparatePictureWindow();
 
 			return (0);
 		}
