@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.IO;
 using IafMan;
@@ -42,4 +45,65 @@ using IadMan;
         }
 
         #endregion		// ファイル属性チェック
+
+        /// <summary>
+        /// Combines the voiscapes strSrcDirs, in order, into the voiscape strDstDir, whose sound
+        /// takes the first one's file name. Each picture keeps its place in the sound it came with,
+        /// its offset moved by the sound before it. Returns 0, 2 when a folder holds no sound, or
+        /// the conversion library's code.
+        /// </summary>
+        public int DoVoiscapeCombine(string[] strSrcDirs, string strDstDir, short nLanguage)
+        {
+            string[] strSounds = new string[strSrcDirs.Length];
+            for (int n = 0; n < strSrcDirs.Length; n++)
+            {
+                strSounds[n] = Module1.VoiscapeSound(strSrcDirs[n]);
+                if (strSounds[n] == null)
+                {
+                    return 2;
+                }
+            }
+            Directory.CreateDirectory(strDstDir);
+            int result;
+            unsafe
+            {
+                IntPtr[] pSrcs = new IntPtr[strSounds.Length];
+                sbyte** ppSrcs = stackalloc sbyte*[strSounds.Length];
+                for (int n = 0; n < strSounds.Length; n++)
+                {
+                    pSrcs[n] = Marshal.StringToHGlobalAnsi(strSounds[n]);
+                    ppSrcs[n] = (sbyte*)pSrcs[n];
+                }
+                IntPtr pDst = Marshal.StringToHGlobalAnsi(Path.Combine(strDstDir, Path.GetFileName(strSounds[0])));
+                result = Module1.convFileCombine(ppSrcs, strSounds.Length, (sbyte*)pDst, nLanguage);
+                Marshal.FreeHGlobal(pDst);
+                foreach (IntPtr p in pSrcs)
+                {
+                    Marshal.FreeHGlobal(p);
+                }
+            }
+            if (result != 0)
+            {
+                Directory.Delete(strDstDir, true);
+                return result;
+            }
+            List<byte[]> arrPic = new List<byte[]>();
+            List<byte[]> arrThumb = new List<byte[]>();
+            int nBase = 0;
+            for (int n = 0; n < strSrcDirs.Length; n++)
+            {
+                foreach (byte[] rec in Module1.VoiscapeLoad(Path.Combine(strSrcDirs[n], Module1.VOISCAPE_PICTURE_INDEX)))
+                {
+                    Buffer.BlockCopy(BitConverter.GetBytes(BitConverter.ToInt32(rec, 4) + nBase), 0, rec, 4, 4);
+                    arrPic.Add(rec);
+                    Module1.VoiscapeCopyPicture(strSrcDirs[n], strDstDir, rec);
+                }
+                arrThumb.AddRange(Module1.VoiscapeLoad(Path.Combine(strSrcDirs[n], Module1.VOISCAPE_THUMB_INDEX)));
+                int nRate = 0, nAlign = 0, nSize = 0;
+                ConvertTool.GetWaveFormat(strSounds[n], ref nRate, ref nAlign, ref nSize);
+                nBase += nSize;
+            }
+            return Module1.VoiscapeSave(Path.Combine(strDstDir, Module1.VOISCAPE_PICTURE_INDEX), arrPic)
+                | Module1.VoiscapeSave(Path.Combine(strDstDir, Module1.VOISCAPE_THUMB_INDEX), arrThumb);
+        }
     }

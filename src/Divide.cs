@@ -5,6 +5,7 @@ using IcdInfo;
 using IadMan;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using System.Collections.Generic;
 
     internal class Divide
     {
@@ -63,4 +64,61 @@ using System.Diagnostics;
             }
 		}
         #endregion    // アクセス判定
+
+		/// <summary>
+		/// Divides the voiscape strSrcDir at nOffset bytes of its sound data into the voiscapes
+		/// strDstDir1 and strDstDir2. Each picture goes with the part it falls in, its offset made
+		/// relative to that part, and its thumbnail with it. A part that would hold no sound is not
+		/// made. Returns 0, 2 when strSrcDir holds no sound, or the conversion library's code.
+		/// </summary>
+		public int DoVoiscapeDivide(string strSrcDir, string strDstDir1, string strDstDir2, int nOffset, short nLanguage)
+		{
+			string strSound = Module1.VoiscapeSound(strSrcDir);
+			if (strSound == null)
+			{
+				return 2;
+			}
+			string[] strDstDirs = { strDstDir1, strDstDir2 };
+			string[] strDstSounds = new string[2];
+			for (int n = 0; n < 2; n++)
+			{
+				Directory.CreateDirectory(strDstDirs[n]);
+				strDstSounds[n] = Path.Combine(strDstDirs[n], Path.GetFileName(strSound));
+			}
+			int l_int;
+			unsafe
+			{
+				IntPtr	pSrc = Marshal.StringToHGlobalAnsi(strSound);
+				IntPtr	pDst1 = Marshal.StringToHGlobalAnsi(strDstSounds[0]);
+				IntPtr	pDst2 = Marshal.StringToHGlobalAnsi(strDstSounds[1]);
+				l_int = Module1.convFileDivide((sbyte*)pSrc, (sbyte*)pDst1, (sbyte*)pDst2, (uint)nOffset, nLanguage);
+				Marshal.FreeHGlobal(pSrc);
+				Marshal.FreeHGlobal(pDst1);
+				Marshal.FreeHGlobal(pDst2);
+			}
+			for (int n = 0; n < 2; n++)
+			{
+				if (l_int != 0 || !File.Exists(strDstSounds[n]))
+				{
+					Directory.Delete(strDstDirs[n], true);
+					continue;
+				}
+				List<byte[]> arrPic = new List<byte[]>();
+				foreach (byte[] rec in Module1.VoiscapeLoad(Path.Combine(strSrcDir, Module1.VOISCAPE_PICTURE_INDEX)))
+				{
+					int nPicOffset = BitConverter.ToInt32(rec, 4);
+					if ((nPicOffset < nOffset) == (n == 0))
+					{
+						Buffer.BlockCopy(BitConverter.GetBytes(nPicOffset - n * nOffset), 0, rec, 4, 4);
+						arrPic.Add(rec);
+						Module1.VoiscapeCopyPicture(strSrcDir, strDstDirs[n], rec);
+					}
+				}
+				List<byte[]> arrThumb = Module1.VoiscapeLoad(Path.Combine(strSrcDir, Module1.VOISCAPE_THUMB_INDEX)).FindAll(
+					rec => arrPic.Exists(pic => Module1.VoiscapeName(pic) == Module1.VoiscapeName(rec)));
+				l_int = Module1.VoiscapeSave(Path.Combine(strDstDirs[n], Module1.VOISCAPE_PICTURE_INDEX), arrPic)
+					| Module1.VoiscapeSave(Path.Combine(strDstDirs[n], Module1.VOISCAPE_THUMB_INDEX), arrThumb);
+			}
+			return l_int;
+		}
 	}

@@ -1,0 +1,154 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using Xunit;
+
+namespace IcdAp.Tests
+{
+	// Divide, combine and change format of PC voice files, and voiscapes, through the program's own
+	// declarations of the conversion library (Module1.conv*) and its Divide/Combine.
+	public unsafe class ConvertTests : IDisposable
+	{
+		readonly string m_strDir = Path.Combine(Path.GetTempPath(), "IcdApConvertTests" + Guid.NewGuid().ToString("N"));
+
+		public ConvertTests()
+		{
+			Directory.CreateDirectory(m_strDir);
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(m_strDir, true);
+		}
+
+		string P(string strName)
+		{
+			return Path.Combine(m_strDir, strName);
+		}
+
+		// A 16-bit WAVE file of nFrames distinct sample frames, in format nTag; returns its sound.
+		static byte[] MakeWave(string strPath, int nRate, int nChannels, int nFrames, short nTag = 1)
+		{
+			byte[] data = new byte[nFrames * nChannels * 2];
+			for (int n = 0; n < data.Length / 2; n++)
+			{
+				BitConverter.GetBytes((short)(n * 7 - 20000)).CopyTo(data, n * 2);
+			}
+			using (BinaryWriter bw = new BinaryWriter(File.Create(strPath)))
+			{
+				bw.Write(Encoding.ASCII.GetBytes("RIFF"));
+				bw.Write(36 + data.Length);
+				bw.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+				bw.Write(16);
+				bw.Write(nTag);
+				bw.Write((short)nChannels);
+				bw.Write(nRate);
+				bw.Write(nRate * nChannels * 2);
+				bw.Write((short)(nChannels * 2));
+				bw.Write((short)16);
+				bw.Write(Encoding.ASCII.GetBytes("data"));
+				bw.Write(data.Length);
+				bw.Write(data);
+			}
+			return data;
+		}
+
+		static byte[] Sound(string strPath)
+		{
+			byte[] file = File.ReadAllBytes(strPath);
+			byte[] data = new byte[file.Length - 44];
+			Array.Copy(file, 44, data, 0, data.Length);
+			return data;
+		}
+
+		static sbyte* Ansi(string str)
+		{
+			return (sbyte*)Marshal.StringToHGlobalAnsi(str);
+		}
+
+		static byte[] Picture(string strName, int nOffset)
+		{
+			byte[] rec = new byte[40];
+			BitConverter.GetBytes(nOffset).CopyTo(rec, 4);
+			Encoding.ASCII.GetBytes(strName).CopyTo(rec, 8);
+			return rec;
+		}
+
+		[Fact]
+		public void DivideThenCombineGivesTheSamplesBack()
+		{
+			byte[] data = MakeWave(P("a.wav"), 8000, 1, 1000);
+			Assert.Equal(0, Module1.convFileDivide(Ansi(P("a.wav")), Ansi(P("1.wav")), Ansi(P("2.wav")), 600, 0));
+			Assert.Equal(data.AsSpan(0, 600).ToArray(), Sound(P("1.wav")));
+			Assert.Equal(data.AsSpan(600).ToArray(), Sound(P("2.wav")));
+
+			sbyte** ppSrc = stackalloc sbyte*[2];
+			ppSrc[0] = Ansi(P("1.wav"));
+			ppSrc[1] = Ansi(P("2.wav"));
+			Assert.Equal(0, Module1.convFileCombine(ppSrc, 2, Ansi(P("c.wav")), 0));
+			Assert.Equal(data, Sound(P("c.wav")));
+		}
+
+		[Fact]
+		public void ConvertStereo44ToMono11QuartersTheFrames()
+		{
+			MakeWave(P("s.wav"), 44100, 2, 44100);
+			sbyte** ppSrc = stackalloc sbyte*[1];
+			sbyte** ppOut = stackalloc sbyte*[1];
+			int nResult = -1;
+			ppSrc[0] = Ansi(P("s.wav"));
+			ppOut[0] = Ansi(P("m.wav"));
+			Assert.Equal(0, Module1.convFileConvert(ppSrc, 1, 5, ppOut, &nResult, 0));
+			Assert.Equal(0, nResult);
+			int nRate = 0, nAlign = 0, nSize = 0;
+			Assert.True(ConvertTool.GetWaveFormat(P("m.wav"), ref nRate, ref nAlign, ref nSize));
+			Assert.Equal(new[] { 11025, 2, 11025 * 2 }, new[] { nRate, nAlign, nSize });
+			Assert.Equal(new FileInfo(P("m.wav")).Length, Module1.convGetConvertSize(Ansi(P("s.wav")), 5));
+		}
+
+		[Fact]
+		public void VoiscapeDivideKeepsPicturesWithTheirPartAndCombineMovesThemBack()
+		{
+			string strSrc = P("vs");
+			Directory.CreateDirectory(strSrc);
+			MakeWave(Path.Combine(strSrc, "memo.wav"), 8000, 1, 8000);
+			File.WriteAllText(Path.Combine(strSrc, "P1.jpg"), "1");
+			File.WriteAllText(Path.Combine(strSrc, "P2.jpg"), "2");
+			byte[] index = new byte[80];
+			Picture("P1.jpg", 2000).CopyTo(index, 0);
+			Picture("P2.jpg", 12000).CopyTo(index, 40);
+			File.WriteAllBytes(Path.Combine(strSrc, Module1.VOISCAPE_PICTURE_INDEX), index);
+			Assert.NotEqual(0, Module1.dub(IntPtr.Zero, (IntPtr)Ansi(strSrc)));
+
+			// 0.5 s of 8 kHz 16-bit mono is 8000 bytes.
+			int nOffset = ConvertTool.CnvTimeToOffset(Ansi(Path.Combine(strSrc, "memo.wav")), 0.5);
+			Assert.Equal(8000, nOffset);
+			Assert.Equal(0, new Divide().DoVoiscapeDivide(strSrc, P("d1"), P("d2"), nOffset, 0));
+			var part1 = Module1.VoiscapeLoad(Path.Combine(P("d1"), Module1.VOISCAPE_PICTURE_INDEX));
+			var part2 = Module1.VoiscapeLoad(Path.Combine(P("d2"), Module1.VOISCAPE_PICTURE_INDEX));
+			Assert.Equal(new[] { "P1.jpg" }, part1.ConvertAll(Module1.VoiscapeName));
+			Assert.Equal(2000, BitConverter.ToInt32(part1[0], 4));
+			Assert.Equal(new[] { "P2.jpg" }, part2.ConvertAll(Module1.VoiscapeName));
+			Assert.Equal(4000, BitConverter.ToInt32(part2[0], 4));
+			Assert.True(File.Exists(Path.Combine(P("d2"), "P2.jpg")) && !File.Exists(Path.Combine(P("d2"), "P1.jpg")));
+
+			Assert.Equal(0, new Combine().DoVoiscapeCombine(new[] { P("d1"), P("d2") }, P("c"), 0));
+			Assert.Equal(index, File.ReadAllBytes(Path.Combine(P("c"), Module1.VOISCAPE_PICTURE_INDEX)));
+			Assert.Equal(File.ReadAllBytes(Path.Combine(strSrc, "memo.wav")), File.ReadAllBytes(Path.Combine(P("c"), "memo.wav")));
+		}
+
+		[Fact]
+		public void RecorderCodecIsRefused()
+		{
+			// Codec 42 is one of the recorder's own (ConvertTool.GetCodecString).
+			string strSrc = P("rec");
+			Directory.CreateDirectory(strSrc);
+			MakeWave(Path.Combine(strSrc, "memo.dvf"), 8000, 1, 100, 42);
+			Assert.Equal(9, new Divide().CheckCanDivide(Path.Combine(strSrc, "memo.dvf")));
+			Assert.Equal(9, new Divide().DoVoiscapeDivide(strSrc, P("r1"), P("r2"), 100, 0));
+			Assert.False(Directory.Exists(P("r1")) || Directory.Exists(P("r2")));
+			Assert.Equal(-1, ConvertTool.CnvTimeToOffset(Ansi(Path.Combine(strSrc, "memo.dvf")), 0.01));
+		}
+	}
+}
