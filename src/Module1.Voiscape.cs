@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 // index (THUMB.PIN) and the JPEG files these name. Both indexes are files of 40-byte records: a
 // CPictureEntry (pid at 0, reservePlay at 1, offset into the sound data at 4) or a CThumbnailData
 // (pid at 0), each with the picture's file name at 8 (ANSI, NUL-terminated, at most 31 bytes), so
-// a picture and its thumbnail go by the same name. Every file of the folder whose name starts with
-// the picture's name without its extension belongs to that picture.
+// a picture and its thumbnail go by the same name. The files of the folder named like the picture
+// with any extension (P1.jpg, and a thumbnail P1.s.jpg) belong to that picture.
 // A CPictureIndexFormat or CThumbnailFormat holds at 0 the ANSI path of its index file. The lists
 // `i` and `l` are CArrays of records: count at 8, capacity at 12, the records at 16.
 // The functions return 0, 2 when the index, index number or name is not there, or 1 when the index

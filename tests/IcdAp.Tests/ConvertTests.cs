@@ -139,6 +139,29 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void PictureCallsKeepIndexAndThumbnailsInStep()
+		{
+			byte* c = (byte*)Marshal.AllocHGlobal(3288);
+			new Span<byte>(c, 3288).Clear();
+			*(sbyte**)(c + 4) = Ansi(P(Module1.VOISCAPE_PICTURE_INDEX));
+			*(sbyte**)(c + 12) = Ansi(P(Module1.VOISCAPE_THUMB_INDEX));
+			byte[] rec1 = Picture("P1.jpg", 100), rec2 = Picture("P2.jpg", 200);
+			CVoiscapeFormat* vsc = (CVoiscapeFormat*)c;
+			fixed (byte* p1 = rec1, p2 = rec2)
+			{
+				// No pictures until bit 1 of the flags is set; thumbnails follow with bit 2.
+				Assert.Equal(9, Module1.dus(vsc, (CPictureEntry*)p1, (CThumbnailData*)p1));
+				*(int*)(c + 3276) = 6;
+				Assert.Equal(0, Module1.dus(vsc, (CPictureEntry*)p2, (CThumbnailData*)p2));
+				Assert.Equal(0, Module1.dut(vsc, 0, (CPictureEntry*)p1, (CThumbnailData*)p1));
+				Assert.Equal(0, Module1.duv(vsc, Ansi("p2.JPG")));
+				Assert.Equal(2, Module1.duv(vsc, Ansi("P2.jpg")));
+			}
+			Assert.Equal(new[] { "P1.jpg" }, Module1.VoiscapeLoad(P(Module1.VOISCAPE_PICTURE_INDEX)).ConvertAll(Module1.VoiscapeName));
+			Assert.Equal(File.ReadAllBytes(P(Module1.VOISCAPE_PICTURE_INDEX)), File.ReadAllBytes(P(Module1.VOISCAPE_THUMB_INDEX)));
+		}
+
+		[Fact]
 		public void RecorderCodecIsRefused()
 		{
 			// Codec 42 is one of the recorder's own (ConvertTool.GetCodecString).
