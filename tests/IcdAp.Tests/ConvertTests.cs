@@ -93,7 +93,7 @@ namespace IcdAp.Tests
 		[Fact]
 		public void ConvertStereo44ToMono11QuartersTheFrames()
 		{
-			MakeWave(P("s.wav"), 44100, 2, 44100);
+			byte[] data = MakeWave(P("s.wav"), 44100, 2, 44100);
 			sbyte** ppSrc = stackalloc sbyte*[1];
 			sbyte** ppOut = stackalloc sbyte*[1];
 			int nResult = -1;
@@ -105,6 +105,12 @@ namespace IcdAp.Tests
 			Assert.True(ConvertTool.GetWaveFormat(P("m.wav"), ref nRate, ref nAlign, ref nSize));
 			Assert.Equal(new[] { 11025, 2, 11025 * 2 }, new[] { nRate, nAlign, nSize });
 			Assert.Equal(new FileInfo(P("m.wav")).Length, Module1.convGetConvertSize(Ansi(P("s.wav")), 5));
+			// Every fourth frame, its two channels averaged.
+			byte[] mono = Sound(P("m.wav"));
+			for (int j = 0; j < 100; j++)
+			{
+				Assert.Equal((BitConverter.ToInt16(data, j * 16) + BitConverter.ToInt16(data, j * 16 + 2)) / 2, BitConverter.ToInt16(mono, j * 2));
+			}
 		}
 
 		[Fact]
