@@ -1,12 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using IcdAp.IcdMan;
-using IcdAp.Resources;
-using IcdInfoManager;
 using IadMan;
 using IafMan;
-using VVE.Tools;
 
 namespace IcdAp
 {

@@ -8,7 +8,6 @@ namespace IcdAp
 	using System.Text;
 	using System.Resources;
 	using Microsoft.Win32;
-	using Microsoft.Vc.VisualStyles;
 	using Microsoft.VisualC;
 	using System.Security.Permissions;
 

@@ -766,7 +766,7 @@ namespace IcdAp
 			return 0;
 		}
 		
-		private int MenuPCPCFile()
+		private unsafe int MenuPCPCFile()
 		{
 			uint renewflag;
 			
@@ -1315,7 +1315,7 @@ namespace IcdAp
 			{
 				//	初期化ポーリングが終了していた場合イベントをリセットしておく
 				Module1.ResetEvent(m_hEventDevInit);
-				m_hEventDevInit = 0;
+				m_hEventDevInit = null;
 			}
 			
 			return 0;

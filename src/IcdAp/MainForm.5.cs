@@ -1032,10 +1032,10 @@ namespace IcdAp
 				m_miView_LargeIcon.Checked = false;
 				m_miView_SmallIcon.Checked = false;
 
-				if(ToolBarState == TOOLBAR_TYPE.LARGEICON) {
+				if(ToolBarState == (int)TOOLBAR_TYPE.LARGEICON) {
 					m_miView_LargeIcon.Checked = true;
 				}
-				else if(ToolBarState == TOOLBAR_TYPE.SMALLICON) {
+				else if(ToolBarState == (int)TOOLBAR_TYPE.SMALLICON) {
 					m_miView_SmallIcon.Checked = true;
 				}
 

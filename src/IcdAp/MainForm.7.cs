@@ -967,7 +967,7 @@ namespace IcdAp
 		/// so the caller is expected to disable them beforehand. The later checks only disable
 		/// buttons, so their order matters.
 		/// </summary>
-		private int SetEnableToolbarInPCFile()
+		private unsafe int SetEnableToolbarInPCFile()
 		{
 			int i;
 
