@@ -9,7 +9,8 @@ namespace IcdAp.Tests
 {
 	// The player, the picture window and undo, through the main window as the start makes it (the
 	// transfer tests' window, with the recorder stand-in on a temporary folder).
-	public class MainFormPlayerTests : IClassFixture<MainFormTransferTests.Window>
+	[Collection("MainForm")]
+	public class MainFormPlayerTests
 	{
 		private readonly MainFormTransferTests.Window w;
 

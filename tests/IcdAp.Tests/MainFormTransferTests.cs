@@ -9,7 +9,14 @@ namespace IcdAp.Tests
 {
 	// The recorder side, the PC side and the transfer between them, through the main window as the
 	// start makes it, with the recorder stand-in on a temporary folder.
-	public class MainFormTransferTests : IClassFixture<MainFormTransferTests.Window>
+	// One main window for both classes of MainForm tests, as the program has one.
+	[CollectionDefinition("MainForm")]
+	public class MainFormCollection : ICollectionFixture<MainFormTransferTests.Window>
+	{
+	}
+
+	[Collection("MainForm")]
+	public class MainFormTransferTests
 	{
 		public class Window : IDisposable
 		{
