@@ -1156,6 +1156,7 @@ namespace IcdAp
 						lblSep.Update();
 						break;
 					case (int)DRAW_TYPE.DRAW_PLAYTITLE	:
+						lblPlayTitle.Tag = strInfo;
 						lblPlayTitle.Text = TrimmingPlayerLabel( strInfo, lblPlayTitle );		// 表示領域の最大を越えた文字列を省略して提示
 						lblPlayTitle.Update();
 						break;

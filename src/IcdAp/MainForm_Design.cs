@@ -2718,6 +2718,7 @@ namespace IcdAp
 			this.lblPlayTitle.Size = new System.Drawing.Size(161, 20);
 			this.lblPlayTitle.TabIndex = 3;
 			this.lblPlayTitle.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+			this.lblPlayTitle.Resize += new System.EventHandler(this.lblPlayTitle_Resize);
 			// 
 			// lblRecDateLabel
 			// 
