@@ -8,6 +8,37 @@ namespace IcdAp.Tests
 	public unsafe class NativeTests
 	{
 		[Fact]
+		public void QueryResultsRoundTripThroughTheArray()
+		{
+			CVariableArray arr = default(CVariableArray);
+			CVariable v = default(CVariable);
+			IntPtr name = Marshal.StringToHGlobalAnsi("録音01.wav");
+			try
+			{
+				// An int (commands 3 and 21) and a file name (command 1), added as the query adds them.
+				Module1.dvy(&v, 6);
+				Module1.djw(&arr, &v);
+				Module1.djc(&v, (sbyte*)name);
+				Module1.djw(&arr, &v);
+				// The array keeps its own copy of the string.
+				Module1.djd(&v);
+				Assert.Equal(6, Module1.CVAL_IntVal(Module1.CVAL_Element(&arr, 0)));
+				Assert.Equal("録音01.wav", Marshal.PtrToStringAnsi(Module1.diz(Module1.djt((IntPtr)(&arr), 1))));
+				Assert.True(Module1.dib(&v));
+				// Removing element 0 moves the name down.
+				Module1.dju(&arr, 0);
+				Assert.Equal(4099, Module1.djg(Module1.djt(&arr, 0)));
+				Assert.Equal("録音01.wav", Marshal.PtrToStringAnsi((IntPtr)Module1.diz(Module1.djt(&arr, 0))));
+				Module1.CVAL_KillVal(&arr, 1);
+				Assert.Equal(0, *(int*)((byte*)&arr + 12));
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(name);
+			}
+		}
+
+		[Fact]
 		public void CtmCountsAnsiBytesAndCtnKeepsCharactersWhole()
 		{
 			// Mono's ANSI is UTF-8: three bytes for a kana.
