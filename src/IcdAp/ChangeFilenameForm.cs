@@ -220,6 +220,71 @@ namespace IcdAp
 
 		}
         #endregion
+		private void ChangeFilenameForm_Load(object sender, EventArgs e)
+		{
+			txt_filename.Text = m_strSelectedFileName;
+			txt_filename.SelectAll();
+		}
+
+		private void btn_OK_Click(object sender, EventArgs e)
+		{
+			string strNewName = txt_filename.Text;
+			string strNewPath;
+
+			// An empty name is not taken; the dialog stays open.
+			if (strNewName.Length == 0)
+			{
+				return;
+			}
+			if (strNewName.IndexOfAny("\\/:*?\"<>|".ToCharArray()) > -1)
+			{
+				MessageBoxTool.CMesseageBoxTool.Show(this, ConvertTool.GetString("FORM_CFN_MSG_WRONG_FILE_NAME1")
+					+ System.Environment.NewLine + ConvertTool.GetString("FORM_CFN_MSG_WRONG_FILE_NAME2"),
+					ConvertTool.GetString("FORM_CAPTION_TITLE"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+
+			// 0: the recorder's file, otherwise a PC file or folder.
+			if (m_nViewType == 0)
+			{
+				m_strOldFilePath = m_strSelectDeviceFullPath;
+			}
+			else
+			{
+				m_strOldFilePath = Path.Combine(m_strSelectedFilePath, m_strSelectedFileName);
+			}
+			strNewPath = Path.Combine(Path.GetDirectoryName(m_strOldFilePath), strNewName);
+
+			if (strNewName != m_strSelectedFileName)
+			{
+				if (!CheckFileExist() || File.Exists(strNewPath) || Directory.Exists(strNewPath))
+				{
+					return;
+				}
+				try
+				{
+					if (Directory.Exists(m_strOldFilePath))
+					{
+						Directory.Move(m_strOldFilePath, strNewPath);
+					}
+					else
+					{
+						File.Move(m_strOldFilePath, strNewPath);
+					}
+				}
+				catch (Exception exc)
+				{
+					System.Diagnostics.Debug.WriteLine(exc.ToString());
+					return;
+				}
+				m_pUndoRename = new Undo(UNDO_TYPE.RENAME_FILE, strNewPath);
+				m_pUndoRename.AddRestore(strNewPath, m_strOldFilePath);
+			}
+
+			m_strFileName = strNewName;
+			DialogResult = DialogResult.OK;
+		}
+
 		private void txt_filename_TextChanged(object sender, EventArgs e)
 		{
 			// The limit is measured with Module1.ctm, not Text.Length; MaxLength 247 caps the

@@ -213,6 +213,28 @@ namespace IcdAp
 
 		#region Event
 
+		private void ChangeFolderIconForm_Load(object sender, System.EventArgs e)
+		{
+			SetSelectedFolderIconList();
+		}
+
+		private void m_btnOK_Click(object sender, System.EventArgs e)
+		{
+			UInt16 wFldIconId = 0;
+
+			if ( m_lstIcon.SelectedIndices.Count == 0 )
+			{
+				return;
+			}
+			ConvertTool.ConvListIndexToFolderIconId( m_lstIcon.SelectedIndices[0], &wFldIconId );
+			if ( 0 != UpdateFolderIcon( wFldIconId ) || 0 != UpdateFolderTitle( wFldIconId ) )
+			{
+				this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+				return;
+			}
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
+		}
+
 		private void m_lstIcon_DoubleClick(object sender, System.EventArgs e)
 		{
 			m_btnOK_Click( sender, e );
@@ -221,6 +243,51 @@ namespace IcdAp
 		#endregion
 
 		#region Member functions
+
+		/// <summary>
+		/// 変更前のフォルダアイコンIDとフォルダ名を取得
+		/// </summary>
+		private void Init()
+		{
+			string strTitle = String.Empty;
+
+			m_rsmgrStr = new System.Resources.ResourceManager( "IcdAp.Strings", typeof(ChangeFolderIconForm).Assembly );
+			m_wBfFldIconId = 0;
+			if ( m_pIadManager != null )
+			{
+				m_pIadManager.GetFolderInfo( (short)m_nFolderNo, ref m_wBfFldIconId, ref strTitle );
+			}
+			m_tcBfFldTitle = (sbyte*)Marshal.StringToHGlobalAnsi( strTitle );
+			m_wAfFldIconId = m_wBfFldIconId;
+			m_strAfFldTitle = strTitle;
+		}
+
+		/// <summary>
+		/// フォルダアイコン名をリストに設定
+		/// </summary>
+		private void InitFolderIconList()
+		{
+			for ( int i = 0; i < m_lstIcon.Items.Count; i++ )
+			{
+				m_lstIcon.Items[i].Text = m_rsmgrStr.GetString( "FOLDER_ICON_NAME_" + i );
+			}
+		}
+
+		/// <summary>
+		/// フォルダ名をアイコン名に変更するか: 変更前の名前が空か、変更前アイコンの名前のままの時
+		/// </summary>
+		/// <returns>0:成功, -1:失敗</returns>
+		private int IsUpdateFolderTitle( UInt16 wFldIconId, ref bool bTrans )
+		{
+			int		nBfIdx		= -1;
+			string	strBfTitle	= new string( m_tcBfFldTitle );
+
+			ConvertTool.ConvFolderIconIdToListIndex( m_wBfFldIconId, ref nBfIdx );
+			bTrans = ( wFldIconId != m_wBfFldIconId ) &&
+				( strBfTitle.Length == 0 ||
+				( 0 <= nBfIdx && nBfIdx < m_lstIcon.Items.Count && strBfTitle == m_lstIcon.Items[nBfIdx].Text ) );
+			return 0;
+		}
 
 		/// <summary>
 		/// フォルダアイコンリスト選択

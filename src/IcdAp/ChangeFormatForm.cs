@@ -116,6 +116,15 @@ namespace IcdAp
 			m_strExample = string.Copy( strSelectFileName );
 		}
 
+		/// <summary>
+		/// 変換するファイル (フルパス)
+		/// </summary>
+		public void SetFileNames( StringCollection inFileNames )
+		{
+			m_inFileNames = inFileNames;
+			m_iFileCnt = inFileNames.Count;
+		}
+
 	
 		/// <summary>
 		/// ファイルの存在チェック
@@ -530,6 +539,151 @@ namespace IcdAp
 			this.ResumeLayout(false);
 
 		}
+		/// <summary>
+		/// 言語: 0 日本語, 1 その他
+		/// </summary>
+		private int GetCurrentCulture()
+		{
+			return ( System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ja" ) ? 0 : 1;
+		}
+
+		private void ChangeFormatForm_Load(object sender, System.EventArgs e)
+		{
+			m_outFileNames = new StringCollection();
+			for( int i = 0; i < m_iFileCnt; i++ ){
+				listDeviceList.Items.Add( Path.GetFileName( m_inFileNames[i] ) );
+			}
+			txtSaveFolder.Text = m_strPath;
+			listNameMsgNo.Items[1].Checked = true;
+			cmbSetting.SelectedIndex = 1;
+			UpdateFileName();
+		}
+
+		/// <summary>
+		/// 領域設定: IC なら本体の形式のみ、FILE ならバイオスクープの4形式と WAV の3形式
+		/// </summary>
+		private void cmbSetting_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			cmbAfterFormat.Items.Clear();
+			m_ConvCode = new StringCollection();
+			AddAfterFormat( "CONVERT_ITEM_VOISCAPE_LPEC_ST", 12 );
+			if( cmbSetting.SelectedIndex == 1 ){
+				AddAfterFormat( "CONVERT_ITEM_VOISCAPE_LPEC_STLP", 13 );
+				AddAfterFormat( "CONVERT_ITEM_VOISCAPE_LPEC_SP", 14 );
+				AddAfterFormat( "CONVERT_ITEM_VOISCAPE_LPEC_LP", 15 );
+				AddAfterFormat( "WAV_DEFAULT", 3 );
+				AddAfterFormat( "WAV_STEREO_44", 4 );
+				AddAfterFormat( "WAV_MONO_11", 5 );
+			}
+			cmbAfterFormat.SelectedIndex = 0;
+		}
+
+		private void AddAfterFormat( string strRes, int nConvCode )
+		{
+			cmbAfterFormat.Items.Add( ConvertTool.GetString( strRes ) );
+			m_ConvCode.Add( Convert.ToString( nConvCode ) );
+		}
+
+		/// <summary>
+		/// 変換後の拡張子: バイオスクープはフォルダなので無し
+		/// </summary>
+		private void cmbAfterFormat_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			m_strExtension = CheckAfterFormatVoiscape() ? "" : ".wav";
+			UpdateFileName();
+		}
+
+		private void btnReference_Click(object sender, System.EventArgs e)
+		{
+			saveFolderBrowserDialog.SelectedPath = txtSaveFolder.Text;
+			if( saveFolderBrowserDialog.ShowDialog( this ) == DialogResult.OK ){
+				txtSaveFolder.Text = saveFolderBrowserDialog.SelectedPath;
+			}
+		}
+
+		/// <summary>
+		/// 変換: 保存先フォルダに、チェックされた部品の順で作ったファイル名で
+		/// </summary>
+		private void btnChange_Click(object sender, System.EventArgs e)
+		{
+			int i;
+			int nRet;
+			string strOut;
+
+			if( cmbAfterFormat.SelectedIndex < 0 || !Directory.Exists( m_strPath ) ){
+				return;
+			}
+			m_outFileNames = new StringCollection();
+			for( i = 0; i < m_iFileCnt; i++ ){
+				strOut = Path.Combine( m_strPath, MakeOutName( m_inFileNames[i], i + 1, -1 ) );
+				if( FileExists( strOut ) == 1 ){
+					return;
+				}
+				m_outFileNames.Add( strOut );
+			}
+
+			IntPtr[] hIn = new IntPtr[m_iFileCnt];
+			IntPtr[] hOut = new IntPtr[m_iFileCnt];
+			for( i = 0; i < m_iFileCnt; i++ ){
+				hIn[i] = Marshal.StringToHGlobalAnsi( m_inFileNames[i] );
+				hOut[i] = Marshal.StringToHGlobalAnsi( m_outFileNames[i] );
+			}
+			unsafe
+			{
+				sbyte** ppIn = stackalloc sbyte*[m_iFileCnt];
+				sbyte** ppOut = stackalloc sbyte*[m_iFileCnt];
+				int* pResult = stackalloc int[m_iFileCnt];
+				for( i = 0; i < m_iFileCnt; i++ ){
+					ppIn[i] = (sbyte*)hIn[i].ToPointer();
+					ppOut[i] = (sbyte*)hOut[i].ToPointer();
+				}
+				nRet = Module1.convFileConvert( ppIn, m_iFileCnt, Convert.ToUInt32( m_ConvCode[cmbAfterFormat.SelectedIndex] ), ppOut, pResult, (short)m_nLanguage );
+			}
+			for( i = 0; i < m_iFileCnt; i++ ){
+				Marshal.FreeHGlobal( hIn[i] );
+				Marshal.FreeHGlobal( hOut[i] );
+			}
+			if( nRet != 0 ){
+				return;
+			}
+			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// 変換後の名前の見本
+		/// </summary>
+		private void UpdateFileName()
+		{
+			lblAfterNameData.Text = MakeOutName( m_strExample, 1, -1 );
+		}
+
+		/// <summary>
+		/// ItemCheck ではチェック状態が変わる前なので、checkedIndex の項目は逆の状態で見本を作る
+		/// </summary>
+		private void UpdateFileName( int checkedIndex )
+		{
+			lblAfterNameData.Text = MakeOutName( m_strExample, 1, checkedIndex );
+		}
+
+		private string MakeOutName( string strOrgName, int nNo, int nToggle )
+		{
+			StringBuilder sb = new StringBuilder();
+			for( int i = 0; i < listNameMsgNo.Items.Count; i++ ){
+				ListViewItem item = listNameMsgNo.Items[i];
+				if( item.Checked == ( i == nToggle ) ){
+					continue;
+				}
+				if( item.Text == m_strKeyword ){
+					sb.Append( txtKeyword.Text );
+				}else if( item.Text == m_strOrdName ){
+					sb.Append( Path.GetFileNameWithoutExtension( strOrgName ) );
+				}else{
+					sb.Append( Convert.ToString( nNo ) );
+				}
+			}
+			return sb.ToString() + m_strExtension;
+		}
+
 		#region リストボックス選択
 		// リストボックスのアイテム選択地での挙動
 		private void listNameMsgNo_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -372,6 +372,136 @@ namespace IcdAp
 		//ListItemをClearするための配列
 		private System.Collections.ArrayList m_arrListViewItems;
 
+		//	-------------------		表示		-------------------
+		// Rows come from the main lists: the recorder's (0: number, user, title, rec date, rec time,
+		// format, file name) or the PC's (0: file name, user, title, rec date, rec time, ...).
+		private void CombineForm_Load(object sender, System.EventArgs e)
+		{
+			int i;
+			ListViewItem srcItem;
+			ListViewItem item;
+
+			m_lTotalDuration = 0;
+			listMessage.Items.Clear();
+			for(i = 0;i < m_arrListViewItems.Count;i++)
+			{
+				srcItem = (ListViewItem)m_arrListViewItems[i];
+				item = new ListViewItem(Convert.ToString(i + 1), 0);
+				item.SubItems.Add(m_nViewType == 0 ? srcItem.SubItems[6].Text : srcItem.Text);
+				item.SubItems.Add(srcItem.SubItems[1].Text);
+				item.SubItems.Add(srcItem.SubItems[2].Text);
+				item.SubItems.Add(srcItem.SubItems[4].Text);
+				item.Tag = m_strCombineFileNames[i];
+				listMessage.Items.Add(item);
+
+				//	録音時間 (HH:MM:SS) を秒で加算
+				int nSec = 0;
+				foreach(string strPart in srcItem.SubItems[4].Text.Split(':'))
+				{
+					nSec = nSec * 60 + Convert.ToInt32(strPart);
+				}
+				m_lTotalDuration += nSec;
+			}
+			lblTime.Text = SecToCounterCaption(m_lTotalDuration);
+
+			//	コンバイン後のファイル名は先頭ファイルの名前 + _c
+			m_strCombineFilePath = Path.GetDirectoryName(m_strCombineFileNames[0]);
+			m_strCombineExt = Path.GetExtension(m_strCombineFileNames[0]);
+			txtCombineName.Text = MakeFileName(m_strCombineFileNames[0], Path.GetFileNameWithoutExtension(m_strCombineFileNames[0]));
+			SetDeleteCheck(m_strCombineFileNames);
+			btnCombine.Enabled = (listMessage.Items.Count > 1 && txtCombineName.Text.Length > 0);
+		}
+
+		//	-------------------		コンバイン		-------------------
+		private void btnCombine_Click(object sender, System.EventArgs e)
+		{
+			int i;
+			int nRet;
+			int nCount = listMessage.Items.Count;
+			string strOutPath;
+
+			//	2ファイル以上でコンバインする
+			if(nCount < 2 || txtCombineName.Text.Length == 0)
+			{
+				return;
+			}
+			strOutPath = Path.Combine(m_strCombineFilePath, txtCombineName.Text + m_strCombineExt);
+			if(!CheckOutFileName(strOutPath))
+			{
+				return;
+			}
+
+			//	リストの順番でコンバインする
+			IntPtr[] hIn = new IntPtr[nCount];
+			IntPtr hOut = Marshal.StringToHGlobalAnsi(strOutPath);
+			m_arrListViewItems.Clear();
+			for(i = 0;i < nCount;i++)
+			{
+				hIn[i] = Marshal.StringToHGlobalAnsi((string)listMessage.Items[i].Tag);
+				m_arrListViewItems.Add(listMessage.Items[i]);
+			}
+			unsafe
+			{
+				sbyte** ppIn = stackalloc sbyte*[nCount];
+				for(i = 0;i < nCount;i++)
+				{
+					ppIn[i] = (sbyte*)hIn[i].ToPointer();
+				}
+				if(m_nPCCombineType == 0)
+				{
+					nRet = Module1.convFileCombine(ppIn, nCount, (sbyte*)hOut.ToPointer(), 0);
+				}
+				else
+				{
+					nRet = Module1.convFileCombineForNancy(ppIn, nCount, (sbyte*)hOut.ToPointer(), 0);
+				}
+			}
+			for(i = 0;i < nCount;i++)
+			{
+				Marshal.FreeHGlobal(hIn[i]);
+			}
+			Marshal.FreeHGlobal(hOut);
+			if(nRet != 0)
+			{
+				return;
+			}
+
+			m_strCombineFileName = txtCombineName.Text;
+			m_bCheckAfterDelete = chkDelete.Checked;
+			m_pUndoCombine = new Undo(UNDO_TYPE.COMBINE_FILE, strOutPath);
+			m_pUndoCombine.AddRestore(strOutPath, null);
+			DialogResult = DialogResult.OK;
+		}
+
+		private void btnUp_Click(object sender, System.EventArgs e)
+		{
+			MoveRow(-1);
+		}
+
+		private void btnDown_Click(object sender, System.EventArgs e)
+		{
+			MoveRow(1);
+		}
+
+		private void listMessage_ItemDraged(object sender, System.Windows.Forms.ItemDragEventArgs e)
+		{
+			if( e.Button == MouseButtons.Left)
+			{
+				listMessage.DoDragDrop(e.Item, DragDropEffects.Move);
+			}
+		}
+
+		private void txtCombineName_TextChanged(object sender, System.EventArgs e)
+		{
+			if(Module1.ctm(txtCombineName.Text) > 247)
+			{
+				txtCombineName.Text = Module1.ctn(txtCombineName.Text, 247);
+				txtCombineName.SelectionStart = txtCombineName.Text.Length;
+				txtCombineName.SelectionLength = 0;
+			}
+			btnCombine.Enabled = (listMessage.Items.Count > 1 && txtCombineName.Text.Length > 0);
+		}
+
 		//コンバインする top を0に
 		private void MoveRow(int data)
 		{
