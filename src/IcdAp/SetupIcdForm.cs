@@ -113,6 +113,550 @@ namespace IcdAp
 			base.Dispose( disposing );
 		}
 
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.tclDevice = new System.Windows.Forms.TabControl();
+			this.tbpDevice = new System.Windows.Forms.TabPage();
+			this.pctIcoIcd = new System.Windows.Forms.PictureBox();
+			this.lblExpIcd = new System.Windows.Forms.Label();
+			this.grpAll = new System.Windows.Forms.GroupBox();
+			this.lblLight = new System.Windows.Forms.Label();
+			this.pnlBackLight = new System.Windows.Forms.Panel();
+			this.rdoLightOn = new System.Windows.Forms.RadioButton();
+			this.rdoLightOff = new System.Windows.Forms.RadioButton();
+			this.lblBeep = new System.Windows.Forms.Label();
+			this.pnlBeep = new System.Windows.Forms.Panel();
+			this.rdoBeepOn = new System.Windows.Forms.RadioButton();
+			this.rdoBeepOff = new System.Windows.Forms.RadioButton();
+			this.lblClock = new System.Windows.Forms.Label();
+			this.pnlTime = new System.Windows.Forms.Panel();
+			this.rdoAuto = new System.Windows.Forms.RadioButton();
+			this.rdoManual = new System.Windows.Forms.RadioButton();
+			this.lblPic = new System.Windows.Forms.Label();
+			this.pnlSize = new System.Windows.Forms.Panel();
+			this.rdoBig = new System.Windows.Forms.RadioButton();
+			this.rdoSmall = new System.Windows.Forms.RadioButton();
+			this.lblShow = new System.Windows.Forms.Label();
+			this.pnlCounter = new System.Windows.Forms.Panel();
+			this.rdoCounter = new System.Windows.Forms.RadioButton();
+			this.rdoTime = new System.Windows.Forms.RadioButton();
+			this.rdoRecDate = new System.Windows.Forms.RadioButton();
+			this.rdoRecTime = new System.Windows.Forms.RadioButton();
+			this.grpRec = new System.Windows.Forms.GroupBox();
+			this.lblRec = new System.Windows.Forms.Label();
+			this.pnlMode = new System.Windows.Forms.Panel();
+			this.rdoSt = new System.Windows.Forms.RadioButton();
+			this.rdoStlp = new System.Windows.Forms.RadioButton();
+			this.rdoSp = new System.Windows.Forms.RadioButton();
+			this.rdoLp = new System.Windows.Forms.RadioButton();
+			this.grpPlay = new System.Windows.Forms.GroupBox();
+			this.lblRep = new System.Windows.Forms.Label();
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.rdoRepOn = new System.Windows.Forms.RadioButton();
+			this.rdoRepOff = new System.Windows.Forms.RadioButton();
+			this.lblDpc = new System.Windows.Forms.Label();
+			this.panel2 = new System.Windows.Forms.Panel();
+			this.rdoDpcOn = new System.Windows.Forms.RadioButton();
+			this.rdoDpcOff = new System.Windows.Forms.RadioButton();
+			this.trcDpc = new System.Windows.Forms.TrackBar();
+			this.txtDpc = new System.Windows.Forms.TextBox();
+			this.label2 = new System.Windows.Forms.Label();
+			this.lblMin = new System.Windows.Forms.Label();
+			this.lblZero = new System.Windows.Forms.Label();
+			this.lblMax = new System.Windows.Forms.Label();
+			this.lblUser = new System.Windows.Forms.Label();
+			this.txtUser = new System.Windows.Forms.TextBox();
+			this.btnOk = new System.Windows.Forms.Button();
+			this.btnCancel = new System.Windows.Forms.Button();
+			this.btnHelp = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// tclDevice
+			// 
+			this.tclDevice.Location = new System.Drawing.Point(8, 8);
+			this.tclDevice.Size = new System.Drawing.Size(384, 392);
+			this.tclDevice.SelectedIndex = 0;
+			this.tclDevice.TabIndex = 0;
+			this.tclDevice.Name = "tclDevice";
+			this.tclDevice.Controls.Add(this.tbpDevice);
+			// 
+			// tbpDevice
+			// 
+			this.tbpDevice.Location = new System.Drawing.Point(4, 21);
+			this.tbpDevice.Size = new System.Drawing.Size(376, 367);
+			this.tbpDevice.TabIndex = 0;
+			this.tbpDevice.Name = "tbpDevice";
+			this.tbpDevice.Controls.Add(this.pctIcoIcd);
+			this.tbpDevice.Controls.Add(this.lblExpIcd);
+			this.tbpDevice.Controls.Add(this.grpAll);
+			this.tbpDevice.Controls.Add(this.grpRec);
+			this.tbpDevice.Controls.Add(this.grpPlay);
+			this.tbpDevice.Controls.Add(this.lblUser);
+			this.tbpDevice.Controls.Add(this.txtUser);
+			// 
+			// pctIcoIcd
+			// 
+			this.pctIcoIcd.Location = new System.Drawing.Point(8, 8);
+			this.pctIcoIcd.Size = new System.Drawing.Size(32, 32);
+			this.pctIcoIcd.TabIndex = 0;
+			this.pctIcoIcd.TabStop = false;
+			this.pctIcoIcd.Name = "pctIcoIcd";
+			// 
+			// lblExpIcd
+			// 
+			this.lblExpIcd.Location = new System.Drawing.Point(48, 8);
+			this.lblExpIcd.Size = new System.Drawing.Size(312, 32);
+			this.lblExpIcd.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblExpIcd.Name = "lblExpIcd";
+			// 
+			// grpAll
+			// 
+			this.grpAll.Location = new System.Drawing.Point(8, 48);
+			this.grpAll.Size = new System.Drawing.Size(360, 124);
+			this.grpAll.TabIndex = 1;
+			this.grpAll.Name = "grpAll";
+			this.grpAll.Controls.Add(this.lblLight);
+			this.grpAll.Controls.Add(this.pnlBackLight);
+			this.grpAll.Controls.Add(this.lblBeep);
+			this.grpAll.Controls.Add(this.pnlBeep);
+			this.grpAll.Controls.Add(this.lblClock);
+			this.grpAll.Controls.Add(this.pnlTime);
+			this.grpAll.Controls.Add(this.lblPic);
+			this.grpAll.Controls.Add(this.pnlSize);
+			this.grpAll.Controls.Add(this.lblShow);
+			this.grpAll.Controls.Add(this.pnlCounter);
+			// 
+			// lblLight
+			// 
+			this.lblLight.Location = new System.Drawing.Point(8, 16);
+			this.lblLight.Size = new System.Drawing.Size(96, 20);
+			this.lblLight.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblLight.Name = "lblLight";
+			// 
+			// pnlBackLight
+			// 
+			this.pnlBackLight.Location = new System.Drawing.Point(104, 16);
+			this.pnlBackLight.Size = new System.Drawing.Size(248, 20);
+			this.pnlBackLight.TabIndex = 1;
+			this.pnlBackLight.Name = "pnlBackLight";
+			this.pnlBackLight.Controls.Add(this.rdoLightOn);
+			this.pnlBackLight.Controls.Add(this.rdoLightOff);
+			// 
+			// rdoLightOn
+			// 
+			this.rdoLightOn.Location = new System.Drawing.Point(0, 0);
+			this.rdoLightOn.Size = new System.Drawing.Size(80, 20);
+			this.rdoLightOn.TabIndex = 1;
+			this.rdoLightOn.CheckedChanged += new System.EventHandler(this.rdoLightOn_CheckedChanged_1);
+			this.rdoLightOn.Name = "rdoLightOn";
+			// 
+			// rdoLightOff
+			// 
+			this.rdoLightOff.Location = new System.Drawing.Point(82, 0);
+			this.rdoLightOff.Size = new System.Drawing.Size(80, 20);
+			this.rdoLightOff.TabIndex = 2;
+			this.rdoLightOff.CheckedChanged += new System.EventHandler(this.rdoLightOff_CheckedChanged_1);
+			this.rdoLightOff.Name = "rdoLightOff";
+			// 
+			// lblBeep
+			// 
+			this.lblBeep.Location = new System.Drawing.Point(8, 36);
+			this.lblBeep.Size = new System.Drawing.Size(96, 20);
+			this.lblBeep.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblBeep.Name = "lblBeep";
+			// 
+			// pnlBeep
+			// 
+			this.pnlBeep.Location = new System.Drawing.Point(104, 36);
+			this.pnlBeep.Size = new System.Drawing.Size(248, 20);
+			this.pnlBeep.TabIndex = 3;
+			this.pnlBeep.Name = "pnlBeep";
+			this.pnlBeep.Controls.Add(this.rdoBeepOn);
+			this.pnlBeep.Controls.Add(this.rdoBeepOff);
+			// 
+			// rdoBeepOn
+			// 
+			this.rdoBeepOn.Location = new System.Drawing.Point(0, 0);
+			this.rdoBeepOn.Size = new System.Drawing.Size(80, 20);
+			this.rdoBeepOn.TabIndex = 1;
+			this.rdoBeepOn.CheckedChanged += new System.EventHandler(this.rdoBeepOn_CheckedChanged_1);
+			this.rdoBeepOn.Name = "rdoBeepOn";
+			// 
+			// rdoBeepOff
+			// 
+			this.rdoBeepOff.Location = new System.Drawing.Point(82, 0);
+			this.rdoBeepOff.Size = new System.Drawing.Size(80, 20);
+			this.rdoBeepOff.TabIndex = 2;
+			this.rdoBeepOff.CheckedChanged += new System.EventHandler(this.rdoBeepOff_CheckedChanged_1);
+			this.rdoBeepOff.Name = "rdoBeepOff";
+			// 
+			// lblClock
+			// 
+			this.lblClock.Location = new System.Drawing.Point(8, 56);
+			this.lblClock.Size = new System.Drawing.Size(96, 20);
+			this.lblClock.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblClock.Name = "lblClock";
+			// 
+			// pnlTime
+			// 
+			this.pnlTime.Location = new System.Drawing.Point(104, 56);
+			this.pnlTime.Size = new System.Drawing.Size(248, 20);
+			this.pnlTime.TabIndex = 5;
+			this.pnlTime.Name = "pnlTime";
+			this.pnlTime.Controls.Add(this.rdoAuto);
+			this.pnlTime.Controls.Add(this.rdoManual);
+			// 
+			// rdoAuto
+			// 
+			this.rdoAuto.Location = new System.Drawing.Point(0, 0);
+			this.rdoAuto.Size = new System.Drawing.Size(80, 20);
+			this.rdoAuto.TabIndex = 1;
+			this.rdoAuto.CheckedChanged += new System.EventHandler(this.rdoAuto_CheckedChanged_1);
+			this.rdoAuto.Name = "rdoAuto";
+			// 
+			// rdoManual
+			// 
+			this.rdoManual.Location = new System.Drawing.Point(82, 0);
+			this.rdoManual.Size = new System.Drawing.Size(80, 20);
+			this.rdoManual.TabIndex = 2;
+			this.rdoManual.CheckedChanged += new System.EventHandler(this.rdoManual_CheckedChanged_1);
+			this.rdoManual.Name = "rdoManual";
+			// 
+			// lblPic
+			// 
+			this.lblPic.Location = new System.Drawing.Point(8, 76);
+			this.lblPic.Size = new System.Drawing.Size(96, 20);
+			this.lblPic.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblPic.Name = "lblPic";
+			// 
+			// pnlSize
+			// 
+			this.pnlSize.Location = new System.Drawing.Point(104, 76);
+			this.pnlSize.Size = new System.Drawing.Size(248, 20);
+			this.pnlSize.TabIndex = 7;
+			this.pnlSize.Name = "pnlSize";
+			this.pnlSize.Controls.Add(this.rdoBig);
+			this.pnlSize.Controls.Add(this.rdoSmall);
+			// 
+			// rdoBig
+			// 
+			this.rdoBig.Location = new System.Drawing.Point(0, 0);
+			this.rdoBig.Size = new System.Drawing.Size(80, 20);
+			this.rdoBig.TabIndex = 1;
+			this.rdoBig.CheckedChanged += new System.EventHandler(this.rdoBig_CheckedChanged_1);
+			this.rdoBig.Name = "rdoBig";
+			// 
+			// rdoSmall
+			// 
+			this.rdoSmall.Location = new System.Drawing.Point(82, 0);
+			this.rdoSmall.Size = new System.Drawing.Size(80, 20);
+			this.rdoSmall.TabIndex = 2;
+			this.rdoSmall.CheckedChanged += new System.EventHandler(this.rdoSmall_CheckedChanged_1);
+			this.rdoSmall.Name = "rdoSmall";
+			// 
+			// lblShow
+			// 
+			this.lblShow.Location = new System.Drawing.Point(8, 96);
+			this.lblShow.Size = new System.Drawing.Size(96, 20);
+			this.lblShow.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblShow.Name = "lblShow";
+			// 
+			// pnlCounter
+			// 
+			this.pnlCounter.Location = new System.Drawing.Point(104, 96);
+			this.pnlCounter.Size = new System.Drawing.Size(248, 20);
+			this.pnlCounter.TabIndex = 9;
+			this.pnlCounter.Name = "pnlCounter";
+			this.pnlCounter.Controls.Add(this.rdoCounter);
+			this.pnlCounter.Controls.Add(this.rdoTime);
+			this.pnlCounter.Controls.Add(this.rdoRecDate);
+			this.pnlCounter.Controls.Add(this.rdoRecTime);
+			// 
+			// rdoCounter
+			// 
+			this.rdoCounter.Location = new System.Drawing.Point(0, 0);
+			this.rdoCounter.Size = new System.Drawing.Size(60, 20);
+			this.rdoCounter.TabIndex = 1;
+			this.rdoCounter.CheckedChanged += new System.EventHandler(this.rdoCounter_CheckedChanged_1);
+			this.rdoCounter.Name = "rdoCounter";
+			// 
+			// rdoTime
+			// 
+			this.rdoTime.Location = new System.Drawing.Point(62, 0);
+			this.rdoTime.Size = new System.Drawing.Size(60, 20);
+			this.rdoTime.TabIndex = 2;
+			this.rdoTime.CheckedChanged += new System.EventHandler(this.rdoTime_CheckedChanged_1);
+			this.rdoTime.Name = "rdoTime";
+			// 
+			// rdoRecDate
+			// 
+			this.rdoRecDate.Location = new System.Drawing.Point(124, 0);
+			this.rdoRecDate.Size = new System.Drawing.Size(60, 20);
+			this.rdoRecDate.TabIndex = 3;
+			this.rdoRecDate.CheckedChanged += new System.EventHandler(this.rdoRecDate_CheckedChanged_1);
+			this.rdoRecDate.Name = "rdoRecDate";
+			// 
+			// rdoRecTime
+			// 
+			this.rdoRecTime.Location = new System.Drawing.Point(186, 0);
+			this.rdoRecTime.Size = new System.Drawing.Size(60, 20);
+			this.rdoRecTime.TabIndex = 4;
+			this.rdoRecTime.CheckedChanged += new System.EventHandler(this.rdoRecTime_CheckedChanged_1);
+			this.rdoRecTime.Name = "rdoRecTime";
+			// 
+			// grpRec
+			// 
+			this.grpRec.Location = new System.Drawing.Point(8, 176);
+			this.grpRec.Size = new System.Drawing.Size(360, 44);
+			this.grpRec.TabIndex = 2;
+			this.grpRec.Name = "grpRec";
+			this.grpRec.Controls.Add(this.lblRec);
+			this.grpRec.Controls.Add(this.pnlMode);
+			// 
+			// lblRec
+			// 
+			this.lblRec.Location = new System.Drawing.Point(8, 16);
+			this.lblRec.Size = new System.Drawing.Size(96, 20);
+			this.lblRec.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblRec.Name = "lblRec";
+			// 
+			// pnlMode
+			// 
+			this.pnlMode.Location = new System.Drawing.Point(104, 16);
+			this.pnlMode.Size = new System.Drawing.Size(248, 20);
+			this.pnlMode.TabIndex = 1;
+			this.pnlMode.Name = "pnlMode";
+			this.pnlMode.Controls.Add(this.rdoSt);
+			this.pnlMode.Controls.Add(this.rdoStlp);
+			this.pnlMode.Controls.Add(this.rdoSp);
+			this.pnlMode.Controls.Add(this.rdoLp);
+			// 
+			// rdoSt
+			// 
+			this.rdoSt.Location = new System.Drawing.Point(0, 0);
+			this.rdoSt.Size = new System.Drawing.Size(60, 20);
+			this.rdoSt.TabIndex = 1;
+			this.rdoSt.CheckedChanged += new System.EventHandler(this.rdoSt_CheckedChanged_1);
+			this.rdoSt.Name = "rdoSt";
+			// 
+			// rdoStlp
+			// 
+			this.rdoStlp.Location = new System.Drawing.Point(62, 0);
+			this.rdoStlp.Size = new System.Drawing.Size(60, 20);
+			this.rdoStlp.TabIndex = 2;
+			this.rdoStlp.CheckedChanged += new System.EventHandler(this.rdoStlp_CheckedChanged);
+			this.rdoStlp.Name = "rdoStlp";
+			// 
+			// rdoSp
+			// 
+			this.rdoSp.Location = new System.Drawing.Point(124, 0);
+			this.rdoSp.Size = new System.Drawing.Size(60, 20);
+			this.rdoSp.TabIndex = 3;
+			this.rdoSp.CheckedChanged += new System.EventHandler(this.rdoSp_CheckedChanged_1);
+			this.rdoSp.Name = "rdoSp";
+			// 
+			// rdoLp
+			// 
+			this.rdoLp.Location = new System.Drawing.Point(186, 0);
+			this.rdoLp.Size = new System.Drawing.Size(60, 20);
+			this.rdoLp.TabIndex = 4;
+			this.rdoLp.CheckedChanged += new System.EventHandler(this.rdoLp_CheckedChanged_1);
+			this.rdoLp.Name = "rdoLp";
+			// 
+			// grpPlay
+			// 
+			this.grpPlay.Location = new System.Drawing.Point(8, 224);
+			this.grpPlay.Size = new System.Drawing.Size(360, 108);
+			this.grpPlay.TabIndex = 3;
+			this.grpPlay.Name = "grpPlay";
+			this.grpPlay.Controls.Add(this.lblRep);
+			this.grpPlay.Controls.Add(this.panel1);
+			this.grpPlay.Controls.Add(this.lblDpc);
+			this.grpPlay.Controls.Add(this.panel2);
+			this.grpPlay.Controls.Add(this.trcDpc);
+			this.grpPlay.Controls.Add(this.txtDpc);
+			this.grpPlay.Controls.Add(this.label2);
+			this.grpPlay.Controls.Add(this.lblMin);
+			this.grpPlay.Controls.Add(this.lblZero);
+			this.grpPlay.Controls.Add(this.lblMax);
+			// 
+			// lblRep
+			// 
+			this.lblRep.Location = new System.Drawing.Point(8, 16);
+			this.lblRep.Size = new System.Drawing.Size(96, 20);
+			this.lblRep.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblRep.Name = "lblRep";
+			// 
+			// panel1
+			// 
+			this.panel1.Location = new System.Drawing.Point(104, 16);
+			this.panel1.Size = new System.Drawing.Size(248, 20);
+			this.panel1.TabIndex = 1;
+			this.panel1.Name = "panel1";
+			this.panel1.Controls.Add(this.rdoRepOn);
+			this.panel1.Controls.Add(this.rdoRepOff);
+			// 
+			// rdoRepOn
+			// 
+			this.rdoRepOn.Location = new System.Drawing.Point(0, 0);
+			this.rdoRepOn.Size = new System.Drawing.Size(80, 20);
+			this.rdoRepOn.TabIndex = 1;
+			this.rdoRepOn.CheckedChanged += new System.EventHandler(this.rdoRepOn_CheckedChanged_1);
+			this.rdoRepOn.Name = "rdoRepOn";
+			// 
+			// rdoRepOff
+			// 
+			this.rdoRepOff.Location = new System.Drawing.Point(82, 0);
+			this.rdoRepOff.Size = new System.Drawing.Size(80, 20);
+			this.rdoRepOff.TabIndex = 2;
+			this.rdoRepOff.CheckedChanged += new System.EventHandler(this.rdoRepOff_CheckedChanged_1);
+			this.rdoRepOff.Name = "rdoRepOff";
+			// 
+			// lblDpc
+			// 
+			this.lblDpc.Location = new System.Drawing.Point(8, 36);
+			this.lblDpc.Size = new System.Drawing.Size(96, 20);
+			this.lblDpc.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblDpc.Name = "lblDpc";
+			// 
+			// panel2
+			// 
+			this.panel2.Location = new System.Drawing.Point(104, 36);
+			this.panel2.Size = new System.Drawing.Size(248, 20);
+			this.panel2.TabIndex = 2;
+			this.panel2.Name = "panel2";
+			this.panel2.Controls.Add(this.rdoDpcOn);
+			this.panel2.Controls.Add(this.rdoDpcOff);
+			// 
+			// rdoDpcOn
+			// 
+			this.rdoDpcOn.Location = new System.Drawing.Point(0, 0);
+			this.rdoDpcOn.Size = new System.Drawing.Size(80, 20);
+			this.rdoDpcOn.TabIndex = 1;
+			this.rdoDpcOn.CheckedChanged += new System.EventHandler(this.rdoDpcOn_CheckedChanged);
+			this.rdoDpcOn.Name = "rdoDpcOn";
+			// 
+			// rdoDpcOff
+			// 
+			this.rdoDpcOff.Location = new System.Drawing.Point(82, 0);
+			this.rdoDpcOff.Size = new System.Drawing.Size(80, 20);
+			this.rdoDpcOff.TabIndex = 2;
+			this.rdoDpcOff.CheckedChanged += new System.EventHandler(this.rdoDpcOff_CheckedChanged);
+			this.rdoDpcOff.Name = "rdoDpcOff";
+			// 
+			// trcDpc
+			// 
+			this.trcDpc.Location = new System.Drawing.Point(104, 56);
+			this.trcDpc.Size = new System.Drawing.Size(168, 30);
+			this.trcDpc.Minimum = -10;
+			this.trcDpc.Maximum = 20;
+			this.trcDpc.TabIndex = 3;
+			this.trcDpc.TickStyle = System.Windows.Forms.TickStyle.None;
+			this.trcDpc.Scroll += new System.EventHandler(this.trcDpc_Scroll);
+			this.trcDpc.Name = "trcDpc";
+			// 
+			// txtDpc
+			// 
+			this.txtDpc.Location = new System.Drawing.Point(280, 60);
+			this.txtDpc.Size = new System.Drawing.Size(48, 19);
+			this.txtDpc.ReadOnly = true;
+			this.txtDpc.TabIndex = 4;
+			this.txtDpc.Text = "0";
+			this.txtDpc.Name = "txtDpc";
+			// 
+			// label2
+			// 
+			this.label2.Location = new System.Drawing.Point(332, 60);
+			this.label2.Size = new System.Drawing.Size(20, 20);
+			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.label2.Text = "%";
+			this.label2.Name = "label2";
+			// 
+			// lblMin
+			// 
+			this.lblMin.Location = new System.Drawing.Point(104, 84);
+			this.lblMin.Size = new System.Drawing.Size(40, 20);
+			this.lblMin.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblMin.Text = "-50";
+			this.lblMin.Name = "lblMin";
+			// 
+			// lblZero
+			// 
+			this.lblZero.Location = new System.Drawing.Point(168, 84);
+			this.lblZero.Size = new System.Drawing.Size(40, 20);
+			this.lblZero.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblZero.Text = "0";
+			this.lblZero.Name = "lblZero";
+			// 
+			// lblMax
+			// 
+			this.lblMax.Location = new System.Drawing.Point(232, 84);
+			this.lblMax.Size = new System.Drawing.Size(40, 20);
+			this.lblMax.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblMax.Text = "+200";
+			this.lblMax.Name = "lblMax";
+			// 
+			// lblUser
+			// 
+			this.lblUser.Location = new System.Drawing.Point(8, 340);
+			this.lblUser.Size = new System.Drawing.Size(96, 20);
+			this.lblUser.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblUser.Name = "lblUser";
+			// 
+			// txtUser
+			// 
+			this.txtUser.Location = new System.Drawing.Point(104, 340);
+			this.txtUser.Size = new System.Drawing.Size(264, 19);
+			this.txtUser.MaxLength = 16;
+			this.txtUser.TabIndex = 4;
+			this.txtUser.Name = "txtUser";
+			// 
+			// btnOk
+			// 
+			this.btnOk.Location = new System.Drawing.Point(400, 29);
+			this.btnOk.Size = new System.Drawing.Size(88, 23);
+			this.btnOk.TabIndex = 1;
+			this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+			this.btnOk.Name = "btnOk";
+			// 
+			// btnCancel
+			// 
+			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCancel.Location = new System.Drawing.Point(400, 61);
+			this.btnCancel.Size = new System.Drawing.Size(88, 23);
+			this.btnCancel.TabIndex = 2;
+			this.btnCancel.Name = "btnCancel";
+			// 
+			// btnHelp
+			// 
+			this.btnHelp.Location = new System.Drawing.Point(400, 93);
+			this.btnHelp.Size = new System.Drawing.Size(88, 23);
+			this.btnHelp.TabIndex = 3;
+			this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
+			this.btnHelp.Name = "btnHelp";
+			// 
+			// SetupIcdForm
+			// 
+			this.AcceptButton = this.btnOk;
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
+			this.CancelButton = this.btnCancel;
+			this.ClientSize = new System.Drawing.Size(496, 408);
+			this.Controls.Add(this.tclDevice);
+			this.Controls.Add(this.btnOk);
+			this.Controls.Add(this.btnCancel);
+			this.Controls.Add(this.btnHelp);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "SetupIcdForm";
+			this.ShowInTaskbar = false;
+			this.Load += new System.EventHandler(this.SetupIcdForm_Load);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
 			CHtmlHelper.Open( 81u );
@@ -120,6 +664,109 @@ namespace IcdAp
 
 		public void btnOk_Click(object sender, System.EventArgs e)
 		{
+			RadioButton[][] rdoSetting = GetSettingRadioButtons();
+
+			if( m_pIadMan != null )
+			{
+				for( int i = 0; i < m_strSettingItem.Length; i++ )
+				{
+					for( int j = 0; j < rdoSetting[i].Length; j++ )
+					{
+						if( rdoSetting[i][j].Checked )
+							m_pIadMan.SetDeviceSetting( m_strSettingItem[i], Convert.ToString( j ) );
+					}
+				}
+				m_pIadMan.SetDeviceSetting( "DpcValue", Convert.ToString( GetDpcValue() ) );
+				m_pIadMan.SetDeviceSetting( "UserName", txtUser.Text );
+			}
+			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// 設定項目の名前; 値は選ばれたラジオボタンの番号 (GetSettingRadioButtons の順)
+		/// </summary>
+		private static readonly string[] m_strSettingItem = { "BackLight", "Beep", "Clock", "DisplaySize", "Counter", "RecMode", "Repeat", "Dpc" };
+
+		private RadioButton[][] GetSettingRadioButtons()
+		{
+			return new RadioButton[][] {
+				new RadioButton[] { rdoLightOff, rdoLightOn },
+				new RadioButton[] { rdoBeepOff, rdoBeepOn },
+				new RadioButton[] { rdoAuto, rdoManual },
+				new RadioButton[] { rdoBig, rdoSmall },
+				new RadioButton[] { rdoCounter, rdoTime, rdoRecDate, rdoRecTime },
+				new RadioButton[] { rdoSt, rdoStlp, rdoSp, rdoLp },
+				new RadioButton[] { rdoRepOff, rdoRepOn },
+				new RadioButton[] { rdoDpcOff, rdoDpcOn } };
+		}
+
+		/// <summary>
+		/// ICレコーダーの設定を読んで表示する
+		/// </summary>
+		private void ReadDeviceSetting()
+		{
+			string strValue = null;
+			RadioButton[][] rdoSetting = GetSettingRadioButtons();
+
+			for( int i = 0; i < m_strSettingItem.Length; i++ )
+			{
+				if( m_pIadMan.GetDeviceSetting( m_strSettingItem[i], ref strValue ) == 0 )
+					rdoSetting[i][Convert.ToInt32( strValue )].Checked = true;
+			}
+			if( m_pIadMan.GetDeviceSetting( "DpcValue", ref strValue ) == 0 )
+				SetDpcValue( Convert.ToInt32( strValue ) );
+			txtDpc.Text = Convert.ToString( GetDpcValue() );
+			if( m_pIadMan.GetDeviceSetting( "UserName", ref strValue ) == 0 )
+				txtUser.Text = strValue;
+			SetBeepState();
+			SetTimeDateState();
+			SetCounterState();
+			SetDPCEnabled();
+		}
+
+		/// <summary>
+		/// ストリングテーブルから文字列取得
+		/// </summary>
+		private void SetResource()
+		{
+			Text				= ConvertTool.GetString( "MENU_STR_EXCHANGE_ICD" );
+			tbpDevice.Text		= ConvertTool.GetString( "FORM_SETUPICD_TAB_DEVICE" );
+			lblExpIcd.Text		= ConvertTool.GetString( "FORM_SETUPICD_INFO" );
+			grpAll.Text			= ConvertTool.GetString( "FORM_SETUPICD_GRP_ALL" );
+			grpRec.Text			= ConvertTool.GetString( "FORM_SETUPICD_GRP_REC" );
+			grpPlay.Text		= ConvertTool.GetString( "FORM_SETUPICD_GRP_PLAY" );
+			lblLight.Text		= ConvertTool.GetString( "FORM_SETUPICD_LIGHT" );
+			lblBeep.Text		= ConvertTool.GetString( "FORM_SETUPICD_BEEP" );
+			lblClock.Text		= ConvertTool.GetString( "FORM_SETUPICD_CLOCK" );
+			lblPic.Text			= ConvertTool.GetString( "FORM_SETUPICD_SIZE" );
+			lblShow.Text		= ConvertTool.GetString( "FORM_SETUPICD_SHOW" );
+			lblRec.Text			= ConvertTool.GetString( "FORM_SETUPICD_RECMODE" );
+			lblRep.Text			= ConvertTool.GetString( "FORM_SETUPICD_REPEAT" );
+			lblDpc.Text			= ConvertTool.GetString( "FORM_SETUPICD_DPC" );
+			lblUser.Text		= ConvertTool.GetString( "FORM_SETUPICD_USER" );
+			rdoLightOn.Text		= ConvertTool.GetString( "FORM_SETUPICD_ON" );
+			rdoBeepOn.Text		= rdoLightOn.Text;
+			rdoRepOn.Text		= rdoLightOn.Text;
+			rdoDpcOn.Text		= rdoLightOn.Text;
+			rdoLightOff.Text	= ConvertTool.GetString( "FORM_SETUPICD_OFF" );
+			rdoBeepOff.Text		= rdoLightOff.Text;
+			rdoRepOff.Text		= rdoLightOff.Text;
+			rdoDpcOff.Text		= rdoLightOff.Text;
+			rdoAuto.Text		= ConvertTool.GetString( "FORM_SETUPICD_AUTO" );
+			rdoManual.Text		= ConvertTool.GetString( "FORM_SETUPICD_MANUAL" );
+			rdoBig.Text			= ConvertTool.GetString( "FORM_SETUPICD_BIG" );
+			rdoSmall.Text		= ConvertTool.GetString( "FORM_SETUPICD_SMALL" );
+			rdoCounter.Text		= ConvertTool.GetString( "FORM_SETUPICD_COUNTER" );
+			rdoTime.Text		= ConvertTool.GetString( "FORM_SETUPICD_TIME" );
+			rdoRecDate.Text		= ConvertTool.GetString( "FORM_SETUPICD_RECDATE" );
+			rdoRecTime.Text		= ConvertTool.GetString( "FORM_SETUPICD_RECTIME" );
+			rdoSt.Text			= "ST";
+			rdoStlp.Text		= "STLP";
+			rdoSp.Text			= "SP";
+			rdoLp.Text			= "LP";
+			btnOk.Text			= ConvertTool.GetString( "FORM_BTN_OK" );
+			btnCancel.Text		= ConvertTool.GetString( "FORM_BTN_CANCEL" );
+			btnHelp.Text		= ConvertTool.GetString( "MENU_HELP" );
 		}
 
 		private void trcDpc_Scroll(object sender, System.EventArgs e)
@@ -250,6 +897,9 @@ namespace IcdAp
 			szItem =  new Size( Left, Top);
 			ptPoint = new Point( szItem );
 			Location = ptPoint;
+
+			if( m_pIadMan != null )
+				ReadDeviceSetting();
 		}
 
 		/// <summary>
