@@ -125,6 +125,258 @@ namespace IcdAp
 			base.Dispose( disposing );
 		}
 
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.pbDivideIcon = new System.Windows.Forms.PictureBox();
+			this.lblMessageDivide = new System.Windows.Forms.Label();
+			this.lblLine1 = new System.Windows.Forms.Label();
+			this.lblDivideLoc = new System.Windows.Forms.Label();
+			this.lblTime = new System.Windows.Forms.Label();
+			this.tbarDivideLoc = new System.Windows.Forms.TrackBar();
+			this.lblMin = new System.Windows.Forms.Label();
+			this.lblZero = new System.Windows.Forms.Label();
+			this.lblMax = new System.Windows.Forms.Label();
+			this.btnMoveDefault = new System.Windows.Forms.Button();
+			this.lblPlayDivideLoc = new System.Windows.Forms.Label();
+			this.lblLine2 = new System.Windows.Forms.Label();
+			this.lblDivideName = new System.Windows.Forms.Label();
+			this.lblBeforeMessage = new System.Windows.Forms.Label();
+			this.txtBeforeMessage = new System.Windows.Forms.TextBox();
+			this.lblAfterMessage = new System.Windows.Forms.Label();
+			this.txtAfterMessage = new System.Windows.Forms.TextBox();
+			this.lblLine3 = new System.Windows.Forms.Label();
+			this.chkDelete = new System.Windows.Forms.CheckBox();
+			this.btnDivide = new System.Windows.Forms.Button();
+			this.btnCancel = new System.Windows.Forms.Button();
+			this.btnHelp = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// pbDivideIcon
+			// 
+			this.pbDivideIcon.Location = new System.Drawing.Point(8, 8);
+			this.pbDivideIcon.Size = new System.Drawing.Size(32, 32);
+			this.pbDivideIcon.TabIndex = 0;
+			this.pbDivideIcon.TabStop = false;
+			this.pbDivideIcon.Name = "pbDivideIcon";
+			// 
+			// lblMessageDivide
+			// 
+			this.lblMessageDivide.Location = new System.Drawing.Point(64, 16);
+			this.lblMessageDivide.Size = new System.Drawing.Size(224, 32);
+			this.lblMessageDivide.TabIndex = 1;
+			this.lblMessageDivide.Name = "lblMessageDivide";
+			// 
+			// lblLine1
+			// 
+			this.lblLine1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.lblLine1.Location = new System.Drawing.Point(8, 48);
+			this.lblLine1.Size = new System.Drawing.Size(448, 2);
+			this.lblLine1.TabIndex = 2;
+			this.lblLine1.Name = "lblLine1";
+			// 
+			// lblDivideLoc
+			// 
+			this.lblDivideLoc.Location = new System.Drawing.Point(8, 56);
+			this.lblDivideLoc.Size = new System.Drawing.Size(120, 16);
+			this.lblDivideLoc.TabIndex = 3;
+			this.lblDivideLoc.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblDivideLoc.Name = "lblDivideLoc";
+			// 
+			// lblTime
+			// 
+			this.lblTime.Location = new System.Drawing.Point(136, 56);
+			this.lblTime.Size = new System.Drawing.Size(80, 16);
+			this.lblTime.TabIndex = 4;
+			this.lblTime.Text = "00:00:00";
+			this.lblTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.lblTime.Name = "lblTime";
+			// 
+			// tbarDivideLoc
+			// 
+			this.tbarDivideLoc.Location = new System.Drawing.Point(8, 76);
+			this.tbarDivideLoc.Size = new System.Drawing.Size(352, 30);
+			this.tbarDivideLoc.TabIndex = 5;
+			this.tbarDivideLoc.Minimum = -50;
+			this.tbarDivideLoc.Maximum = 50;
+			this.tbarDivideLoc.TickFrequency = 10;
+			this.tbarDivideLoc.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tbarDivideLoc_MouseDown);
+			this.tbarDivideLoc.ValueChanged += new System.EventHandler(this.tbarDivideLoc_ValueChanged);
+			this.tbarDivideLoc.Name = "tbarDivideLoc";
+			// 
+			// lblMin
+			// 
+			this.lblMin.Location = new System.Drawing.Point(8, 108);
+			this.lblMin.Size = new System.Drawing.Size(40, 16);
+			this.lblMin.TabIndex = 6;
+			this.lblMin.Text = "-5";
+			this.lblMin.Name = "lblMin";
+			// 
+			// lblZero
+			// 
+			this.lblZero.Location = new System.Drawing.Point(164, 108);
+			this.lblZero.Size = new System.Drawing.Size(40, 16);
+			this.lblZero.TabIndex = 7;
+			this.lblZero.Text = "0";
+			this.lblZero.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			this.lblZero.Name = "lblZero";
+			// 
+			// lblMax
+			// 
+			this.lblMax.Location = new System.Drawing.Point(320, 108);
+			this.lblMax.Size = new System.Drawing.Size(40, 16);
+			this.lblMax.TabIndex = 8;
+			this.lblMax.Text = "+5";
+			this.lblMax.TextAlign = System.Drawing.ContentAlignment.TopRight;
+			this.lblMax.Name = "lblMax";
+			// 
+			// btnMoveDefault
+			// 
+			this.btnMoveDefault.Location = new System.Drawing.Point(8, 128);
+			this.btnMoveDefault.Size = new System.Drawing.Size(88, 23);
+			this.btnMoveDefault.TabIndex = 9;
+			this.btnMoveDefault.Click += new System.EventHandler(this.btnMoveDefault_Click);
+			this.btnMoveDefault.Name = "btnMoveDefault";
+			// 
+			// lblPlayDivideLoc
+			// 
+			this.lblPlayDivideLoc.Location = new System.Drawing.Point(104, 128);
+			this.lblPlayDivideLoc.Size = new System.Drawing.Size(256, 23);
+			this.lblPlayDivideLoc.TabIndex = 10;
+			this.lblPlayDivideLoc.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblPlayDivideLoc.Name = "lblPlayDivideLoc";
+			// 
+			// lblLine2
+			// 
+			this.lblLine2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.lblLine2.Location = new System.Drawing.Point(8, 156);
+			this.lblLine2.Size = new System.Drawing.Size(352, 8);
+			this.lblLine2.TabIndex = 11;
+			this.lblLine2.Name = "lblLine2";
+			// 
+			// lblDivideName
+			// 
+			this.lblDivideName.Location = new System.Drawing.Point(8, 166);
+			this.lblDivideName.Size = new System.Drawing.Size(352, 16);
+			this.lblDivideName.TabIndex = 12;
+			this.lblDivideName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblDivideName.Name = "lblDivideName";
+			// 
+			// lblBeforeMessage
+			// 
+			this.lblBeforeMessage.Location = new System.Drawing.Point(8, 188);
+			this.lblBeforeMessage.Size = new System.Drawing.Size(96, 20);
+			this.lblBeforeMessage.TabIndex = 13;
+			this.lblBeforeMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblBeforeMessage.Name = "lblBeforeMessage";
+			// 
+			// txtBeforeMessage
+			// 
+			this.txtBeforeMessage.Location = new System.Drawing.Point(104, 188);
+			this.txtBeforeMessage.Size = new System.Drawing.Size(256, 19);
+			this.txtBeforeMessage.TabIndex = 14;
+			this.txtBeforeMessage.Text = "";
+			this.txtBeforeMessage.TextChanged += new System.EventHandler(this.txtBeforeMessage_TextChanged);
+			this.txtBeforeMessage.Name = "txtBeforeMessage";
+			// 
+			// lblAfterMessage
+			// 
+			this.lblAfterMessage.Location = new System.Drawing.Point(8, 212);
+			this.lblAfterMessage.Size = new System.Drawing.Size(96, 20);
+			this.lblAfterMessage.TabIndex = 15;
+			this.lblAfterMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblAfterMessage.Name = "lblAfterMessage";
+			// 
+			// txtAfterMessage
+			// 
+			this.txtAfterMessage.Location = new System.Drawing.Point(104, 212);
+			this.txtAfterMessage.Size = new System.Drawing.Size(256, 19);
+			this.txtAfterMessage.TabIndex = 16;
+			this.txtAfterMessage.Text = "";
+			this.txtAfterMessage.TextChanged += new System.EventHandler(this.txtAfterMessage_TextChanged);
+			this.txtAfterMessage.Name = "txtAfterMessage";
+			// 
+			// lblLine3
+			// 
+			this.lblLine3.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.lblLine3.Location = new System.Drawing.Point(8, 238);
+			this.lblLine3.Size = new System.Drawing.Size(352, 8);
+			this.lblLine3.TabIndex = 17;
+			this.lblLine3.Name = "lblLine3";
+			// 
+			// chkDelete
+			// 
+			this.chkDelete.Location = new System.Drawing.Point(8, 248);
+			this.chkDelete.Size = new System.Drawing.Size(240, 24);
+			this.chkDelete.TabIndex = 18;
+			this.chkDelete.Name = "chkDelete";
+			// 
+			// btnDivide
+			// 
+			this.btnDivide.Location = new System.Drawing.Point(368, 64);
+			this.btnDivide.Size = new System.Drawing.Size(88, 23);
+			this.btnDivide.TabIndex = 19;
+			this.btnDivide.Click += new System.EventHandler(this.btnDivide_Click);
+			this.btnDivide.Name = "btnDivide";
+			// 
+			// btnCancel
+			// 
+			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCancel.Location = new System.Drawing.Point(368, 96);
+			this.btnCancel.Size = new System.Drawing.Size(88, 23);
+			this.btnCancel.TabIndex = 20;
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+			this.btnCancel.Name = "btnCancel";
+			// 
+			// btnHelp
+			// 
+			this.btnHelp.Location = new System.Drawing.Point(368, 128);
+			this.btnHelp.Size = new System.Drawing.Size(88, 24);
+			this.btnHelp.TabIndex = 21;
+			this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
+			this.btnHelp.Name = "btnHelp";
+			// 
+			// DivideForm
+			// 
+			this.AcceptButton = this.btnDivide;
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
+			this.CancelButton = this.btnCancel;
+			this.ClientSize = new System.Drawing.Size(466, 280);
+			this.Controls.Add(this.pbDivideIcon);
+			this.Controls.Add(this.lblMessageDivide);
+			this.Controls.Add(this.lblLine1);
+			this.Controls.Add(this.lblDivideLoc);
+			this.Controls.Add(this.lblTime);
+			this.Controls.Add(this.tbarDivideLoc);
+			this.Controls.Add(this.lblMin);
+			this.Controls.Add(this.lblZero);
+			this.Controls.Add(this.lblMax);
+			this.Controls.Add(this.btnMoveDefault);
+			this.Controls.Add(this.lblPlayDivideLoc);
+			this.Controls.Add(this.lblLine2);
+			this.Controls.Add(this.lblDivideName);
+			this.Controls.Add(this.lblBeforeMessage);
+			this.Controls.Add(this.txtBeforeMessage);
+			this.Controls.Add(this.lblAfterMessage);
+			this.Controls.Add(this.txtAfterMessage);
+			this.Controls.Add(this.lblLine3);
+			this.Controls.Add(this.chkDelete);
+			this.Controls.Add(this.btnDivide);
+			this.Controls.Add(this.btnCancel);
+			this.Controls.Add(this.btnHelp);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "DivideForm";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.DivideForm_Closing);
+			this.Load += new System.EventHandler(this.DivideForm_Load);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
 		unsafe private void SetCancelABRepeat()
 		{
 			bool m_bABRepeat = true;
@@ -342,6 +594,88 @@ namespace IcdAp
 					this.tbarDivideLoc.Value = 0;
 				}
 			}
+		}
+
+		unsafe private void DivideForm_Load(object sender, System.EventArgs e)
+		{
+			//주인 찾기...
+			IntPtr Handle = new IntPtr(m_hAppWnd);
+			MainForm myForm = (MainForm)MainForm.FromHandle(Handle);
+
+			// 취소할 때 복귀할 AB Repeat 값과 Slider 값
+			myForm.GetRepeatPosition(ref this.m_lRepeatTimeA, ref this.m_lRepeatTimeB);
+			this.m_lMainSliderTime = myForm.GetSliderValue();
+			this.m_blDivided = false;
+
+			// 나뉘어진 파일의 기본 이름: 원래 이름_1, 원래 이름_2
+			this.m_strExtension = Path.GetExtension(this.m_strDivideSourceFile);
+			this.txtBeforeMessage.Text = Path.GetFileNameWithoutExtension(this.m_strDivideSourceFile) + "_1";
+			this.txtAfterMessage.Text = Path.GetFileNameWithoutExtension(this.m_strDivideSourceFile) + "_2";
+			UpdateAdjustSec();
+			ChangeABRepeat();
+		}
+
+		unsafe private void btnDivide_Click(object sender, System.EventArgs e)
+		{
+			int nRet;
+			int lPosition = GetCurrentDividePosition();
+			string strDir = Path.GetDirectoryName(this.m_strDivideSourceFile);
+
+			// 나누기 위치는 녹음 안에 있어야 한다 (양 끝에서 1초 이상)
+			if(this.m_lDividePosition < 0 || this.m_lDividePosition > this.m_lFileDuration || lPosition > this.m_lFileDuration-1000)
+				return;
+			if(this.txtBeforeMessage.Text.Length == 0 || this.txtAfterMessage.Text.Length == 0)
+				return;
+			this.m_strDivideFile1 = Path.Combine(strDir, this.txtBeforeMessage.Text + this.m_strExtension);
+			this.m_strDivideFile2 = Path.Combine(strDir, this.txtAfterMessage.Text + this.m_strExtension);
+			if(!CheckOutFileName(this.m_strDivideFile1) || !CheckOutFileName(this.m_strDivideFile2))
+				return;
+
+			IntPtr hSource = Marshal.StringToHGlobalAnsi(this.m_strDivideSourceFile);
+			IntPtr hFile1 = Marshal.StringToHGlobalAnsi(this.m_strDivideFile1);
+			IntPtr hFile2 = Marshal.StringToHGlobalAnsi(this.m_strDivideFile2);
+			uint nOffset = (uint)ConvertTool.CnvTimeToOffset((sbyte*)hSource, lPosition * 0.001);
+			if(this.m_nPCDivideType == 0)
+				nRet = Module1.convFileDivide((sbyte*)hSource, (sbyte*)hFile1, (sbyte*)hFile2, nOffset, 0);
+			else
+				nRet = Module1.convFileDivideForNancy((sbyte*)hSource, (sbyte*)hFile1, (sbyte*)hFile2, nOffset, 0);
+			Marshal.FreeHGlobal(hSource);
+			Marshal.FreeHGlobal(hFile1);
+			Marshal.FreeHGlobal(hFile2);
+			if(nRet != 0)
+				return;
+
+			this.m_bCheckAfterDelete = this.chkDelete.Checked;
+			this.m_pUndoDivide = new Undo(UNDO_TYPE.DIVIDE_FILE, this.m_strDivideSourceFile);
+			this.m_pUndoDivide.AddRestore(this.m_strDivideFile1, null);
+			this.m_pUndoDivide.AddRestore(this.m_strDivideFile2, null);
+			if(this.callback != null)
+				this.callback(this.m_strDivideFile1, this.m_bCheckAfterDelete);
+			StopABRepeat();
+			if(this.m_bCheckAfterDelete)
+			{
+				ReleaseFileReadOnly(this.m_strDivideSourceFile);
+				DeleteDivideSourceFile(this.m_strDivideSourceFile);
+			}
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
+		}
+
+		// 조정 초 (±5초)와 현재 나누기 위치 표시
+		private void UpdateAdjustSec()
+		{
+			this.m_lAdjustSec = (int)(GetDivideAdjustSec()*1000);
+			int lPosition = GetCurrentDividePosition();
+			this.lblTime.Text = String.Format("{0:D2}:{1:D2}:{2:D2}", lPosition/3600000, lPosition/60000%60, lPosition/1000%60);
+		}
+
+		// 나누기 위치 앞뒤 2초를 AB Repeat 로 재생
+		unsafe private void ChangeABRepeat()
+		{
+			IntPtr Handle = new IntPtr(m_hAppWnd);
+			MainForm myForm = (MainForm)MainForm.FromHandle(Handle);
+			int lPosition = GetCurrentDividePosition();
+
+			myForm.SetRepeatPosition(Math.Max(lPosition-2000, 0), Math.Min(lPosition+2000, this.m_lFileDuration));
 		}
 
 		private void tbarDivideLoc_ValueChanged(object sender, System.EventArgs e)
