@@ -2694,6 +2694,317 @@ namespace IcdAp
 		}
 	
 		/*******************
+		  リソース・初期化
+		 *******************/
+		// 文字列リソースを読み込む
+		private void LoadStringResources()
+		{
+			this.Text = this.GetStringResource("MENU_STR_CHANGE_SET");
+			btnOK.Text = this.GetStringResource("FORM_BTN_OK");
+			btnCancel.Text = this.GetStringResource("FORM_BTN_CANCEL");
+			btnHelp.Text = this.GetStringResource("MENU_HELP");
+			btnUp.Text = this.GetStringResource("FORM_OP_BTN_UP");
+			btnDown.Text = this.GetStringResource("FORM_W_BTN_DOWN");
+			btnAdd.Text = this.GetStringResource("FORM_OP_BTN_ADD");
+			btnDel.Text = this.GetStringResource("FORM_OP_BTN_DEL");
+			btnDefaultPcSave.Text = this.GetStringResource("FORM_OP_BTN_DEFAULT");
+			btnDefaultView.Text = btnDefaultPcSave.Text;
+			btnDefaultPlay.Text = btnDefaultPcSave.Text;
+			btnDefaultMail.Text = btnDefaultPcSave.Text;
+			btnDefaultHotKey.Text = btnDefaultPcSave.Text;
+
+			// 保存タブ
+			pcSave.Text = this.GetStringResource("FORM_OP_TAB_PCSAVE");
+			lblExpPcSave.Text = this.GetStringResource("FORM_OP_EXP_PCSAVE");
+			lblEx.Text = this.GetStringResource("FORM_OP_EX");
+			grpSaveFilename.Text = this.GetStringResource("FORM_OP_GRP_SAVEFILENAME");
+			grpSaveAction.Text = this.GetStringResource("FORM_OP_GRP_SAVEACTION");
+			chkModel.Text = this.GetStringResource("FORM_OP_CHK_MODEL");
+			chkFolderNo.Text = this.GetStringResource("FORM_OP_CHK_FOLDERNO");
+			chkFolderTitle.Text = this.GetStringResource("FORM_OP_CHK_FOLDERTITLE");
+			chkMsgNo.Text = this.GetStringResource("FORM_OP_CHK_MSGNO");
+			chkUsername.Text = this.GetStringResource("FORM_OP_CHK_USERNAME");
+			chkTitle.Text = this.GetStringResource("FORM_OP_CHK_TITLE");
+			chkRecMode.Text = this.GetStringResource("FORM_OP_CHK_RECMODE");
+			chkRecDate.Text = this.GetStringResource("FORM_OP_CHK_RECDATE");
+			chkRecTime.Text = this.GetStringResource("FORM_OP_CHK_RECTIME");
+			chkWav.Text = this.GetStringResource("FORM_OP_CHK_WAV");
+
+			// 表示タブ
+			view.Text = this.GetStringResource("FORM_OP_TAB_VIEW");
+			lblExpView.Text = this.GetStringResource("FORM_OP_EXP_VIEW");
+			lblCurrentCmd.Text = this.GetStringResource("FORM_OP_CURRENTCMD");
+			lblAvailableCmd.Text = this.GetStringResource("FORM_OP_AVAILABLECMD");
+			grpCmd.Text = this.GetStringResource("FORM_OP_GRP_CMD");
+			chkShowMsg.Text = this.GetStringResource("FORM_OP_CHK_SHOWMSG");
+
+			// 再生タブ
+			play.Text = this.GetStringResource("FORM_OP_TAB_PLAY");
+			lblExpPlay.Text = this.GetStringResource("FORM_OP_EXP_PLAY");
+			lblSkip.Text = this.GetStringResource("MENU_STR_EASY_SEARCH_FW");
+			lblBack.Text = this.GetStringResource("MENU_STR_EASY_SEARCH_BW");
+			chkContinue.Text = this.GetStringResource("FORM_OP_CHK_CONTINUE");
+			grpContinue.Text = this.GetStringResource("FORM_OP_GRP_CONTINUE");
+			grpESearch.Text = this.GetStringResource("FORM_OP_GRP_ESEARCH");
+
+			// メールタブ
+			mail.Text = this.GetStringResource("FORM_OP_TAB_MAIL");
+			lblExpMail.Text = this.GetStringResource("FORM_OP_EXP_MAIL");
+			grpMail.Text = this.GetStringResource("FORM_OP_GRP_MAIL");
+			chkMailPlayerSend.Text = this.GetStringResource("FORM_OP_CHK_MAILPLAYERSEND");
+			lblMailExplan.Text = this.GetStringResource("FORM_OP_MAIL_EXPLAN");
+			lblMailCaution.Text = this.GetStringResource("FORM_OP_MAIL_CAUTION");
+
+			// ホットキータブ
+			hotKey.Text = this.GetStringResource("FORM_OP_TAB_HOTKEY");
+			lblExpHotKey.Text = this.GetStringResource("FORM_OP_EXP_HOTKEY");
+			grpHotKey.Text = this.GetStringResource("FORM_OP_GRP_HOTKEY");
+			chkSetHotKey.Text = this.GetStringResource("FORM_OP_CHK_SETHOTKEY");
+			chkAutoSrhBack.Text = this.GetStringResource("FORM_OP_CHK_AUTOSRHBACK");
+			lblPlay.Text = this.GetStringResource("HOTKEY_ID_STRING_PLAY");
+			lblStop.Text = this.GetStringResource("HOTKEY_ID_STRING_STOP");
+			lblSrhSkip.Text = this.GetStringResource("MENU_STR_EASY_SEARCH_FW");
+			lblSrhBack.Text = this.GetStringResource("MENU_STR_EASY_SEARCH_BW");
+			lblMsgSkip.Text = this.GetStringResource("HOTKEY_ID_STRING_MSG_SKIP");
+			lblMsgBack.Text = this.GetStringResource("HOTKEY_ID_STRING_MSG_BACK");
+			lblPlayPlus.Text = "+";
+			lblStopPlus.Text = "+";
+			lblSrhSkipPlus.Text = "+";
+			lblSrhBackPlus.Text = "+";
+			lblMsgSkipPlus.Text = "+";
+			lblMsgBackPlus.Text = "+";
+		}
+
+		// 画像リソースを読み込む: 画像が無ければ空のまま
+		private void LoadImageResources()
+		{
+			pctIconPcSave.Image = this.GetImageResource("OPTION_PCSAVE");
+			pctIconView.Image = this.GetImageResource("OPTION_VIEW");
+			pctIconPlay.Image = this.GetImageResource("OPTION_PLAY");
+			pctIconMail.Image = this.GetImageResource("OPTION_MAIL");
+			pctIconHotKey.Image = this.GetImageResource("OPTION_HOTKEY");
+		}
+
+		// タブごとのヘルプ
+		private void tabOption_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			m_nHelpContextId = 25 + tabOption.SelectedIndex;
+		}
+
+		// プレーヤー添付: 添付の注意を表示する
+		private void chkMailPlayerSend_Click(object sender, System.EventArgs e)
+		{
+			lblMailCaution.Visible = chkMailPlayerSend.Checked;
+		}
+
+		// 修飾キーの選択でキーキーを切り替える
+		private void cmbModPlay_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ChangeHotKeyTabKeyComboBox("DEF_PLAY_KEY", cmbPlayKey, cmbPlayMod.SelectedIndex);
+			ChangeEnableHotKeyTabKeyComboBox(cmbPlayKey, lblPlayPlus, cmbPlayMod.SelectedIndex);
+		}
+		private void cmbModStop_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ChangeHotKeyTabKeyComboBox("DEF_STOP_KEY", cmbStopKey, cmbStopMod.SelectedIndex);
+			ChangeEnableHotKeyTabKeyComboBox(cmbStopKey, lblStopPlus, cmbStopMod.SelectedIndex);
+		}
+		private void cmbModSrhSKip_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ChangeHotKeyTabKeyComboBox("DEF_SRH_SKIP_KEY", cmbSrhSKipKey, cmbSrhSKipMod.SelectedIndex);
+			ChangeEnableHotKeyTabKeyComboBox(cmbSrhSKipKey, lblSrhSkipPlus, cmbSrhSKipMod.SelectedIndex);
+		}
+		private void cmbModSrhBack_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ChangeHotKeyTabKeyComboBox("DEF_SRH_BACK_KEY", cmbSrhBackKey, cmbSrhBackMod.SelectedIndex);
+			ChangeEnableHotKeyTabKeyComboBox(cmbSrhBackKey, lblSrhBackPlus, cmbSrhBackMod.SelectedIndex);
+		}
+		private void cmbModMsgSkip_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ChangeHotKeyTabKeyComboBox("DEF_MSG_SKIP_KEY", cmbMsgSkipKey, cmbMsgSkipMod.SelectedIndex);
+			ChangeEnableHotKeyTabKeyComboBox(cmbMsgSkipKey, lblMsgSkipPlus, cmbMsgSkipMod.SelectedIndex);
+		}
+		private void cmbModMsgBack_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			ChangeHotKeyTabKeyComboBox("DEF_MSG_BACK_KEY", cmbMsgBackKey, cmbMsgBackMod.SelectedIndex);
+			ChangeEnableHotKeyTabKeyComboBox(cmbMsgBackKey, lblMsgBackPlus, cmbMsgBackMod.SelectedIndex);
+		}
+
+		// 表示項目のアイコン: メインツールバーのボタンの順 (削除ボタンを除く)
+		private void CreateImageList()
+		{
+			ilstCmd.Images.Clear();
+			for(int i = 0; i < 10; i++)
+			{
+				Image img = this.GetImageResource("TOOLBAR_CMD_" + (i + 2));
+				ilstCmd.Images.Add(img != null ? img : new Bitmap(16, 16));
+			}
+		}
+
+		// 基本の表示項目: 0 は区切り線、1～10 はツールバーのボタン (Tag 2～11)
+		private void CreateBaseListView()
+		{
+			string[] strCmd = {"MENU_STR_UNDO", "MENU_STR_ALLMSG_DELETE", "MENU_STR_SELECT_ICD", "MENU_STR_EXCHANGE_ICD",
+				"MENU_STR_VOICE_RECOG", "MENU_STR_SEND_MSG", "MENU_STR_REC", "MENU_STR_CHANGE_SPLAY", "MENU_STR_CHANGE_SET", "MENU_STR_DISP_USING"};
+
+			lstvBaseCmd = new ListView();
+			clmhBaseCmd = new ColumnHeader();
+			lstvBaseCmd.Columns.Add(clmhBaseCmd);
+			lstvBaseCmd.Items.Add(new ListViewItem("----------", -1));
+			for(int i = 0; i < strCmd.Length; i++)
+			{
+				lstvBaseCmd.Items.Add(new ListViewItem(this.GetStringResource(strCmd[i]), i));
+			}
+		}
+
+		// 簡易サーチの秒数
+		private string[] CreatePlayTabList()
+		{
+			return new string[] {"1", "2", "3", "4", "5", "10", "15", "20", "30", "60"};
+		}
+
+		// コンボボックスのデータを秒数に変換
+		private int GetPlayTabComboBoxItemToInt(ComboBox cmbCtrl, int nIdx)
+		{
+			if(nIdx < 0){
+				return 0;
+			}
+			return Convert.ToInt32((string)cmbCtrl.Items[nIdx]);
+		}
+
+		// ホットキーの文字列と値
+		private void CreateHotKeyHashtable()
+		{
+			htHotKey = new Hashtable();
+			htHotKey["Ctrl"] = 2;
+			htHotKey["Alt"] = 1;
+			htHotKey["Win"] = 8;
+			htHotKey["Ctrl+Shift"] = 6;
+			htHotKey["Alt+Shift"] = 5;
+			htHotKey["Ctrl+Alt"] = 3;
+			string[] strMods = CreateHotKeyTabModifierList();
+			for(int i = 6; i < strMods.Length; i++)
+			{
+				htHotKey[strMods[i]] = (int)Enum.Parse(typeof(Keys), strMods[i]);
+			}
+			foreach(string strKey in CreateHotKeyTabKeyList())
+			{
+				htHotKey[strKey] = (int)Enum.Parse(typeof(Keys), strKey);
+			}
+		}
+
+		// 修飾キー: 6～17 はファンクションキー単体 (キーキーなし)
+		private string[] CreateHotKeyTabModifierList()
+		{
+			return new string[] {"Ctrl", "Alt", "Win", "Ctrl+Shift", "Alt+Shift", "Ctrl+Alt",
+				"F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10", "F11", "F12"};
+		}
+
+		// キーキー
+		private string[] CreateHotKeyTabKeyList()
+		{
+			string[] strKeys = new string[33];
+			string[] strOther = {"Space", "Up", "Down", "Right", "Left", "Home", "End"};
+			strOther.CopyTo(strKeys, 0);
+			for(int i = 0; i < 26; i++)
+			{
+				strKeys[7 + i] = ((char)('A' + i)).ToString();
+			}
+			return strKeys;
+		}
+
+		// bRegInit: true はレジストリの値、false はリソースのデフォルト
+		private void InitPcSaveTab(bool bRegInit)
+		{
+			InitCheckBox(bRegInit, m_icdRegData.GetModel(), "DEF_MODEL", chkModel);
+			InitCheckBox(bRegInit, m_icdRegData.GetFolderNo(), "DEF_FOLDER_NO", chkFolderNo);
+			InitCheckBox(bRegInit, m_icdRegData.GetFolderTitle(), "DEF_FOLDER_TITLE", chkFolderTitle);
+			InitCheckBox(bRegInit, m_icdRegData.GetUsername(), "DEF_USERNAME", chkUsername);
+			InitCheckBox(bRegInit, m_icdRegData.GetTitle(), "DEF_TITLE", chkTitle);
+			InitCheckBox(bRegInit, m_icdRegData.GetRecMode(), "DEF_REC_MODE", chkRecMode);
+			InitCheckBox(bRegInit, m_icdRegData.GetRecDate(), "DEF_REC_DATE", chkRecDate);
+			InitCheckBox(bRegInit, m_icdRegData.GetRecTime(), "DEF_REC_TIME", chkRecTime);
+			InitCheckBox(bRegInit, m_icdRegData.GetWavFormat(), "DEF_WAV_FORMAT", chkWav);
+			UpdateExString();
+		}
+
+		private void InitViewTab(bool bRegInit)
+		{
+			InitViewTabListBox(bRegInit, m_icdRegData.GetCmdOrder(), "DEF_CMD_ORDER");
+		}
+
+		private void InitPlayTab(bool bRegInit)
+		{
+			InitCheckBox(bRegInit, m_icdRegData.GetContinue(), "DEF_CONTINUE", chkContinue);
+			InitPlayTabComboBox(bRegInit, m_icdRegData.GetSrhSkip(), "DEF_SRH_SKIP", cmbSrhSkip);
+			InitPlayTabComboBox(bRegInit, m_icdRegData.GetSrhBack(), "DEF_SRH_BACK", cmbSrhBack);
+		}
+
+		private void InitMailTab(bool bRegInit)
+		{
+			InitCheckBox(bRegInit, m_icdRegData.GetAtchTool(), "DEF_ATCH_TOOL", chkMailPlayerSend);
+			lblMailCaution.Visible = chkMailPlayerSend.Checked;
+		}
+
+		private void InitHotKeyTab(bool bRegInit)
+		{
+			InitCheckBox(bRegInit, m_icdRegData.GetSetHotKey(), "DEF_SET_HOT_KEY", chkSetHotKey);
+			InitCheckBox(bRegInit, m_icdRegData.GetAutoSrhBack(), "DEF_AUTO_SRH_BACK", chkAutoSrhBack);
+			InitHotKeyTabGroup(bRegInit);
+			grpHotKey.Enabled = chkSetHotKey.Checked;
+		}
+
+		// 6つのホットキーの修飾キーとキーキー
+		private void InitHotKeyTabGroup(bool bRegInit)
+		{
+			InitHotKeyTabComboBox(bRegInit, m_icdRegData.GetPlayMod(), "DEF_PLAY_MOD", cmbPlayMod);
+			InitHotKeyTabKeyComboBox(bRegInit, m_icdRegData.GetPlayKey(), "DEF_PLAY_KEY", cmbPlayKey, cmbPlayMod.SelectedIndex);
+			InitHotKeyTabComboBox(bRegInit, m_icdRegData.GetStopMod(), "DEF_STOP_MOD", cmbStopMod);
+			InitHotKeyTabKeyComboBox(bRegInit, m_icdRegData.GetStopKey(), "DEF_STOP_KEY", cmbStopKey, cmbStopMod.SelectedIndex);
+			InitHotKeyTabComboBox(bRegInit, m_icdRegData.GetSrhSkipMod(), "DEF_SRH_SKIP_MOD", cmbSrhSKipMod);
+			InitHotKeyTabKeyComboBox(bRegInit, m_icdRegData.GetSrhSkipKey(), "DEF_SRH_SKIP_KEY", cmbSrhSKipKey, cmbSrhSKipMod.SelectedIndex);
+			InitHotKeyTabComboBox(bRegInit, m_icdRegData.GetSrhBackMod(), "DEF_SRH_BACK_MOD", cmbSrhBackMod);
+			InitHotKeyTabKeyComboBox(bRegInit, m_icdRegData.GetSrhBackKey(), "DEF_SRH_BACK_KEY", cmbSrhBackKey, cmbSrhBackMod.SelectedIndex);
+			InitHotKeyTabComboBox(bRegInit, m_icdRegData.GetMsgSkipMod(), "DEF_MSG_SKIP_MOD", cmbMsgSkipMod);
+			InitHotKeyTabKeyComboBox(bRegInit, m_icdRegData.GetMsgSkipKey(), "DEF_MSG_SKIP_KEY", cmbMsgSkipKey, cmbMsgSkipMod.SelectedIndex);
+			InitHotKeyTabComboBox(bRegInit, m_icdRegData.GetMsgBackMod(), "DEF_MSG_BACK_MOD", cmbMsgBackMod);
+			InitHotKeyTabKeyComboBox(bRegInit, m_icdRegData.GetMsgBackKey(), "DEF_MSG_BACK_KEY", cmbMsgBackKey, cmbMsgBackMod.SelectedIndex);
+		}
+
+		// 同じ修飾キーとキーキーの組を2つの操作に使っていないか
+		private bool CheckDuplicationHotKeyComboBox()
+		{
+			ComboBox[] cmbMod = {cmbPlayMod, cmbStopMod, cmbSrhSKipMod, cmbSrhBackMod, cmbMsgSkipMod, cmbMsgBackMod};
+			ComboBox[] cmbKey = {cmbPlayKey, cmbStopKey, cmbSrhSKipKey, cmbSrhBackKey, cmbMsgSkipKey, cmbMsgBackKey};
+			for(int i = 0; i < cmbMod.Length; i++)
+			{
+				for(int j = i + 1; j < cmbMod.Length; j++)
+				{
+					if(cmbMod[i].SelectedIndex == cmbMod[j].SelectedIndex && cmbKey[i].SelectedIndex == cmbKey[j].SelectedIndex){
+						return false;
+					}
+				}
+			}
+			return true;
+		}
+
+		// 保存ファイル名の例
+		private void UpdateExString()
+		{
+			StringBuilder strbExString = new StringBuilder();
+			AppendExString(strbExString, "FORM_OP_EX_MODEL", chkModel);
+			AppendExString(strbExString, "FORM_OP_EX_FOLDERNO", chkFolderNo);
+			AppendExString(strbExString, "FORM_OP_EX_FOLDERTITLE", chkFolderTitle);
+			AppendExString(strbExString, "FORM_OP_EX_MSGNO", chkMsgNo);
+			AppendExString(strbExString, "FORM_OP_EX_USERNAME", chkUsername);
+			AppendExString(strbExString, "FORM_OP_EX_TITLE", chkTitle);
+			AppendExString(strbExString, "FORM_OP_EX_RECMODE", chkRecMode);
+			AppendExString(strbExString, "FORM_OP_EX_RECDATE", chkRecDate);
+			AppendExString(strbExString, "FORM_OP_EX_RECTIME", chkRecTime);
+			strbExString.Append(chkWav.Checked ? ".wav" : ".dvf");
+			lblExString.Text = strbExString.ToString();
+		}
+
+		/*******************
 		  共通メソッド
 		 *******************/
 		// テキストを全て消す
