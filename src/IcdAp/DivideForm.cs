@@ -6,7 +6,6 @@ using System.Text;
 using System.IO;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using ConvertUtility;
 using IadMan;
 using IafMan;
 using IcdAp;

@@ -145,5 +145,47 @@ namespace IcdAp.Tests
 			}
 			regData.SetSimplePlayerLocation(nOld);
 		}
+
+		private unsafe MainOptionForm ShowOption(Form owner)
+		{
+			MainOptionForm f = new MainOptionForm((HWND__*)owner.Handle.ToPointer());
+			f.Show();
+			return f;
+		}
+
+		[Fact]
+		public void OptionOKWritesTheSettingToTheRegistry()
+		{
+			IcdApRegistryData regData = IcdApRegistryData.getInstance();
+			int nOld = regData.GetSrhSkip();
+			using (Form owner = new Form())
+			using (MainOptionForm f = ShowOption(owner))
+			{
+				Ctl<ComboBox>(f, "cmbSrhSkip").SelectedItem = nOld == 5 ? "20" : "5";
+				Ctl<Button>(f, "btnOK").PerformClick();
+				Assert.Equal(DialogResult.OK, f.DialogResult);
+				IcdApRegistryData fresh = (IcdApRegistryData)Activator.CreateInstance(typeof(IcdApRegistryData), true);
+				Assert.Equal(nOld == 5 ? 20 : 5, fresh.GetSrhSkip());
+			}
+			regData.SetSrhSkip(nOld);
+			regData.SetRegistryMainOptionFormData();
+		}
+
+		[Fact]
+		public void OptionRefusesOneHotKeyForTwoActions()
+		{
+			using (Form owner = new Form())
+			using (MainOptionForm f = ShowOption(owner))
+			{
+				System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+				MethodInfo validating = typeof(MainOptionForm).GetMethod("hotKey_Validating", BindingFlags.NonPublic | BindingFlags.Instance);
+				validating.Invoke(f, new object[] { null, e });
+				Assert.False(e.Cancel);
+				Ctl<ComboBox>(f, "cmbStopMod").SelectedIndex = Ctl<ComboBox>(f, "cmbPlayMod").SelectedIndex;
+				Ctl<ComboBox>(f, "cmbStopKey").SelectedIndex = Ctl<ComboBox>(f, "cmbPlayKey").SelectedIndex;
+				validating.Invoke(f, new object[] { null, e });
+				Assert.True(e.Cancel);
+			}
+		}
 	}
 }
