@@ -45,6 +45,14 @@ namespace IcdAp.Tests
 			return strPath;
 		}
 
+		private static short[] Samples(string strPath)
+		{
+			byte[] b = File.ReadAllBytes(strPath);
+			short[] s = new short[(b.Length - 44) / 2];
+			Buffer.BlockCopy(b, 44, s, 0, s.Length * 2);
+			return s;
+		}
+
 		private ChangeFilenameForm ShowRename(string strName)
 		{
 			File.WriteAllText(Path.Combine(m_strDir, "a.wav"), "x");
@@ -95,6 +103,45 @@ namespace IcdAp.Tests
 			return f;
 		}
 
+		[Fact]
+		public void CombineJoinsTheFilesInTheChosenOrder()
+		{
+			string strA = MakeWav("a.wav", 1, 2), strB = MakeWav("b.wav", 3);
+			using (CombineForm f = ShowCombine(strA, strB))
+			{
+				// the second row moved up: b before a
+				Ctl<ListView>(f, "listMessage").Items[1].Selected = true;
+				Ctl<Button>(f, "btnUp").PerformClick();
+				Ctl<Button>(f, "btnCombine").PerformClick();
+				Assert.Equal(DialogResult.OK, f.DialogResult);
+				Assert.Equal(new short[] { 3, 1, 2 }, Samples(Path.Combine(m_strDir, "a_c.wav")));
+				Assert.Equal("00:00:02", Ctl<Label>(f, "lblTime").Text);
+			}
+		}
+
+		[Fact]
+		public void ChangeFormatWritesTheChosenWavForm()
+		{
+			string strSrc = MakeWav("a.wav", 1, 2, 3, 4);
+			string strOut = Path.Combine(m_strDir, "out");
+			Directory.CreateDirectory(strOut);
+			using (ChangeFormatForm f = new ChangeFormatForm())
+			{
+				f.SetFileNames(new System.Collections.Specialized.StringCollection { strSrc });
+				f.SetFilePath(strOut);
+				f.SetSelectFileName("a.wav");
+				f.Show();
+				ComboBox cmbAfterFormat = Ctl<ComboBox>(f, "cmbAfterFormat");
+				cmbAfterFormat.SelectedIndex = cmbAfterFormat.Items.Count - 1;	// WAV, mono 11 kHz
+				Assert.False(f.CheckAfterFormatVoiscape());
+				Assert.Equal("a.wav", Ctl<Label>(f, "lblAfterNameData").Text);
+				Ctl<Button>(f, "btnChange").PerformClick();
+				Assert.Equal(DialogResult.OK, f.DialogResult);
+				byte[] b = File.ReadAllBytes(Path.Combine(strOut, "a.wav"));
+				Assert.Equal(1, BitConverter.ToInt16(b, 22));		// channels
+				Assert.Equal(11025, BitConverter.ToInt32(b, 24));	// sample rate
+			}
+		}
 		[Fact]
 		public void CombineNeedsTwoFiles()
 		{
@@ -185,6 +232,58 @@ namespace IcdAp.Tests
 				Ctl<ComboBox>(f, "cmbStopKey").SelectedIndex = Ctl<ComboBox>(f, "cmbPlayKey").SelectedIndex;
 				validating.Invoke(f, new object[] { null, e });
 				Assert.True(e.Cancel);
+			}
+		}
+
+		// The recorder stand-in on a folder of the test with the folders F0, F1, F2
+		private IadMan.IcdApDeviceManager Recorder()
+		{
+			string strRec = Path.Combine(m_strDir, "rec");
+			foreach (string strFolder in new string[] { "F0", "F1", "F2" })
+				Directory.CreateDirectory(Path.Combine(strRec, strFolder));
+			string strOld = Environment.GetEnvironmentVariable("ICDAP_RECORDER_DIR");
+			Environment.SetEnvironmentVariable("ICDAP_RECORDER_DIR", strRec);
+			IadMan.IcdApDeviceManager pIadMan = new IadMan.IcdApDeviceManager();
+			pIadMan.CreateIcdApDevice();
+			Environment.SetEnvironmentVariable("ICDAP_RECORDER_DIR", strOld);
+			return pIadMan;
+		}
+
+		[Fact]
+		public unsafe void FolderIconIsWrittenToTheRecorderFolder()
+		{
+			IadMan.IcdApDeviceManager pIadMan = Recorder();
+			ushort wIconId = 0, wNewId = 0;
+			string strTitle = null;
+			using (ChangeFolderIconForm f = new ChangeFolderIconForm(pIadMan, 1))
+			{
+				f.Show();
+				Ctl<ListView>(f, "m_lstIcon").Items[5].Selected = true;
+				Ctl<Button>(f, "m_btnOK").PerformClick();
+				Assert.Equal(DialogResult.OK, f.DialogResult);
+				ConvertTool.ConvListIndexToFolderIconId(5, &wNewId);
+				pIadMan.GetFolderInfo(1, ref wIconId, ref strTitle);
+				Assert.Equal(wNewId, wIconId);
+				ushort wChanged = 0;
+				f.GetChangedFolderIconId(&wChanged);
+				Assert.Equal(wNewId, wChanged);
+			}
+		}
+
+		[Fact]
+		public void MoveFolderOffersAllButTheSourceFolders()
+		{
+			using (MoveFolderForm f = new MoveFolderForm())
+			{
+				f.SetExcludeFolderNo(0);
+				f.SetIcdApDeviceInfo(Recorder());
+				f.InitializeControl();
+				f.Show();
+				ComboBox cmbFolder = Ctl<ComboBox>(f, "cmbFolder");
+				Assert.Equal(new object[] { "F1", "F2" }, new System.Collections.ArrayList(cmbFolder.Items).ToArray());
+				cmbFolder.SelectedIndex = 1;
+				Ctl<Button>(f, "btnOK").PerformClick();
+				Assert.Equal(2, f.GetSelectFolder());
 			}
 		}
 	}
