@@ -395,10 +395,13 @@ namespace IcdAp
 				listMessage.Items.Add(item);
 
 				//	録音時間 (HH:MM:SS) を秒で加算
+				//	(空の欄は 0 秒)
 				int nSec = 0;
+				int nPart;
 				foreach(string strPart in srcItem.SubItems[4].Text.Split(':'))
 				{
-					nSec = nSec * 60 + Convert.ToInt32(strPart);
+					int.TryParse(strPart, out nPart);
+					nSec = nSec * 60 + nPart;
 				}
 				m_lTotalDuration += nSec;
 			}
