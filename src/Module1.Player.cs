@@ -1,107 +1,274 @@
 using System;
+using System.Runtime.InteropServices;
 
-// The player functions that Module1.2.cs and the forms call and nothing defines yet. Their work
-// is issue 6; until then each says so.
+// The player functions that Module1.2.cs and the forms call, on the player block laid out in
+// IcdApVoicePlayer.cs; the sound side of each block is its VoicePlayerEngine.
 static partial class Module1
 {
+    // Messages the player posts to its window: WM_TIMER (id 102) for its clock, WM_GRAPHNOTIFY
+    // when the graph has an event, MM_MIXM_CONTROL_CHANGE when the volume or mute changes.
+    public const Int32 WM_TIMER = 0x0113;
+    public const Int32 WM_GRAPHNOTIFY = 0x9202;
+    public const Int32 MM_MIXM_CONTROL_CHANGE = 0x03D1;
+    public const Int32 EC_COMPLETE = 1;
+    internal const Int32 PLAYER_TICK = 100;
+
+    /// <summary>
+    /// The player for the window hWnd, ready from start-up with nothing open: full volume, the
+    /// speed levels -10..40 for 0.5..3.0 times, and the opened file's name kept in pInfo.
+    /// </summary>
+    public unsafe static IcdApVoicePlayer* CreatePlayer(HWND__* hWnd, VoiceFileInfo* pInfo)
+    {
+        Byte* pb = (Byte*)Marshal.AllocHGlobal(sizeof(IcdApVoicePlayer));
+        for (Int32 i = 0; i < sizeof(IcdApVoicePlayer); i++)
+        {
+            pb[i] = 0;
+        }
+        IcdApVoicePlayer* c = (IcdApVoicePlayer*)pb;
+        *(Int32*)(unchecked((IntPtr)c + 4)) = (Int32)hWnd;
+        *(Int32*)(unchecked((IntPtr)c + 2944)) = 40;
+        *(Int32*)(unchecked((IntPtr)c + 2948)) = -10;
+        *(Double*)(unchecked((IntPtr)c + 2960)) = 3.0;
+        *(Double*)(unchecked((IntPtr)c + 2968)) = 0.5;
+        c->pFileInfo = pInfo;
+        c->bSeekEndAlways = 1;
+        def(c);
+        return c;
+    }
+
+    public unsafe static void PausePlayer(IcdApVoicePlayer* p)
+    {
+        p->TransPause();
+    }
+
+    public unsafe static void StopPlayer(IcdApVoicePlayer* p)
+    {
+        des(p);
+    }
+
+    public unsafe static void ClosePlayer(IcdApVoicePlayer* p)
+    {
+        dex(p);
+    }
+
+    /// <summary>Stops and lets the file go for a while; ReopenPlayer opens it again.</summary>
+    public unsafe static void SuspendPlayer(IcdApVoicePlayer* p)
+    {
+        des(p);
+        den(p);
+    }
+
+    public unsafe static void ReopenPlayer(IcdApVoicePlayer* p, VoiceFileInfo* pInfo)
+    {
+        if (*(SByte*)pInfo != 0)
+        {
+            del(p, (SByte*)pInfo);
+        }
+    }
+
+    /// <summary>Blanks the name the player shows; it may be called with no player.</summary>
+    public unsafe static void ClearPlayerDisplay(IcdApVoicePlayer* p)
+    {
+        if (p != null)
+        {
+            *(SByte*)(unchecked((IntPtr)p + 12)) = 0;
+            dgl(p);
+        }
+    }
+
+    /// <summary>Sets the speed level (dfp turns it into the rate) and plays on at the new rate.</summary>
+    public unsafe static void SetPlayerSpeed(IcdApVoicePlayer* p, Int32 lSpeedLevel)
+    {
+        *(Int32*)(unchecked((IntPtr)p + 2940)) = lSpeedLevel;
+        if (deq(p) == 3)
+        {
+            dgk(p, 3, 0);
+        }
+    }
+
+    /// <summary>Closes the file that is open and stops its clock; its name stays for del(c).</summary>
     public unsafe static void den(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        KillTimer((HWND__*)*(Int32*)(unchecked((IntPtr)c + 4)), 102);
+        VoicePlayerEngine.Of((IntPtr)c).Close();
+        *(Byte*)(unchecked((IntPtr)c + 272)) = 0;
+        *(Int32*)(unchecked((IntPtr)c + 284)) = 0;
     }
 
+    /// <summary>Open-complete: the file-info block gets the name, play starts at the dej time.</summary>
     public unsafe static void dem(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        SByte* pcName = (SByte*)(unchecked((IntPtr)c + 12));
+        SByte* pcInfo = (SByte*)c->pFileInfo;
+        if (pcInfo != null)
+        {
+            while ((*pcInfo++ = *pcName++) != 0)
+            {
+            }
+            c->pFileInfo->file_cnt = 0;
+        }
+        VoicePlayerEngine.Of((IntPtr)c).Position = c->lStartTime;
+        c->lStartTime = 0;
     }
 
+    /// <summary>The position the next opened file starts at.</summary>
     public unsafe static void dej(IcdApVoicePlayer* c, ICD_TIME_t* stTime)
     {
-        throw new NotImplementedException();
+        c->lStartTime = ((stTime->hour * 60 + stTime->min) * 60 + stTime->sec) * 1000 + stTime->msec;
     }
 
+    /// <summary>Opens tcPlayFileName (again); 1 when it could be read.</summary>
     public unsafe static Int32 del(IcdApVoicePlayer* c, SByte* tcPlayFileName)
     {
-        throw new NotImplementedException();
+        SByte* pcFileName = (SByte*)(unchecked((IntPtr)c + 2376));
+        den(c);
+        if (tcPlayFileName != pcFileName)
+        {
+            while ((*pcFileName++ = *tcPlayFileName++) != 0)
+            {
+            }
+        }
+        *(SByte*)(unchecked((IntPtr)c + 2640)) = 1;
+        dgk(c, 0, 0);
+        return *(Byte*)(unchecked((IntPtr)c + 272));
     }
 
     public unsafe static Int16 deq(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        return *(Int16*)(unchecked((IntPtr)c + 2912));
     }
 
+    /// <summary>Plays from the position, once a file is open.</summary>
     public unsafe static void der(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        if (*(Byte*)(unchecked((IntPtr)c + 272)) != 0)
+        {
+            dgk(c, 3, 0);
+        }
     }
 
+    /// <summary>Stops where it is.</summary>
     public unsafe static void des(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        if (*(Byte*)(unchecked((IntPtr)c + 272)) != 0)
+        {
+            dgk(c, 2, 0);
+        }
     }
 
+    /// <summary>Stops and lets the file go, forgetting it, so it can be changed or deleted.</summary>
     public unsafe static void dex(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        den(c);
+        *(SByte*)(unchecked((IntPtr)c + 2640)) = 0;
+        *(Int16*)(unchecked((IntPtr)c + 2912)) = 0;
+        if (c->pFileInfo != null)
+        {
+            *(SByte*)c->pFileInfo = 0;
+        }
     }
 
+    /// <summary>Review (state 6) ends: normal play goes on from there.</summary>
     public unsafe static void dfd(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        dgk(c, 3, 0);
     }
 
+    /// <summary>Cue (state 5) ends: normal play goes on from there.</summary>
     public unsafe static void dfe(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        dfd(c);
     }
 
+    /// <summary>
+    /// Moves to state nStatus: 0 opens the file named at 2376 (open-complete follows when it can be
+    /// read), 3 plays at the speed rate, 5 cues and 6 reviews at four times, 2 and the rest hold.
+    /// </summary>
     public unsafe static void dgk(IcdApVoicePlayer* c, Int32 nStatus, Int32 lParam)
     {
-        throw new NotImplementedException();
+        VoicePlayerEngine engine = VoicePlayerEngine.Of((IntPtr)c);
+        *(Int16*)(unchecked((IntPtr)c + 2912)) = (Int16)nStatus;
+        switch (nStatus)
+        {
+            case 0:
+                Int32 lDuration = engine.Open(Marshal.PtrToStringAnsi(unchecked((IntPtr)c + 2376)));
+                if (lDuration >= 0)
+                {
+                    dgi(c, (UInt32)lDuration);
+                }
+                break;
+            case 3:
+                engine.Play(dft(c));
+                break;
+            case 5:
+                engine.Play(4.0);
+                break;
+            case 6:
+                engine.Play(-4.0);
+                break;
+            default:
+                engine.Pause();
+                break;
+        }
     }
 
+    /// <summary>Brings the player up to its clock now (what a timer tick does).</summary>
     public unsafe static void dgl(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        c->TimerEvent(102);
     }
 
+    /// <summary>Open-complete: A goes back to the start (dgi put B at the end).</summary>
     public unsafe static void dgm(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        *(Int32*)(unchecked((IntPtr)c + 2928)) = 0;
+        *(SByte*)(unchecked((IntPtr)c + 2936)) = 0;
     }
 
+    /// <summary>Open-complete: the clock ticks to the window every PLAYER_TICK ms.</summary>
     public unsafe static void dgq(IcdApVoicePlayer* c)
     {
-        throw new NotImplementedException();
+        dew(c, PLAYER_TICK);
     }
+
+    // The volume control CMVCtrl: +0 window, +4 range, +8 volume, +12 mute. The machine's mixer is
+    // a device it lacks, so the control keeps the values and tells the window as a mixer would.
 
     public unsafe static void dbg(CMVCtrl* c, UInt32 hWnd, Int32 nRange)
     {
-        throw new NotImplementedException();
+        *(Int32*)c = (Int32)hWnd;
+        *(Int32*)(unchecked((IntPtr)c + 4)) = nRange;
+        *(Int32*)(unchecked((IntPtr)c + 8)) = nRange;
     }
 
     public unsafe static void dbh(CMVCtrl* c)
     {
-        throw new NotImplementedException();
+        *(Int32*)c = 0;
+        *(Int32*)(unchecked((IntPtr)c + 4)) = 0;
+        *(Int32*)(unchecked((IntPtr)c + 8)) = 0;
+        *(Int32*)(unchecked((IntPtr)c + 12)) = 0;
     }
 
     public unsafe static void dbi(CMVCtrl* c, Int32 lVolume)
     {
-        throw new NotImplementedException();
+        *(Int32*)(unchecked((IntPtr)c + 8)) = Math.Max(0, Math.Min(*(Int32*)(unchecked((IntPtr)c + 4)), lVolume));
+        PostMessageA((HWND__*)*(Int32*)c, MM_MIXM_CONTROL_CHANGE, 0, 0);
     }
 
     public unsafe static Int32 dbj(CMVCtrl* c)
     {
-        throw new NotImplementedException();
+        return *(Int32*)(unchecked((IntPtr)c + 8));
     }
 
     public unsafe static void dbk(CMVCtrl* c, Int32 nMute)
     {
-        throw new NotImplementedException();
+        *(Int32*)(unchecked((IntPtr)c + 12)) = nMute;
+        PostMessageA((HWND__*)*(Int32*)c, MM_MIXM_CONTROL_CHANGE, 0, 0);
     }
 
     public unsafe static Int32 dbl(CMVCtrl* c)
     {
-        throw new NotImplementedException();
+        return *(Int32*)(unchecked((IntPtr)c + 12));
     }
 
     [System.Runtime.InteropServices.DllImportAttribute("user32.dll", EntryPoint="SetTimer", CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]

@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Xunit;
+
+namespace IcdAp.Tests
+{
+	// The voice player as the program drives it: a player block from Module1.CreatePlayer, opened
+	// with deh, played with dfc, read back through its status word and position.
+	public unsafe class PlayerTests : IDisposable
+	{
+		private readonly IcdApVoicePlayer* m_pPlayer = Module1.CreatePlayer(null, (VoiceFileInfo*)Marshal.AllocHGlobal(sizeof(VoiceFileInfo)));
+		private readonly string m_strWav = Wav();
+
+		// Closing stops the player's clock, so no timer outlives the test.
+		public void Dispose()
+		{
+			Module1.ClosePlayer(m_pPlayer);
+			File.Delete(m_strWav);
+		}
+
+		// A 3-second 8 kHz 16-bit mono WAV of silence.
+		private static string Wav()
+		{
+			string strPath = Path.GetTempFileName();
+			int nData = 16000 * 3;
+			using (BinaryWriter w = new BinaryWriter(File.Create(strPath)))
+			{
+				w.Write(0x46464952); w.Write(36 + nData); w.Write(0x45564157);
+				w.Write(0x20746D66); w.Write(16); w.Write((short)1); w.Write((short)1);
+				w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+				w.Write(0x61746164); w.Write(nData); w.Write(new byte[nData]);
+			}
+			return strPath;
+		}
+
+		private int Open(string strPath)
+		{
+			IntPtr pName = Marshal.StringToHGlobalAnsi(strPath);
+			try
+			{
+				return Module1.deh(m_pPlayer, (sbyte*)pName, 0, 0, false);
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(pName);
+			}
+		}
+
+		[Fact]
+		public void OpenedWavHasItsLength()
+		{
+			Assert.Equal(1, Open(m_strWav));
+			int lDuration;
+			Module1.deo(m_pPlayer, &lDuration);
+			Assert.Equal(3000, lDuration);
+			Assert.Equal(2, m_pPlayer->GetStatus());
+			Assert.Equal(m_strWav, new string((sbyte*)m_pPlayer->pFileInfo));
+		}
+
+		[Fact]
+		public void MissingFileOrFolderIsRefused()
+		{
+			Assert.Equal(0, Open(Path.Combine(Path.GetTempPath(), "no-such-recording.wav")));
+			Assert.Equal(0, Open(Path.GetTempPath()));
+			Assert.Equal(0, m_pPlayer->GetStatus());
+		}
+
+		[Fact]
+		public void PlayAdvancesAndStopHalts()
+		{
+			Open(m_strWav);
+			Module1.dfc(m_pPlayer);
+			Assert.Equal(3, m_pPlayer->GetStatus());
+			Thread.Sleep(200);
+			Module1.des(m_pPlayer);
+			double dStopped = m_pPlayer->CurrentPosition;
+			Assert.InRange(dStopped, 0.15, 0.5);
+			Thread.Sleep(100);
+			Assert.Equal(2, m_pPlayer->GetStatus());
+			Assert.Equal(dStopped, m_pPlayer->CurrentPosition);
+		}
+
+		[Fact]
+		public void SpeedChangesTheRate()
+		{
+			Open(m_strWav);
+			// Level 40 is the top rate, 3.0 times.
+			Module1.SetPlayerSpeed(m_pPlayer, 40);
+			Module1.dfc(m_pPlayer);
+			Thread.Sleep(200);
+			Assert.InRange(m_pPlayer->CurrentPosition, 0.55, 1.0);
+		}
+
+		[Fact]
+		public void ABRepeatGoesBackToAAtB()
+		{
+			Open(m_strWav);
+			m_pPlayer->SetABRepeat(true, 1000, 1100);
+			m_pPlayer->CurrentPosition = 1.0;
+			Module1.dfc(m_pPlayer);
+			Thread.Sleep(200);
+			m_pPlayer->TimerEvent(102);
+			Assert.InRange(m_pPlayer->CurrentPosition, 1.0, 1.05);
+		}
+	}
+}
