@@ -5,9 +5,8 @@ using System.Runtime.InteropServices;
 // IcdApVoicePlayer.cs; the sound side of each block is its VoicePlayerEngine.
 static partial class Module1
 {
-    // Messages the player posts to its window: WM_TIMER (id 102) for its clock, WM_GRAPHNOTIFY
+    // Messages the player posts to its window besides its clock's WM_TIMER (id 102): WM_GRAPHNOTIFY
     // when the graph has an event, MM_MIXM_CONTROL_CHANGE when the volume or mute changes.
-    public const Int32 WM_TIMER = 0x0113;
     public const Int32 WM_GRAPHNOTIFY = 0x9202;
     public const Int32 MM_MIXM_CONTROL_CHANGE = 0x03D1;
     public const Int32 EC_COMPLETE = 1;

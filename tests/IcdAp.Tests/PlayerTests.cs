@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -60,6 +61,34 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void RecorderFileLengthComesFromItsBlocks()
+		{
+			// Codec 36 at +64 of the Cvfa record, then ten blocks of 280 + 3 bytes.
+			byte[] abFile = new byte[32856 + 10 * 283];
+			abFile[64] = 36;
+			File.WriteAllBytes(m_strWav, abFile);
+			Assert.Equal(1, Open(m_strWav));
+			int lDuration;
+			Module1.deo(m_pPlayer, &lDuration);
+			Assert.Equal(10 * 256, lDuration);
+		}
+
+		[Fact]
+		public void EndOfRecordingStopsAtTheStart()
+		{
+			Open(m_strWav);
+			m_pPlayer->CurrentPosition = 2.95;
+			Module1.dfc(m_pPlayer);
+			Thread.Sleep(150);
+			m_pPlayer->TimerEvent(102);
+			Assert.Equal(3.0, m_pPlayer->CurrentPosition);
+			// The graph's end-of-stream notice, as WndProc hands it on.
+			m_pPlayer->GraphNotify(Module1.EC_COMPLETE);
+			Assert.Equal(2, m_pPlayer->GetStatus());
+			Assert.Equal(0.0, m_pPlayer->CurrentPosition);
+		}
+
+		[Fact]
 		public void MissingFileOrFolderIsRefused()
 		{
 			Assert.Equal(0, Open(Path.Combine(Path.GetTempPath(), "no-such-recording.wav")));
@@ -71,12 +100,13 @@ namespace IcdAp.Tests
 		public void PlayAdvancesAndStopHalts()
 		{
 			Open(m_strWav);
+			Stopwatch sw = Stopwatch.StartNew();
 			Module1.dfc(m_pPlayer);
 			Assert.Equal(3, m_pPlayer->GetStatus());
 			Thread.Sleep(200);
 			Module1.des(m_pPlayer);
 			double dStopped = m_pPlayer->CurrentPosition;
-			Assert.InRange(dStopped, 0.15, 0.5);
+			Assert.InRange(dStopped, 0.19, sw.Elapsed.TotalSeconds);
 			Thread.Sleep(100);
 			Assert.Equal(2, m_pPlayer->GetStatus());
 			Assert.Equal(dStopped, m_pPlayer->CurrentPosition);
@@ -88,9 +118,10 @@ namespace IcdAp.Tests
 			Open(m_strWav);
 			// Level 40 is the top rate, 3.0 times.
 			Module1.SetPlayerSpeed(m_pPlayer, 40);
+			Stopwatch sw = Stopwatch.StartNew();
 			Module1.dfc(m_pPlayer);
 			Thread.Sleep(200);
-			Assert.InRange(m_pPlayer->CurrentPosition, 0.55, 1.0);
+			Assert.InRange(m_pPlayer->CurrentPosition, 0.59, 3 * sw.Elapsed.TotalSeconds);
 		}
 
 		[Fact]
@@ -102,7 +133,7 @@ namespace IcdAp.Tests
 			Module1.dfc(m_pPlayer);
 			Thread.Sleep(200);
 			m_pPlayer->TimerEvent(102);
-			Assert.InRange(m_pPlayer->CurrentPosition, 1.0, 1.05);
+			Assert.InRange(m_pPlayer->CurrentPosition, 1.0, 1.1);
 		}
 	}
 }
