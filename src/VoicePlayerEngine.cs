@@ -5,7 +5,7 @@ using System.IO;
 
 /// <summary>
 /// The sound side of a native player block (IcdApVoicePlayer): it opens a recording, knows its
-/// length and keeps the play position by the clock at the chosen speed. A RIFF WAV hands its samples
+/// length and keeps the play position by the clock at the chosen speed. A PCM WAVE file hands its samples
 /// to the sound output as the position passes them; the recorder's own codecs can't be decoded here,
 /// so they play silently, their length worked out from their block sizes.
 /// </summary>
@@ -43,7 +43,7 @@ internal sealed class VoicePlayerEngine
     }
 
     /// <summary>
-    /// Opens strPath and returns its length in ms, or -1 when it is neither a RIFF WAV nor a
+    /// Opens strPath and returns its length in ms, or -1 when it is neither a PCM WAVE file nor a
     /// recording in one of the recorder's block codecs. The previous file is closed first.
     /// </summary>
     public int Open(string strPath)
@@ -58,38 +58,14 @@ internal sealed class VoicePlayerEngine
         {
             return -1;
         }
-        BinaryReader br = new BinaryReader(fs);
-        long lDataSize = -1;
-        // "RIFF", the size, then "WAVE" in the high half of the next 8 bytes.
-        if (fs.Length >= 12 && br.ReadUInt32() == 0x46464952 && br.ReadUInt64() >> 32 == 0x45564157)
+        int nRate = 0;
+        int nSize = 0;
+        if (ConvertTool.GetWaveFormat(strPath, ref nRate, ref m_nBlockAlign, ref nSize))
         {
-            // RIFF "WAVE": walk the chunks for "fmt " and "data".
-            while (fs.Position + 8 <= fs.Length && lDataSize < 0)
-            {
-                uint dwId = br.ReadUInt32();
-                long lSize = br.ReadUInt32();
-                long lNext = fs.Position + lSize + (lSize & 1);
-                if (dwId == 0x20746D66 && lSize >= 16)
-                {
-                    br.ReadUInt16();
-                    br.ReadUInt16();
-                    br.ReadUInt32();
-                    m_nBytesPerSec = (int)br.ReadUInt32();
-                    m_nBlockAlign = Math.Max(1, (int)br.ReadUInt16());
-                }
-                else if (dwId == 0x61746164)
-                {
-                    m_lDataStart = fs.Position;
-                    lDataSize = Math.Min(lSize, fs.Length - fs.Position);
-                }
-                fs.Position = lNext;
-            }
-            if (lDataSize < 0 || m_nBytesPerSec <= 0)
-            {
-                fs.Close();
-                return -1;
-            }
-            m_lDuration = (int)(lDataSize * 1000 / m_nBytesPerSec);
+            m_nBytesPerSec = nRate * m_nBlockAlign;
+            // The sound data closes the WAVE files the program makes and converts.
+            m_lDataStart = fs.Length - nSize;
+            m_lDuration = (int)((long)nSize * 1000 / m_nBytesPerSec);
         }
         else
         {
@@ -97,7 +73,7 @@ internal sealed class VoicePlayerEngine
             if (fs.Length > CVFA_SIZE)
             {
                 fs.Position = 64;
-                nBlock = BlockSize(br.ReadUInt16());
+                nBlock = BlockSize(new BinaryReader(fs).ReadUInt16());
             }
             if (nBlock == 0)
             {
