@@ -142,7 +142,7 @@ public unsafe struct IcdApVoicePlayer
 				int lDuration = *(Int32*)((byte*)c + 284);
 				if (bSeekEndAlways != 0 && lDuration > 0 && engine.Position >= lDuration)
 				{
-					Module1.PostMessageA((HWND__*)*(Int32*)((byte*)c + 4), Module1.WM_GRAPHNOTIFY, Module1.EC_COMPLETE, 0);
+					EndOfStream(c, engine);
 				}
 			}
 		}
@@ -173,10 +173,16 @@ public unsafe struct IcdApVoicePlayer
 			}
 			else if (engine.IsPlaying && lPos >= *(Int32*)((byte*)c + 284))
 			{
-				engine.Pause();
-				Module1.PostMessageA((HWND__*)*(Int32*)((byte*)c + 4), Module1.WM_GRAPHNOTIFY, Module1.EC_COMPLETE, 0);
+				EndOfStream(c, engine);
 			}
 		}
+	}
+
+	// The stream has ended: the clock holds there, and the window hears it once, as WM_GRAPHNOTIFY.
+	private static void EndOfStream(IcdApVoicePlayer* c, VoicePlayerEngine engine)
+	{
+		engine.Pause();
+		Module1.PostMessageA((HWND__*)*(Int32*)((byte*)c + 4), Module1.WM_GRAPHNOTIFY, Module1.EC_COMPLETE, 0);
 	}
 
 	/// <summary>A graph event: at the end of the recording it stops at the start and asks the window (dgp).</summary>
