@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace IcdAp.Tests
@@ -86,6 +87,35 @@ namespace IcdAp.Tests
 			m_pPlayer->GraphNotify(Module1.EC_COMPLETE);
 			Assert.Equal(2, m_pPlayer->GetStatus());
 			Assert.Equal(0.0, m_pPlayer->CurrentPosition);
+		}
+
+		private class MixerForm : Form
+		{
+			public int m_nChanges;
+
+			protected override void WndProc(ref Message m)
+			{
+				if (m.Msg == Module1.MM_MIXM_CONTROL_CHANGE)
+					m_nChanges++;
+				base.WndProc(ref m);
+			}
+		}
+
+		[Fact]
+		public void VolumeChangeIsAnnouncedToTheWindow()
+		{
+			Win32Bridge.Connect();
+			using (MixerForm form = new MixerForm())
+			{
+				form.Show();
+				IcdApVoicePlayer* pPlayer = Module1.CreatePlayer((HWND__*)form.Handle, m_pPlayer->pFileInfo);
+				Module1.dgd(pPlayer, 30);
+				Stopwatch sw = Stopwatch.StartNew();
+				while (form.m_nChanges == 0 && sw.ElapsedMilliseconds < 5000)
+					Application.DoEvents();
+				Assert.Equal(1, form.m_nChanges);
+				Assert.Equal(30, Module1.dgc(pPlayer));
+			}
 		}
 
 		[Fact]
