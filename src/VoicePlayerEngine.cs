@@ -5,9 +5,9 @@ using System.IO;
 
 /// <summary>
 /// The sound side of a native player block (IcdApVoicePlayer): it opens a recording, knows its
-/// length and keeps the play position by the clock at the chosen speed. A PCM WAVE file hands its samples
-/// to the sound output as the position passes them; the recorder's own codecs can't be decoded here,
-/// so they play silently, their length worked out from their block sizes.
+/// length and keeps the play position by the clock at the chosen speed. A PCM WAVE file hands its
+/// samples to the sound output as the position passes them; the recorder's own codecs can't be
+/// decoded here, so they play silently, their length worked out from their block sizes.
 /// </summary>
 internal sealed class VoicePlayerEngine
 {
