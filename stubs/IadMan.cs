@@ -192,6 +192,50 @@ namespace IadMan
 			}
 			return true;
 		}
+
+		/// <summary>The file of one recording, or null when there is none.</summary>
+		public string GetMessagePath(short nFolderNo, short nMsgNo)
+		{
+			try
+			{
+				return List(Directory.GetFiles(List(Directory.GetDirectories(m_strDevicePath))[nFolderNo]))[nMsgNo];
+			}
+			catch (Exception)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// The folder of one recording's bookmark pictures and picture index: its name with '.' in
+		/// front, beside it. Null when there is no such recording.
+		/// </summary>
+		public string GetBookmarkFolder(short nFolderNo, short nMsgNo)
+		{
+			string strPath = GetMessagePath(nFolderNo, nMsgNo);
+			if (strPath == null)
+			{
+				return null;
+			}
+			return Path.Combine(Path.GetDirectoryName(strPath), "." + Path.GetFileName(strPath));
+		}
+
+		/// <summary>Copies a bookmark picture or the picture index into the recording's bookmark folder; 0 done, -1 failed.</summary>
+		unsafe public int WriteBookmarkFile(short nFolderNo, short nMsgNo, sbyte* pPath)
+		{
+			try
+			{
+				string strPath = Marshal.PtrToStringAnsi((IntPtr)pPath);
+				string strFolder = GetBookmarkFolder(nFolderNo, nMsgNo);
+				Directory.CreateDirectory(strFolder);
+				File.Copy(strPath, Path.Combine(strFolder, Path.GetFileName(strPath)), true);
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
 	}
 }
 

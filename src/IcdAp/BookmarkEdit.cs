@@ -1,11 +1,9 @@
 using System;
 using System.Text;
 using System.IO;
-using IcdCom;
 using System.Runtime.InteropServices;
 using IadMan;
 using IafMan;
-using ConvertTool;
 using StringTools;
 using System.Drawing;
 using System.Diagnostics;
