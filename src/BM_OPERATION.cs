@@ -22,11 +22,14 @@ public enum SCALE
 }
 
 /// <summary>
-/// ブックマーク追加の結果
+/// ブックマーク追加の結果 (0 is a chosen picture)
 /// </summary>
 public enum MSG_RESULT
 {
-    NORMAL_ADD_BM = 0,
-    ERR_ADD_BM = 1,
-    ERR_ADD_BM_PICTURE = 2
+    /// <summary>
+    /// 画像なしのブックマークを追加する
+    /// </summary>
+    NORMAL_ADD_BM = 1,
+    ERR_ADD_BM = 2,
+    ERR_ADD_BM_PICTURE = 3
 }

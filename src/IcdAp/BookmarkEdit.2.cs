@@ -116,8 +116,8 @@ namespace IcdAp{
                 if (arrFile.Length == 0) {
                     return ICDBM_ERR.ICDBM_NOT_FIND_FILE;
                 }
-                // Both the bookmarks and the sound are kept, so Undo (op 4) restores both.
-                BackupBMInfo();
+                // The bookmarks were kept by DeleteBookmark just before, so Undo (op 4) restores
+                // them with the sound.
                 BackupSoundInfo();
                 File.Move(arrFile[0], m_strEditDvfPath);
             } catch (Exception ex) {
@@ -150,6 +150,9 @@ namespace IcdAp{
             return ICDBM_ERR.ICDBM_OK;
         }
 
+        unsafe public IcdApVoicePlayer* GetPlayerObject() {
+            return m_icdvp;
+        }
         //ブックマーク数を取得する
         public int GetBookmarkCount(ref int nCount) {
             nCount = m_nBMCount;

@@ -33,7 +33,7 @@ namespace IcdAp
 		private bool m_bIsSliderScroll;
 		private int m_nPlayerStatus;
 		private string m_strSoundFilePath;
-		private unsafe IMediaPlayer *m_pPlayer;
+		private unsafe IcdApVoicePlayer *m_pPlayer;
 		private int m_nPlayPos;
 		private bool m_bIsEndOfTrack;
 		private bool m_bIsOKClose;
