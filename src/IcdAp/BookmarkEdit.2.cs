@@ -129,16 +129,12 @@ namespace IcdAp{
         //録音時刻情報の取得
         //@param[in]     strDvfPath     Dvfパス
         //@param[out]    nDuration      録音時間(ms)
-        unsafe private ICDBM_ERR GetRecTime(string strDvfPath, ref int nDuration, ref int nHour, ref int nMin, ref int nSec, ref int nMSec) {
-            if (m_icdvp == null) {
-                return ICDBM_ERR.ICDBM_NG;
-            }
-            // The player opens the file and knows its length.
-            IntPtr dvfPath = Marshal.StringToHGlobalAnsi(strDvfPath);
-            int nLength = 0;
-            Module1.del(m_icdvp, (sbyte*)(void*)dvfPath);
-            Module1.deo(m_icdvp, &nLength);
-            Marshal.FreeHGlobal(dvfPath);
+        private ICDBM_ERR GetRecTime(string strDvfPath, ref int nDuration, ref int nHour, ref int nMin, ref int nSec, ref int nMSec) {
+            // The player's sound side reads the length from the file (the player object itself is
+            // only handed over after Init).
+            VoicePlayerEngine engine = new VoicePlayerEngine();
+            int nLength = engine.Open(strDvfPath);
+            engine.Close();
             if (nLength <= 0) {
                 return ICDBM_ERR.ICDBM_WRONG_FORMAT;
             }
