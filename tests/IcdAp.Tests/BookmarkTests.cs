@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Windows.Forms;
 using IadMan;
 using Xunit;
 
@@ -94,6 +95,29 @@ namespace IcdAp.Tests
 			int nCount = -1;
 			bmEdit.GetBookmarkCount(ref nCount);
 			Assert.Equal(0, nCount);
+			bmEdit.Free();
+		}
+
+		[Fact]
+		public void EditorShowsTheBookmarksAndSavesOnOK()
+		{
+			IcdApDeviceManager mgr = NewRecording();
+			BookmarkEdit bmEdit = Open(mgr);
+			bmEdit.AddBookmark(0, true, 2000, s_strPicture);
+			using (BookmarkEditForm form = new BookmarkEditForm(bmEdit, 0))
+			{
+				form.Show();
+				// Each bookmark has a thumbnail and a marker beside the slider and the end label.
+				Assert.Equal(4, form.Controls.Find("m_pnlThumbnail", true)[0].Controls.Count);
+				((Button)form.Controls.Find("m_btnOK", true)[0]).PerformClick();
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+			bmEdit.Free();
+
+			bmEdit = Open(mgr);
+			int nCount = 0;
+			bmEdit.GetBookmarkCount(ref nCount);
+			Assert.Equal(1, nCount);
 			bmEdit.Free();
 		}
 	}
