@@ -107,6 +107,11 @@ namespace IcdAp{
             if (!CreateTempFilePath("UNDO" + strExt, ref m_strUndoDvfPath)) {
                 return ICDBM_ERR.ICDBM_NG;
             }
+            // A recording on the recorder does not sit in a folder of its own, so its sound is
+            // edited in the copy from the start.
+            if ((m_iadMgr != null) && !CopyFileA(m_strDvfPath, m_strEditDvfPath)) {
+                return ICDBM_ERR.ICDBM_NG;
+            }
             return UpdateRecTime();
         }
         //録音時間管理情報の更新
