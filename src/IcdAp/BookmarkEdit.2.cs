@@ -21,22 +21,19 @@ namespace IcdAp{
 
         //機器のブックマーク情報を取得
         unsafe private ICDBM_ERR CreateDeviceBMInfo() {
-            m_strDvfPath = m_iadMgr.GetMessagePath((short)m_nSelectedFolderNo, (short)m_nSelectedMsgNo);
-            if (m_strDvfPath == null) {
+            string[] arrMsg = m_iadMgr.GetMessageFiles((short)m_nSelectedFolderNo);
+            if (m_nSelectedMsgNo < 0 || m_nSelectedMsgNo >= arrMsg.Length) {
                 return ICDBM_ERR.ICDBM_NOT_FIND_FILE;
             }
+            m_strDvfPath = arrMsg[m_nSelectedMsgNo];
             m_strVoiscapePath = m_iadMgr.GetBookmarkFolder((short)m_nSelectedFolderNo, (short)m_nSelectedMsgNo);
             return CreateBMInfo();
         }
         //PCファイルのブックマーク情報を取得
         unsafe private ICDBM_ERR CreatePCBMInfo() {
-            // Command 1 gives the file's name; a voiscape is the folder that holds the sound file.
-            CVariableArray vaIn = new CVariableArray();
-            CVariableArray vaOut = new CVariableArray();
-            Module1.djs(&vaOut, 1);
-            CIcdCommon.IcdAPFileCommandGet(m_iaf, 1, &vaIn, &vaOut);
-            string strPath = new string((sbyte*)Module1.diz(Module1.djt(&vaOut, 0)));
-            Module1.CVAL_KillVal(&vaOut, 1);
+            // The handle of a PC file holds its full path (ANSI); a voiscape is the folder that
+            // holds the sound file.
+            string strPath = new string((sbyte*)m_iaf);
             if (Directory.Exists(strPath)) {
                 m_strPCVoiscapePath = strPath;
                 string[] arrFile = Directory.GetFiles(strPath, "*.*");
@@ -50,12 +47,14 @@ namespace IcdAp{
                 if (m_strDvfPath == null) {
                     return ICDBM_ERR.ICDBM_NO_VOISCAPE;
                 }
+                m_strVoiscapePath = strPath;
             } else if (File.Exists(strPath)) {
+                // A single sound file keeps its pictures beside it, in its name with '.' in front.
                 m_strDvfPath = strPath;
+                m_strVoiscapePath = Path.Combine(Path.GetDirectoryName(strPath), "." + Path.GetFileName(strPath));
             } else {
                 return ICDBM_ERR.ICDBM_NOT_FIND_FILE;
             }
-            m_strVoiscapePath = Path.GetDirectoryName(m_strDvfPath);
             return CreateBMInfo();
         }
         //ピクチャインデックスからブックマーク情報を作成
@@ -107,9 +106,10 @@ namespace IcdAp{
             if (!CreateTempFilePath("UNDO" + strExt, ref m_strUndoDvfPath)) {
                 return ICDBM_ERR.ICDBM_NG;
             }
-            // A recording on the recorder does not sit in a folder of its own, so its sound is
-            // edited in the copy from the start.
-            if ((m_iadMgr != null) && !CopyFileA(m_strDvfPath, m_strEditDvfPath)) {
+            // A sound that does not sit in its picture folder is edited in the copy from the start,
+            // since dividing works on the folder of the sound.
+            if ((String.Compare(Path.GetDirectoryName(m_strDvfPath), m_strVoiscapePath, true) != 0) &&
+                !CopyFileA(m_strDvfPath, m_strEditDvfPath)) {
                 return ICDBM_ERR.ICDBM_NG;
             }
             return UpdateRecTime();
@@ -217,7 +217,7 @@ namespace IcdAp{
                     }
                 }
                 //画像の書き込み
-                if (!Directory.Exists(m_strVoiscapePath) && (m_iadMgr == null)) {
+                if ((m_iadMgr == null) && !Directory.Exists(m_strVoiscapePath)) {
                     Directory.CreateDirectory(m_strVoiscapePath);
                 }
                 if (m_stTitle.m_bExist && (m_stTitle.m_strFilePath.Length != 0)) {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using IadMan;
 using IafMan;
+using static ConvertTool;
 using StringTools;
 using System.Drawing;
 using System.Diagnostics;

@@ -936,7 +936,7 @@ namespace IcdAp
 				return nRet;
 			}
 
-			if (StringTools.CStringTools.StrCutOfLeftAtLast(strSaveOutFolderFullPath, "\\").IndexOfAny(strWrongTestMethod.ToCharArray()) > -1)
+			if (StringTools.CStringTools.StrCutOfLeftAtLast(strSaveOutFolderFullPath, Path.DirectorySeparatorChar.ToString()).IndexOfAny(strWrongTestMethod.ToCharArray()) > -1)
 			{
 				strMessage = ConvertTool.GetString("FORM_CFN_MSG_WRONG_FILE_NAME1")
 					+ System.Environment.NewLine
@@ -1373,7 +1373,7 @@ namespace IcdAp
 			if ( !m_InsertMode ) 
 			{
 				wParamPtr = (System.IntPtr)m.WParam;
-				m_PCFileView.DirWatch_Create(wParamPtr.ToPointer());
+				m_PCFileView.DirWatch_Create((CIcdApFile*)wParamPtr.ToPointer());
 				// リストビューのソートマークを入れる
 				CIcdCommon.SetSortIcon(listView2, m_nPCFileSortColumnNo, m_nPCFileSortOrder, SortMarkList);
 			} 
@@ -1381,7 +1381,7 @@ namespace IcdAp
 			{
 				// In insert mode the new path is also taken from WParam.
 				lParamPtr = (System.IntPtr)m.WParam;
-				m_PCFileView.DirWatch_Create_Combine(lParamPtr.ToPointer(), m_nCombineIndex);                
+				m_PCFileView.DirWatch_Create_Combine((CIcdApFile*)lParamPtr.ToPointer(), m_nCombineIndex);                
 
                 if (!m_DivideFlg)
                 {
