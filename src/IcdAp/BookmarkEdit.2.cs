@@ -7,15 +7,16 @@ using System.Diagnostics;
 namespace IcdAp{
     // ブックマーク情報の読込・保存
     // A recording's bookmarks are kept in its picture folder (m_strVoiscapePath): the pictures and
-    // the picture index m_strPinPath, one 32-byte record per CPictureEntry (pid, reservePlay,
-    // offset in ms, short file name). pid 0 is the title picture, the bookmarks follow from 1.
+    // the picture index m_strPinPath, one CPictureEntry per picture (pid, reservePlay, offset into
+    // the sound data, file name). pid 0 is the title picture, the bookmarks follow from 1. A list
+    // of entries is the CArray `i` (count at 8, capacity at 12, the entries at 16).
     public partial class BookmarkEdit{
-        private const string PICTURE_INDEX_NAME = "INDEX.PIN";
         private const int PICTURE_ENTRY_SIZE = 40;
-        private const int PICTURE_RECORD_SIZE = 32;
         private const int PICTURE_NAME_POS = 8;
-        private const int PICTURE_NAME_SIZE = 24;
-        private const int PICTURE_NEXT_POS = 32;
+        private const int PICTURE_NAME_SIZE = 32;
+        private const int PICTURE_LIST_SIZE = 24;
+        private const int PICTURE_LIST_COUNT = 8;
+        private const int PICTURE_LIST_DATA = 16;
         //短いファイル名の領域
         private static IntPtr s_pShortFileName = Marshal.AllocHGlobal(PICTURE_NAME_SIZE);
 
@@ -39,7 +40,7 @@ namespace IcdAp{
                 string[] arrFile = Directory.GetFiles(strPath, "*.*");
                 m_strDvfPath = null;
                 foreach (string strFile in arrFile) {
-                    if (!Path.GetFileName(strFile).Equals(PICTURE_INDEX_NAME) && !CheckFileType(strFile)) {
+                    if (!Path.GetFileName(strFile).Equals(Module1.VOISCAPE_PICTURE_INDEX) && !CheckFileType(strFile)) {
                         m_strDvfPath = strFile;
                         break;
                     }
@@ -58,42 +59,54 @@ namespace IcdAp{
             return CreateBMInfo();
         }
         //ピクチャインデックスからブックマーク情報を作成
-        private ICDBM_ERR CreateBMInfo() {
-            m_strPinPath = Path.Combine(m_strVoiscapePath, PICTURE_INDEX_NAME);
+        unsafe private ICDBM_ERR CreateBMInfo() {
+            m_strPinPath = Path.Combine(m_strVoiscapePath, Module1.VOISCAPE_PICTURE_INDEX);
             m_stTitle = CreateBMFileInfo(false, 0, string.Empty, 0);
             m_nBMCount = 0;
             m_stArrBM = new stBookmarkFileInfo[0];
             if (!File.Exists(m_strPinPath)) {
                 return ICDBM_ERR.ICDBM_OK;
             }
+            CPictureEntry* cPicEntry = CreatePictureEntryList();
             try {
-                byte[] arrIndex = File.ReadAllBytes(m_strPinPath);
-                int nCount = arrIndex.Length / PICTURE_RECORD_SIZE;
+                if (PictureIndex(m_strPinPath, cPicEntry, false) != 0) {
+                    return ICDBM_ERR.ICDBM_WRONG_FORMAT;
+                }
+                int nCount = *(int*)((byte*)cPicEntry + PICTURE_LIST_COUNT);
+                byte* pEntries = *(byte**)((byte*)cPicEntry + PICTURE_LIST_DATA);
                 System.Collections.ArrayList arrBM = new System.Collections.ArrayList();
-                for (int i = 0; i < nCount; i++) {
-                    int nPos = i * PICTURE_RECORD_SIZE;
-                    bool bExist = (arrIndex[nPos + 1] == 0);
-                    int nOffset = BitConverter.ToInt32(arrIndex, nPos + 4);
-                    int nLen = Array.IndexOf(arrIndex, (byte)0, nPos + PICTURE_NAME_POS, PICTURE_NAME_SIZE) - nPos - PICTURE_NAME_POS;
-                    if (nLen < 0) {
-                        nLen = PICTURE_NAME_SIZE;
-                    }
-                    string strName = System.Text.Encoding.Default.GetString(arrIndex, nPos + PICTURE_NAME_POS, nLen);
-                    string strFilePath = bExist ? Path.Combine(m_strVoiscapePath, strName) : string.Empty;
-                    if (arrIndex[nPos] == 0) {
+                for (int n = 0; n < nCount; n++) {
+                    CPictureEntry* cEnt = (CPictureEntry*)(pEntries + n * PICTURE_ENTRY_SIZE);
+                    bool bExist = (cEnt->reservePlay == 0);
+                    string strFilePath = bExist ? Path.Combine(m_strVoiscapePath, new string((sbyte*)cEnt + PICTURE_NAME_POS)) : string.Empty;
+                    if (cEnt->pid == 0) {
                         m_stTitle = CreateBMFileInfo(bExist, 0, strFilePath, 0);
                         SetTitlePath(strFilePath);
-                    } else {
-                        arrBM.Add(CreateBMFileInfo(bExist, nOffset, strFilePath, 0));
+                        continue;
                     }
+                    int nMSec = ConvOffsetToMSec(cEnt->offset);
+                    if (nMSec < 0) {
+                        return ICDBM_ERR.ICDBM_WRONG_FORMAT;
+                    }
+                    arrBM.Add(CreateBMFileInfo(bExist, nMSec, strFilePath, 0));
                 }
                 m_stArrBM = (stBookmarkFileInfo[])arrBM.ToArray(typeof(stBookmarkFileInfo));
                 m_nBMCount = m_stArrBM.Length;
-            } catch (Exception ex) {
-                Debug.WriteLine(ex.ToString());
-                return ICDBM_ERR.ICDBM_WRONG_FORMAT;
+            } finally {
+                DeletePictureEntryList(cPicEntry);
             }
             return ICDBM_ERR.ICDBM_OK;
+        }
+        //サウンドデータのオフセットから録音時間(ms)に変換する(ConvMSecToOffsetの逆)
+        private int ConvOffsetToMSec(int nOffset) {
+            int nRate = 0;
+            int nAlign = 0;
+            int nSize = 0;
+            if (!ConvertTool.GetWaveFormat(m_strDvfPath, ref nRate, ref nAlign, ref nSize)) {
+                return -1;
+            }
+            // Rounded up, since the offset was cut down to whole sample frames.
+            return (int)(((long)(nOffset / nAlign) * 1000 + nRate - 1) / nRate);
         }
         //録音時間管理情報を作成
         private ICDBM_ERR CreateSoundInfo() {
@@ -208,7 +221,7 @@ namespace IcdAp{
                     return ICDBM_ERR.ICDBM_NG;
                 }
             }
-            CPictureEntry* cPicEntry = ConstructPictureEntry((CPictureEntry*)new_(PICTURE_ENTRY_SIZE));
+            CPictureEntry* cPicEntry = CreatePictureEntryList();
             try {
                 //音声の書き戻し
                 if (File.Exists(m_strEditDvfPath)) {
@@ -224,18 +237,26 @@ namespace IcdAp{
                     CreatePictureEntry(cPicEntry, m_stTitle, 0);
                 }
                 byte bPid = 1;
-                for (int i = 0; i < m_nBMCount; i++) {
-                    if (m_stArrBM[i].m_nEditOp == 3) {
+                for (int n = 0; n < m_nBMCount; n++) {
+                    if (m_stArrBM[n].m_nEditOp == 3) {
                         continue;
                     }
-                    if (m_stArrBM[i].m_bExist && !WritePictureFile(m_stArrBM[i].m_strFilePath)) {
+                    if (m_stArrBM[n].m_bExist && !WritePictureFile(m_stArrBM[n].m_strFilePath)) {
                         return ICDBM_ERR.ICDBM_NG;
                     }
-                    CreatePictureEntry(cPicEntry, m_stArrBM[i], bPid++);
+                    // The index holds the offset into the sound data.
+                    stBookmarkFileInfo stEntry = CreateBMFileInfo(m_stArrBM[n].m_bExist, ConvMSecToOffset(m_stArrBM[n].m_nOffset),
+                        m_stArrBM[n].m_strFilePath, m_stArrBM[n].m_nEditOp);
+                    if (stEntry.m_nOffset < 0) {
+                        return ICDBM_ERR.ICDBM_WRONG_FORMAT;
+                    }
+                    CreatePictureEntry(cPicEntry, stEntry, bPid++);
                 }
                 //ピクチャインデックスの書き込み
-                string strPinPath = (m_iadMgr != null) ? GetTempFilePath(PICTURE_INDEX_NAME) : m_strPinPath;
-                WritePictureIndex(strPinPath, cPicEntry);
+                string strPinPath = (m_iadMgr != null) ? GetTempFilePath(Module1.VOISCAPE_PICTURE_INDEX) : m_strPinPath;
+                if (PictureIndex(strPinPath, cPicEntry, true) != 0) {
+                    return ICDBM_ERR.ICDBM_NG;
+                }
                 if ((m_iadMgr != null) && !WritePictureFile(strPinPath)) {
                     return ICDBM_ERR.ICDBM_NG;
                 }
@@ -248,11 +269,7 @@ namespace IcdAp{
                 Debug.WriteLine(ex.ToString());
                 return ICDBM_ERR.ICDBM_NG;
             } finally {
-                while (cPicEntry != null) {
-                    CPictureEntry* cNext = *(CPictureEntry**)((byte*)cPicEntry + PICTURE_NEXT_POS);
-                    DestructPictureEntry(cPicEntry);
-                    cPicEntry = cNext;
-                }
+                DeletePictureEntryList(cPicEntry);
             }
             return ICDBM_ERR.ICDBM_OK;
         }
@@ -269,18 +286,18 @@ namespace IcdAp{
             Marshal.FreeHGlobal(filePath);
             return (nRet == 0);
         }
-        //ピクチャインデックスの書き込み
-        unsafe private void WritePictureIndex(string strPinPath, CPictureEntry* cPicEntry) {
-            byte[] arrRecord = new byte[PICTURE_RECORD_SIZE];
-            using (FileStream fs = new FileStream(strPinPath, FileMode.Create, FileAccess.Write)) {
-                // The list head carries no entry.
-                CPictureEntry* cEnt = *(CPictureEntry**)((byte*)cPicEntry + PICTURE_NEXT_POS);
-                while (cEnt != null) {
-                    Marshal.Copy((IntPtr)cEnt, arrRecord, 0, PICTURE_RECORD_SIZE);
-                    fs.Write(arrRecord, 0, PICTURE_RECORD_SIZE);
-                    cEnt = *(CPictureEntry**)((byte*)cEnt + PICTURE_NEXT_POS);
-                }
+        //ピクチャインデックスの読込(bWrite:書き込み)
+        //  The index format object holds the ANSI path of the index file at 0.
+        unsafe private static int PictureIndex(string strPinPath, CPictureEntry* cPicEntry, bool bWrite) {
+            IntPtr pinPath = Marshal.StringToHGlobalAnsi(strPinPath);
+            int nRet;
+            if (bWrite) {
+                nRet = Module1.dnu((CPictureIndexFormat*)&pinPath, (i*)cPicEntry);
+            } else {
+                nRet = Module1.dnr((CPictureIndexFormat*)&pinPath, (i*)cPicEntry);
             }
+            Marshal.FreeHGlobal(pinPath);
+            return nRet;
         }
 
         //Voiscape一時フォルダの削除
@@ -342,8 +359,7 @@ namespace IcdAp{
             return true;
         }
 
-        // PictureEntry: pid at +0, reservePlay at +1, offset at +4, the short file name at +8 and
-        // the next entry of a list at +32.
+        // PictureEntry: pid at +0, reservePlay at +1, offset at +4, the file name at +8.
         unsafe private static void* new_(int nSize) {
             return Module1.@new((uint)nSize);
         }
@@ -352,8 +368,8 @@ namespace IcdAp{
         }
         unsafe private static CPictureEntry* ConstructPictureEntry(CPictureEntry* cEnt) {
             if (cEnt != null) {
-                for (int i = 0; i < PICTURE_ENTRY_SIZE; i++) {
-                    ((byte*)cEnt)[i] = 0;
+                for (int n = 0; n < PICTURE_ENTRY_SIZE; n++) {
+                    ((byte*)cEnt)[n] = 0;
                 }
             }
             return cEnt;
@@ -363,21 +379,40 @@ namespace IcdAp{
         }
         unsafe private static void SetPictureFileName(CPictureEntry* cEnt, sbyte* cFileName) {
             sbyte* cName = (sbyte*)((byte*)cEnt + PICTURE_NAME_POS);
-            int i = 0;
-            for (; (i < PICTURE_NAME_SIZE - 1) && (cFileName[i] != 0); i++) {
-                cName[i] = cFileName[i];
+            int n = 0;
+            for (; (n < PICTURE_NAME_SIZE - 1) && (cFileName[n] != 0); n++) {
+                cName[n] = cFileName[n];
             }
-            cName[i] = 0;
+            cName[n] = 0;
+        }
+        //空のエントリリスト(CPictureEntryとして渡す)
+        unsafe private static CPictureEntry* CreatePictureEntryList() {
+            byte* pList = (byte*)new_(PICTURE_LIST_SIZE);
+            for (int n = 0; n < PICTURE_LIST_SIZE; n++) {
+                pList[n] = 0;
+            }
+            return (CPictureEntry*)pList;
+        }
+        unsafe private static void DeletePictureEntryList(CPictureEntry* cPicEntry) {
+            byte* pEntries = *(byte**)((byte*)cPicEntry + PICTURE_LIST_DATA);
+            if (pEntries != null) {
+                delete(pEntries);
+            }
+            delete(cPicEntry);
         }
         //リストの末尾にエントリのコピーを追加する
         unsafe private static void AppendPictureEntry(CPictureEntry* cPicEntry, CPictureEntry* cEnt) {
-            CPictureEntry* cCopy = ConstructPictureEntry((CPictureEntry*)new_(PICTURE_ENTRY_SIZE));
-            Buffer.MemoryCopy(cEnt, cCopy, PICTURE_ENTRY_SIZE, PICTURE_RECORD_SIZE);
-            CPictureEntry** pNext = (CPictureEntry**)((byte*)cPicEntry + PICTURE_NEXT_POS);
-            while (*pNext != null) {
-                pNext = (CPictureEntry**)((byte*)(*pNext) + PICTURE_NEXT_POS);
+            int* pCount = (int*)((byte*)cPicEntry + PICTURE_LIST_COUNT);
+            byte** ppEntries = (byte**)((byte*)cPicEntry + PICTURE_LIST_DATA);
+            byte* pEntries = (byte*)new_((*pCount + 1) * PICTURE_ENTRY_SIZE);
+            if (*ppEntries != null) {
+                Buffer.MemoryCopy(*ppEntries, pEntries, *pCount * PICTURE_ENTRY_SIZE, *pCount * PICTURE_ENTRY_SIZE);
+                delete(*ppEntries);
             }
-            *pNext = cCopy;
+            Buffer.MemoryCopy(cEnt, pEntries + *pCount * PICTURE_ENTRY_SIZE, PICTURE_ENTRY_SIZE, PICTURE_ENTRY_SIZE);
+            *ppEntries = pEntries;
+            (*pCount)++;
+            *(pCount + 1) = *pCount;
         }
         unsafe private static sbyte* GetShortFileName(string strFilePath) {
             byte[] arrName = System.Text.Encoding.Default.GetBytes(Path.GetFileName(strFilePath));

@@ -99,6 +99,33 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void DeletingWithTheSoundShortensTheRecording()
+		{
+			IcdApDeviceManager mgr = NewRecording();
+			BookmarkEdit bmEdit = Open(mgr);
+			bmEdit.AddBookmark(0, false, 1000, string.Empty);
+			bmEdit.AddBookmark(1, false, 3000, string.Empty);
+			// As the editor does it: the bookmark goes, then its sound up to the next one.
+			bmEdit.DeleteBookmark(0);
+			Assert.Equal(0, bmEdit.DeleteSound(1000, 3000));
+			bmEdit.UpdateBookmark(1, 1000);
+			Assert.Equal(ICDBM_ERR.ICDBM_OK, bmEdit.UpdateBMInfo());
+			bmEdit.Free();
+
+			bmEdit = Open(mgr);
+			int nRecTime = 0, nCount = 0, nOffset = 0;
+			bool bExist = false;
+			string strPath = null;
+			bmEdit.GetRecTime(ref nRecTime);
+			bmEdit.GetBookmarkCount(ref nCount);
+			bmEdit.GetBMInfo(0, ref bExist, ref nOffset, ref strPath);
+			Assert.Equal(3000, nRecTime);
+			Assert.Equal(1, nCount);
+			Assert.Equal(1000, nOffset);
+			bmEdit.Free();
+		}
+
+		[Fact]
 		public void EditorShowsTheBookmarksAndSavesOnOK()
 		{
 			IcdApDeviceManager mgr = NewRecording();
