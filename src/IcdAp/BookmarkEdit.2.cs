@@ -148,14 +148,15 @@ namespace IcdAp{
         //@param[in]     strDvfPath     Dvfパス
         //@param[out]    nDuration      録音時間(ms)
         private ICDBM_ERR GetRecTime(string strDvfPath, ref int nDuration, ref int nHour, ref int nMin, ref int nSec, ref int nMSec) {
-            // The player's sound side reads the length from the file (the player object itself is
-            // only handed over after Init).
-            VoicePlayerEngine engine = new VoicePlayerEngine();
-            int nLength = engine.Open(strDvfPath);
-            engine.Close();
-            if (nLength <= 0) {
+            // The length comes from the same sound data as the bookmark offsets (ConvMSecToOffset);
+            // a recorder codec can't be timed here.
+            int nRate = 0;
+            int nAlign = 0;
+            int nSize = 0;
+            if (!ConvertTool.GetWaveFormat(strDvfPath, ref nRate, ref nAlign, ref nSize)) {
                 return ICDBM_ERR.ICDBM_WRONG_FORMAT;
             }
+            int nLength = (int)((long)(nSize / nAlign) * 1000 / nRate);
             nDuration = nLength;
             nHour = nLength / 3600000;
             nMin = (nLength % 3600000) / 60000;
