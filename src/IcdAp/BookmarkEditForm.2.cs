@@ -12,8 +12,6 @@ namespace IcdAp
 	{
 		// 入れ替え前の画像(入れ替えUndo用)
 		private Image m_imgUndoReplace;
-		// 再生開始時刻(ms)
-		private int m_nPlayStartTick;
 
 		//
 		// ダイアログ表示
@@ -307,7 +305,7 @@ namespace IcdAp
 		//
 		// 再生位置の表示
 		//
-		private void m_tmrPlay_Tick(object sender, System.EventArgs e)
+		private unsafe void m_tmrPlay_Tick(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -315,8 +313,8 @@ namespace IcdAp
 				{
 					return;
 				}
-				int nPos = m_nPlayPos + (Environment.TickCount - m_nPlayStartTick);
-				if(nPos >= m_nRecTime)
+				int nPos = (int)(m_pPlayer->CurrentPosition * 1000);
+				if(nPos >= m_nRecTime || m_pPlayer->GetStatus() != (short)PLAYER_STATUS.PLAY)
 				{
 					nPos = m_nRecTime;
 					m_bIsEndOfTrack = true;
@@ -596,7 +594,6 @@ namespace IcdAp
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(pPath);
 				Module1.der(m_pPlayer);
 
-				m_nPlayStartTick = Environment.TickCount;
 				m_bIsEndOfTrack = false;
 				m_nPlayerStatus = (int)PLAYER_STATUS.PLAY;
 				m_tmrPlay.Start();
