@@ -461,6 +461,10 @@ namespace IadMan
 			return 0;
 		}
 	}
+
+	/// <summary>The library's device and message handles, which the settings dialog only declares.</summary>
+	public struct CIcdApDevice {}
+	public struct MessageReference {}
 }
 
 /// <summary>One attached recorder in IcdApDeviceManager.m_PluginManagerList.</summary>

@@ -286,5 +286,26 @@ namespace IcdAp.Tests
 				Assert.Equal(2, f.GetSelectFolder());
 			}
 		}
+
+		[Fact]
+		public void RecorderSettingsAreShownAndWrittenBack()
+		{
+			IadMan.IcdApDeviceManager pIadMan = Recorder();
+			string strValue = null;
+			pIadMan.SetDeviceSetting("RecMode", "2");
+			pIadMan.SetDeviceSetting("UserName", "abc");
+			using (SetupIcdForm f = new SetupIcdForm())
+			{
+				f.SetIcdApDeviceInfo(pIadMan);
+				f.Show();
+				Assert.True(Ctl<RadioButton>(f, "rdoSp").Checked);
+				Assert.Equal("abc", Ctl<TextBox>(f, "txtUser").Text);
+				Ctl<RadioButton>(f, "rdoLp").Checked = true;
+				Ctl<Button>(f, "btnOk").PerformClick();
+				Assert.Equal(DialogResult.OK, f.DialogResult);
+				pIadMan.GetDeviceSetting("RecMode", ref strValue);
+				Assert.Equal("3", strValue);
+			}
+		}
 	}
 }
