@@ -428,7 +428,43 @@ namespace IadMan
 			}
 			return 0;
 		}
+
+		/// <summary>
+		/// The folder of one recording's bookmark pictures and picture index: its name with '.' in
+		/// front, beside it. Null when there is no such recording.
+		/// </summary>
+		public string GetBookmarkFolder(short nFolderNo, short nMsgNo)
+		{
+			string[] arrMsg = GetMessageFiles(nFolderNo);
+			if (nMsgNo < 0 || nMsgNo >= arrMsg.Length)
+			{
+				return null;
+			}
+			string strPath = arrMsg[nMsgNo];
+			return Path.Combine(Path.GetDirectoryName(strPath), "." + Path.GetFileName(strPath));
+		}
+
+		/// <summary>Copies a bookmark picture or the picture index into the recording's bookmark folder; 0 done, -1 failed.</summary>
+		unsafe public int WriteBookmarkFile(short nFolderNo, short nMsgNo, sbyte* pPath)
+		{
+			try
+			{
+				string strPath = Marshal.PtrToStringAnsi((IntPtr)pPath);
+				string strFolder = GetBookmarkFolder(nFolderNo, nMsgNo);
+				Directory.CreateDirectory(strFolder);
+				File.Copy(strPath, Path.Combine(strFolder, Path.GetFileName(strPath)), true);
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
+		}
 	}
+
+	/// <summary>The library's device and message handles, which the settings dialog only declares.</summary>
+	public struct CIcdApDevice {}
+	public struct MessageReference {}
 }
 
 /// <summary>One attached recorder in IcdApDeviceManager.m_PluginManagerList.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using IcdCom;
 using System.Runtime.InteropServices;
 using IadMan;
 using IafMan;
