@@ -25,6 +25,7 @@ namespace IcdAp.Tests
 
 			public Window()
 			{
+				Detach();
 				if (Directory.Exists(Root))
 				{
 					Directory.Delete(Root, true);
@@ -43,6 +44,13 @@ namespace IcdAp.Tests
 				Pump();
 				Call("m_PCFolderView", "PC_View_Init", Path.Combine(Root, "pc"));
 				Pump();
+			}
+
+			// Unplugs the recorder stand-in (a singleton) that this or another test class attached
+			public static void Detach()
+			{
+				Environment.SetEnvironmentVariable("ICDAP_RECORDER_DIR", null);
+				IadMan.IcdApDeviceManager.getInstance().CreateIcdApDevice();
 			}
 
 			public void Pump()
@@ -96,6 +104,7 @@ namespace IcdAp.Tests
 			{
 				Form.Close();
 				Form.Dispose();
+				Detach();
 			}
 		}
 
