@@ -5,10 +5,13 @@ cd "$(dirname "$0")/.."
 dotnet build tests/IcdAp.Tests/IcdAp.Tests.csproj -nologo -v q
 out=tests/IcdAp.Tests/bin/Debug/net48
 rc=0
-MONO_IOMAP=all xvfb-run -a mono "$out/runner/xunit.console.exe" "$out/IcdAp.Tests.dll" -xml "$out/results.xml" "$@" || rc=$?
+# The tests keep their registry (Mono keeps it under HOME) apart from the user's settings.
+home=$(mktemp -d)
+HOME=$home MONO_IOMAP=all xvfb-run -a mono "$PWD/$out/runner/xunit.console.exe" "$PWD/$out/IcdAp.Tests.dll" -xml "$PWD/$out/results.xml" "$@" || rc=$?
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as E
 a = E.parse(sys.argv[1]).getroot().find("assembly")
 print(f"tests: {a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
 PY
+rm -rf "$home"
 exit $rc
