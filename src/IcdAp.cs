@@ -435,6 +435,8 @@ public partial class LabelEdit : TextBox
 		// The handle is read before the control is removed from its parent, because
 		// TopLevelControl can't be found once it is detached.
 		IntPtr hWnd = this.TopLevelControl.Handle;
+		// Removing the box while it has the focus raises Leave once more: end only once.
+		this.Leave -= new System.EventHandler(LeaveEdit);
 
 		if (null != m_ListView)
 		{

@@ -1,8 +1,8 @@
 // Stand-in for the outside IadMan library: the IC recorder (a device this machine lacks) as a folder on this machine.
 // The folder is named by the environment variable ICDAP_RECORDER_DIR. Its subfolders are the recorder's
 // folders and their files its recordings, both numbered from 0 in name order; names starting with '.' are
-// neither. A folder's icon id and title are kept in its files .icon and .title, the recorder's settings
-// in .settings at its root. The manager tells the
+// neither. A folder's icon id and title are kept in its files .icon and .title, a recording's user name
+// and title in .user and .title of its bookmark folder, the recorder's settings in .settings at its root. The manager tells the
 // window of the recorder with the WM_IADMAN_* messages below.
 using System;
 using System.Collections;
@@ -442,6 +442,29 @@ namespace IadMan
 			}
 			string strPath = arrMsg[nMsgNo];
 			return Path.Combine(Path.GetDirectoryName(strPath), "." + Path.GetFileName(strPath));
+		}
+
+		/// <summary>A recording's user name (strItem ".user") or title (".title"), kept in its bookmark folder; empty when not set.</summary>
+		public string GetMessageInfo(short nFolderNo, short nMsgNo, string strItem)
+		{
+			string strFolder = GetBookmarkFolder(nFolderNo, nMsgNo);
+			return (strFolder != null && File.Exists(Path.Combine(strFolder, strItem))) ? File.ReadAllText(Path.Combine(strFolder, strItem)) : string.Empty;
+		}
+
+		/// <summary>Sets a recording's user name (".user") or title (".title"); 0 done, -1 failed.</summary>
+		public int SetMessageInfo(short nFolderNo, short nMsgNo, string strItem, string strValue)
+		{
+			try
+			{
+				string strFolder = GetBookmarkFolder(nFolderNo, nMsgNo);
+				Directory.CreateDirectory(strFolder);
+				File.WriteAllText(Path.Combine(strFolder, strItem), strValue);
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return 0;
 		}
 
 		/// <summary>Copies a bookmark picture or the picture index into the recording's bookmark folder; 0 done, -1 failed.</summary>

@@ -129,16 +129,37 @@ namespace IcdAp
 		}
 
 		//--------------------------
-		// 名前の変更の終了 (他の EditChg* と同じく編集欄を片付ける)
+		// 名前の変更の終了：変わっていれば録音機へ書き、編集欄を片付ける
 		//--------------------------
-		private void EditChgDevFolderTitle(ref Message m)
+		private unsafe void EditChgDevFolderTitle(ref Message m)
 		{
-			EditChgDevUserName(ref m);
+			if (m_LabelEdit.Text != m_LabelEdit.BeforeText)
+			{
+				IntPtr pTitle = Marshal.StringToHGlobalAnsi(m_LabelEdit.Text);
+				m_pIadManager.UpdateFolderTitle((short)m_LabelEdit.FolderIndex, (sbyte*)pTitle);
+				Marshal.FreeHGlobal(pTitle);
+				RefreshDeviceView();
+			}
+			m_LabelEdit.Dispose();
+			m_LabelEdit = null;
 		}
 
 		private void EditChgDevTitleName(ref Message m)
 		{
-			EditChgDevUserName(ref m);
+			ChangeDeviceMessageInfo(".title");
+			m_LabelEdit.Dispose();
+			m_LabelEdit = null;
+		}
+
+		// 用件のユーザー名 (".user") / タイトル (".title")
+		private void ChangeDeviceMessageInfo(string strItem)
+		{
+			if (m_LabelEdit.Text != m_LabelEdit.BeforeText &&
+				m_pIadManager.SetMessageInfo((short)m_LabelEdit.FolderIndex,
+				(short)((ListItemDevice)listView1.Items[m_LabelEdit.MessageIndex].Tag).m_nMessageNo, strItem, m_LabelEdit.Text) == 0)
+			{
+				RefreshDeviceView();
+			}
 		}
 
 		#endregion

@@ -211,8 +211,8 @@ namespace IcdAp
 				ICD_MESSAGE_INFO_t info = new ICD_MESSAGE_INFO_t();
 
 				info.nMessageNo = i;
-				info.szUserName = String.Empty;
-				info.szTitle = String.Empty;
+				info.szUserName = m_pIadManager.GetMessageInfo(m_nSelectFolderNo, i, ".user");
+				info.szTitle = m_pIadManager.GetMessageInfo(m_nSelectFolderNo, i, ".title");
 				info.szRecDate = File.GetLastWriteTime(arrFile[i]).ToString();
 				info.szRecTime = String.Empty;
 				info.szFileName = Path.GetFileName(arrFile[i]);
@@ -549,6 +549,12 @@ namespace IcdAp
 
 		private void SortDeviceMessagesReverse()
 		{
+			// 並べ替えていなければ録音機の順 (No. の昇順) を逆にする
+			if (m_nDeviceFileSortColumnNo < 0)
+			{
+				m_nDeviceFileSortColumnNo = 0;
+				m_nDeviceFileSortOrder = 0;
+			}
 			m_nDeviceFileSortOrder = (short)((m_nDeviceFileSortOrder == 0) ? 1 : 0);
 			SortDeviceMessages();
 		}

@@ -848,6 +848,7 @@ namespace IcdAp
 
         private void EditChgDevUserName(ref Message m)
         {
+            ChangeDeviceMessageInfo(".user");
             this.m_LabelEdit.Dispose();
             this.m_LabelEdit = null;
         }

@@ -1,0 +1,182 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IcdAp.Tests
+{
+	// The recorder side's jobs through the main window as the start makes it; each test leaves the
+	// recorder stand-in's folder as it found it.
+	[Collection("MainForm")]
+	public class MainFormRecorderJobTests
+	{
+		private readonly MainFormTransferTests.Window w;
+
+		public MainFormRecorderJobTests(MainFormTransferTests.Window window)
+		{
+			w = window;
+		}
+
+		private string Rec(params string[] arrPart)
+		{
+			return Path.Combine(new[] { w.Root, "rec" }.Concat(arrPart).ToArray());
+		}
+
+		private ListView SelectFolder(int nFolder)
+		{
+			ListView listView3 = w.Get<ListView>("listView3");
+			listView3.SelectedItems.Clear();
+			listView3.Items[nFolder].Selected = true;
+			w.Pump();
+			return w.Get<ListView>("listView1");
+		}
+
+		private string[] Column(ListView lv, int nColumn)
+		{
+			return lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[nColumn].Text).ToArray();
+		}
+
+		// Types a name into the in-place editor the rename opened and ends it as a scroll does
+		private void TypeName(string strName)
+		{
+			TextBox edit = w.Get<TextBox>("m_LabelEdit");
+			edit.Text = strName;
+			edit.GetType().GetMethod("Close").Invoke(edit, null);
+			w.Pump();
+		}
+
+		[Fact]
+		public void RecorderUnpluggedAndPluggedAgain()
+		{
+			string strDir = Environment.GetEnvironmentVariable("ICDAP_RECORDER_DIR");
+			MainFormTransferTests.Window.Detach();
+			w.Pump();
+			int nGone = w.Get<ListView>("listView3").Items.Count;
+
+			Environment.SetEnvironmentVariable("ICDAP_RECORDER_DIR", strDir);
+			IadMan.IcdApDeviceManager.getInstance().CreateIcdApDevice();
+			w.Pump();
+
+			Assert.Equal(0, nGone);
+			Assert.Equal(new[] { "rec" }, w.Get<ComboBox>("comboBox1").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+			Assert.Equal(2, w.Get<ListView>("listView3").Items.Count);
+		}
+
+		[Fact]
+		public void FolderShowsItsRecordingsAndARecordingItsDetails()
+		{
+			ListView listView1 = SelectFolder(0);
+			listView1.Items[1].Selected = true;
+			listView1.Items[1].Focused = true;
+			w.Call("SelectDeviceFileListItem");
+
+			Assert.Equal(new[] { "msg1.wav", "msg2.wav" }, Column(listView1, 6));
+			Assert.Equal("2", w.Get<Label>("lblPlayTitle").Tag);
+		}
+
+		[Fact]
+		public void ReverseOrderOfAnUnsortedListReversesIt()
+		{
+			ListView listView1 = SelectFolder(0);
+			w.Call("SortDeviceMessagesReverse");
+
+			Assert.Equal(new[] { "2", "1" }, Column(listView1, 0));
+			SelectFolder(1);
+		}
+
+		[Fact]
+		public void RecordingMovesDownAndUp()
+		{
+			ListView listView1 = SelectFolder(0);
+			listView1.Items[0].Selected = true;
+			w.Call("DeviceDown");
+			string strMoved = File.ReadAllText(Rec("Folder1", "msg2.wav"));
+			w.Call("DeviceUp");
+
+			Assert.Equal("one", strMoved);
+			Assert.Equal("one", File.ReadAllText(Rec("Folder1", "msg1.wav")));
+		}
+
+		[Fact]
+		public void ListViewStyleSwitches()
+		{
+			w.Call("ChangeDeviceListLargePic");
+			View view = w.Get<ListView>("listView1").View;
+			w.Call("ChangeDeviceListDetail");
+
+			Assert.Equal(View.LargeIcon, view);
+			Assert.Equal(View.Details, w.Get<ListView>("listView1").View);
+		}
+
+		[Fact]
+		public void NewFolderWhoseNameExistsGetsAnotherName()
+		{
+			w.Call("CreateDeviceNewFolder", new object[] { null });
+			w.Call("CreateDeviceNewFolder", new object[] { null });
+			string[] arrNew = Directory.GetDirectories(Rec()).Select(Path.GetFileName).Where(s => !s.StartsWith("Folder")).ToArray();
+			foreach (string strDir in arrNew)
+			{
+				Directory.Delete(Rec(strDir));
+			}
+			w.Call("RefreshDeviceView");
+
+			Assert.Equal(2, arrNew.Length);
+			Assert.Equal(arrNew[0] + " (2)", arrNew[1]);
+		}
+
+		[Fact]
+		public void RemainingCapacityTogglesToPercent()
+		{
+			SelectFolder(0);
+			w.Call("RemainInfoChange_Click", w.Form, EventArgs.Empty);
+			string strUnit = w.Get<Label>("label3").Text;
+			w.Call("RemainInfoChange_Click", w.Form, EventArgs.Empty);
+
+			Assert.Equal("%", strUnit);
+			Assert.NotEqual("%", w.Get<Label>("label3").Text);
+		}
+
+		[Fact]
+		public void FolderTitleTypedInPlaceIsWritten()
+		{
+			SelectFolder(1);
+			w.Call("ListView3Enter", w.Form, EventArgs.Empty);
+			w.Form.UpdateTitle();
+			TypeName("Meetings");
+			string strTitle = w.Get<ListView>("listView3").Items[1].Text;
+			File.Delete(Rec("Folder2", ".title"));
+			w.Call("RefreshDeviceView");
+
+			Assert.Equal("Meetings", strTitle);
+		}
+
+		private ListView SelectFirstRecording()
+		{
+			ListView listView1 = w.Get<ListView>("listView1");
+			listView1.Items[0].Selected = true;
+			listView1.Items[0].Focused = true;
+			w.Call("SelectDeviceFileListItem");
+			return listView1;
+		}
+
+		[Fact]
+		public void RecordingTitleAndUserNameTypedInPlaceAreWritten()
+		{
+			SelectFolder(0);
+			w.Call("DeviceFileList_Enter", w.Form, EventArgs.Empty);
+			SelectFirstRecording();
+			w.Form.UpdateTitle();
+			TypeName("Minutes");
+			SelectFirstRecording();
+			w.Call("UpdateUserName");
+			TypeName("Ann");
+			ListView listView1 = w.Get<ListView>("listView1");
+			string[] arrRow = { listView1.Items[0].SubItems[1].Text, listView1.Items[0].SubItems[2].Text };
+			Directory.Delete(Rec("Folder1", ".msg1.wav"), true);
+			w.Call("RefreshDeviceView");
+
+			Assert.Equal(new[] { "Ann", "Minutes" }, arrRow);
+		}
+	}
+}
