@@ -354,6 +354,11 @@ namespace IcdAp
 			m_bReadyCMenuDeviceFolder = false;
 			m_bReadyCMenuDeviceFile = false;
 
+			// 名前は LabelEdit で変える (BeforeLabelEdit が一覧自身の編集を取り消す)。Mono の一覧は
+			// 選択中の行のクリックで自身の編集を始め、取り消しの中でマウスを離したことを処理して落ちる
+			listView1.LabelEdit = false;
+			listView3.LabelEdit = false;
+
 			// 残量表示
 			m_DeviceRemainInfo = new DeviceRemainInfo();
 		}
