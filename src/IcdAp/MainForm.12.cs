@@ -358,6 +358,7 @@ namespace IcdAp
 			// 選択中の行のクリックで自身の編集を始め、取り消しの中でマウスを離したことを処理して落ちる
 			listView1.LabelEdit = false;
 			listView3.LabelEdit = false;
+			listView3.SmallImageList = imageListFolderIcon;
 
 			// 残量表示
 			m_DeviceRemainInfo = new DeviceRemainInfo();

@@ -171,8 +171,10 @@ namespace IcdAp
 				ushort wIconId = 0;
 				string strTitle = String.Empty;
 
+				int nIconIndex = 0;
 				m_pIadManager.GetFolderInfo(i, ref wIconId, ref strTitle);
-				listView3.Items.Add(new ListViewItem(new string[] { strTitle, m_pIadManager.GetMessageFiles(i).Length.ToString() }));
+				ConvertTool.ConvFolderIconIdToListIndex(wIconId, ref nIconIndex);
+				listView3.Items.Add(new ListViewItem(new string[] { strTitle, m_pIadManager.GetMessageFiles(i).Length.ToString() }, nIconIndex));
 			}
 			listView3.EndUpdate();
 		}

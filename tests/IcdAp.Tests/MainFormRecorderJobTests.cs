@@ -126,6 +126,18 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void FolderShowsTheIconSetOnTheRecorder()
+		{
+			IadMan.IcdApDeviceManager.getInstance().UpdateFolderIcon(1, 3);
+			w.Call("RefreshDeviceView");
+			int nIcon = w.Get<ListView>("listView3").Items[1].ImageIndex;
+			File.Delete(Rec("Folder2", ".icon"));
+			w.Call("RefreshDeviceView");
+
+			Assert.Equal(1, nIcon);
+		}
+
+		[Fact]
 		public void RemainingCapacityTogglesToPercent()
 		{
 			SelectFolder(0);
