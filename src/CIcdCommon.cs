@@ -53,8 +53,8 @@ unsafe internal static class CIcdCommon
 	}
 
 	/// <summary>
-	/// One item of a PC file into pOut[0]: command 1 its name (ANSI string), 21 the format tag of
-	/// its WAV data (int). False for a file that can't answer, or another command.
+	/// One item of a PC file into pOut[0]: command 1 its name (ANSI string), 3 its type (int: 3 WAV,
+	/// 6 voiscape), 21 the format tag of its WAV data (int). False for a file that can't answer, or another command.
 	/// </summary>
 	public static bool IcdAPFileCommandGet(CIcdApFile* pIaf, int nCommand, CVariableArray* pIn, CVariableArray* pOut)
 	{
@@ -67,6 +67,12 @@ unsafe internal static class CIcdCommon
 			IntPtr hName = Marshal.StringToHGlobalAnsi(Path.GetFileName(strPath));
 			Module1.djc(Module1.djt(pOut, 0), (sbyte*)hName);
 			Marshal.FreeHGlobal(hName);
+			return true;
+		case 3:
+			int nType = (Module1.dub(null, (sbyte*)pIaf) != 0) ? 6 : (GetWaveFormatTag(strPath) < 0) ? -1 : 3;
+			if (nType < 0)
+				return false;
+			Module1.dvy(Module1.djt(pOut, 0), nType);
 			return true;
 		case 21:
 			int nFormatTag = GetWaveFormatTag(strPath);

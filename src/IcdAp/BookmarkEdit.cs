@@ -381,7 +381,7 @@ namespace IcdAp{
             // Keeps only the file name after the last backslash and joins it to m_strVoiscapePath,
             // so the title path always points into that folder whatever folder the picture came
             // from.
-            m_strTitlePath = m_strVoiscapePath + "\\" + CStringTools.StrCutOfLeftAtLast(strTitlePath, "\\");
+            m_strTitlePath = Path.Combine(m_strVoiscapePath, Path.GetFileName(strTitlePath));
         }
 
         //Dvfファイルのパスを返す

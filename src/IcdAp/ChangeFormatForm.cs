@@ -610,12 +610,12 @@ namespace IcdAp
 			int nRet;
 			string strOut;
 
-			if( cmbAfterFormat.SelectedIndex < 0 || !Directory.Exists( m_strPath ) ){
+			if( cmbAfterFormat.SelectedIndex < 0 || !Directory.Exists( txtSaveFolder.Text ) ){
 				return;
 			}
 			m_outFileNames = new StringCollection();
 			for( i = 0; i < m_iFileCnt; i++ ){
-				strOut = Path.Combine( m_strPath, MakeOutName( m_inFileNames[i], i + 1, -1 ) );
+				strOut = Path.Combine( txtSaveFolder.Text, MakeOutName( m_inFileNames[i], i + 1, -1 ) );
 				if( FileExists( strOut ) == 1 ){
 					return;
 				}

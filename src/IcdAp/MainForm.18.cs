@@ -327,6 +327,10 @@ namespace IcdAp
 			BookmarkEdit bmEdit = CreateBookmarkEdit(lv, lvi);
 			if (bmEdit != null)
 			{
+				// サムネール窓は音声と画像のファイル数 (ブックマーク数 + 1) を数える
+				int nCount = 0;
+				bmEdit.GetBookmarkCount(ref nCount);
+				m_pVoiceFileInfo->file_cnt = nCount + 1;
 				m_bmePlayFile = bmEdit;
 			}
 			DeleteBookmarkIcon();

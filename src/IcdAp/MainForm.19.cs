@@ -341,6 +341,8 @@ namespace IcdAp
 
 		#region Simple Player
 
+		private SimplePlayerForm m_SimplePlayerForm;
+
 		//--------------------------
 		// シンプルプレーヤーモードへ (ピクチャーウィンドウを預ける)
 		//--------------------------
@@ -359,8 +361,50 @@ namespace IcdAp
 
 			SimplePlayerForm simplePlayer = new SimplePlayerForm(F6);
 			simplePlayer.Closed += new EventHandler(SimplePlayerForm_Closed);
+			simplePlayer.ContextMenu = contextMenu14;
+			if (F6 != null)
+			{
+				F6.ContextMenu = contextMenu14;
+			}
+			m_SimplePlayerForm = simplePlayer;
 			this.Hide();
 			simplePlayer.Show();
+		}
+
+		//--------------------------
+		// シンプルプレーヤーのメニュー：チェックはメインのメニューと同じ
+		//--------------------------
+		private void contextMenu14_Popup(object sender, EventArgs e)
+		{
+			MenuView_Update(sender, e);
+			MenuPlayer_Update(sender, e);
+			menuItem152.Checked = m_miPlayer_ABRepeat.Checked;
+			menuItem206.Checked = m_miPlayer_VoiceUp.Checked;
+			menuItem235.Checked = m_miPlayer_VolumeMute.Checked;
+			menuItem238.Checked = m_miView_PictureWnd.Checked;
+			menuItem240.Checked = m_SimplePlayerForm.TopMost;
+			menuItem242.Checked = icdRegData.GetSetHotKey();
+		}
+
+		private void menuItem240_Click(object sender, EventArgs e)
+		{
+			m_SimplePlayerForm.TopMost = !m_SimplePlayerForm.TopMost;
+		}
+
+		private void menuItem244_Click(object sender, EventArgs e)
+		{
+			m_SimplePlayerForm.Close();
+		}
+
+		//--------------------------
+		// 再生中のファイル名と位置をシンプルプレーヤーに (プレーヤーのタイマーから)
+		//--------------------------
+		private void SetSimplePlayerPlayInfo()
+		{
+			if (m_SimplePlayerForm != null)
+			{
+				m_SimplePlayerForm.SetPlayInfo((string)lblPlayTitle.Tag, GetPlayPosition(), GetPlayDuration());
+			}
 		}
 
 		//--------------------------
@@ -368,6 +412,7 @@ namespace IcdAp
 		//--------------------------
 		private void SimplePlayerForm_Close(object sender, EventArgs e)
 		{
+			m_SimplePlayerForm = null;
 			SetPictureWindowForSimplePlayerClosed((SimplePlayerForm)sender);
 			ControlPictureWindow();
 

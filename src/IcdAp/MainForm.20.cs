@@ -111,6 +111,7 @@ namespace IcdAp
 			{
 				OpenPlayFile(lv, lvi, false);
 			}
+			divideForm.SetDividePosition(GetSliderValue());
 
 			// 録音時間の欄が空ならプレーヤーの長さ
 			SetDivideDuration(divideForm, lvi.SubItems[4].Text);

@@ -1715,6 +1715,7 @@ namespace IcdAp
 				this.menuItem242,
 				this.menuItem243,
 				this.menuItem244});
+			this.contextMenu14.Popup += new System.EventHandler(this.contextMenu14_Popup);
 			// 
 			// menuItem279
 			// 
@@ -1748,36 +1749,42 @@ namespace IcdAp
 			this.menuItem93.Index = 0;
 			this.menuItem93.Shortcut = System.Windows.Forms.Shortcut.CtrlP;
 			this.menuItem93.Text = "再生";
+			this.menuItem93.Click += new System.EventHandler(this.menuItem95_Click);
 			// 
 			// menuItem94
 			// 
 			this.menuItem94.Index = 1;
 			this.menuItem94.Shortcut = System.Windows.Forms.Shortcut.CtrlU;
 			this.menuItem94.Text = "停止";
+			this.menuItem94.Click += new System.EventHandler(this.menuItem96_Click);
 			// 
 			// menuItem119
 			// 
 			this.menuItem119.Index = 2;
 			this.menuItem119.Shortcut = System.Windows.Forms.Shortcut.CtrlShiftN;
 			this.menuItem119.Text = "早送り";
+			this.menuItem119.Click += new System.EventHandler(this.menuItem97_Click);
 			// 
 			// menuItem136
 			// 
 			this.menuItem136.Index = 3;
 			this.menuItem136.Shortcut = System.Windows.Forms.Shortcut.CtrlShiftB;
 			this.menuItem136.Text = "早戻し";
+			this.menuItem136.Click += new System.EventHandler(this.menuItem98_Click);
 			// 
 			// menuItem138
 			// 
 			this.menuItem138.Index = 4;
 			this.menuItem138.Shortcut = System.Windows.Forms.Shortcut.CtrlB;
 			this.menuItem138.Text = "用件の先頭へ";
+			this.menuItem138.Click += new System.EventHandler(this.menuItem100_Click);
 			// 
 			// menuItem137
 			// 
 			this.menuItem137.Index = 5;
 			this.menuItem137.Shortcut = System.Windows.Forms.Shortcut.CtrlN;
 			this.menuItem137.Text = "次の用件へ";
+			this.menuItem137.Click += new System.EventHandler(this.menuItem99_Click);
 			// 
 			// menuItem150
 			// 
@@ -1790,16 +1797,19 @@ namespace IcdAp
 			this.menuItem152.Index = 7;
 			this.menuItem152.Shortcut = System.Windows.Forms.Shortcut.CtrlR;
 			this.menuItem152.Text = "ABリピート再生";
+			this.menuItem152.Click += new System.EventHandler(this.menuItem101_Click);
 			// 
 			// menuItem162
 			// 
 			this.menuItem162.Index = 8;
 			this.menuItem162.Text = "A点設定";
+			this.menuItem162.Click += new System.EventHandler(this.menuItem102_Click);
 			// 
 			// menuItem163
 			// 
 			this.menuItem163.Index = 9;
 			this.menuItem163.Text = "B点設定";
+			this.menuItem163.Click += new System.EventHandler(this.menuItem103_Click);
 			// 
 			// menuItem170
 			// 
@@ -1811,12 +1821,14 @@ namespace IcdAp
 			this.menuItem171.Index = 11;
 			this.menuItem171.Shortcut = System.Windows.Forms.Shortcut.F7;
 			this.menuItem171.Text = "次のブックマークへ";
+			this.menuItem171.Click += new System.EventHandler(this.menuItem104_Click);
 			// 
 			// menuItem173
 			// 
 			this.menuItem173.Index = 12;
 			this.menuItem173.Shortcut = System.Windows.Forms.Shortcut.F6;
 			this.menuItem173.Text = "前のブックマークへ";
+			this.menuItem173.Click += new System.EventHandler(this.menuItem105_Click);
 			// 
 			// menuItem174
 			// 
@@ -1828,12 +1840,14 @@ namespace IcdAp
 			this.menuItem175.Index = 14;
 			this.menuItem175.Shortcut = System.Windows.Forms.Shortcut.F9;
 			this.menuItem175.Text = "イージーサーチ進む";
+			this.menuItem175.Click += new System.EventHandler(this.menuItem106_Click);
 			// 
 			// menuItem176
 			// 
 			this.menuItem176.Index = 15;
 			this.menuItem176.Shortcut = System.Windows.Forms.Shortcut.F8;
 			this.menuItem176.Text = "イージーサーチ戻る";
+			this.menuItem176.Click += new System.EventHandler(this.menuItem107_Click);
 			// 
 			// menuItem177
 			// 
@@ -1857,36 +1871,43 @@ namespace IcdAp
 			// 
 			this.menuItem179.Index = 0;
 			this.menuItem179.Text = "-50%";
+			this.menuItem179.Click += new System.EventHandler(this.menuItem109_Click);
 			// 
 			// menuItem180
 			// 
 			this.menuItem180.Index = 1;
 			this.menuItem180.Text = "-25%";
+			this.menuItem180.Click += new System.EventHandler(this.menuItem110_Click);
 			// 
 			// menuItem181
 			// 
 			this.menuItem181.Index = 2;
 			this.menuItem181.Text = "+-0%";
+			this.menuItem181.Click += new System.EventHandler(this.menuItem111_Click);
 			// 
 			// menuItem182
 			// 
 			this.menuItem182.Index = 3;
 			this.menuItem182.Text = "+50%";
+			this.menuItem182.Click += new System.EventHandler(this.menuItem112_Click);
 			// 
 			// menuItem183
 			// 
 			this.menuItem183.Index = 4;
 			this.menuItem183.Text = "+100%";
+			this.menuItem183.Click += new System.EventHandler(this.menuItem113_Click);
 			// 
 			// menuItem187
 			// 
 			this.menuItem187.Index = 5;
 			this.menuItem187.Text = "+150%";
+			this.menuItem187.Click += new System.EventHandler(this.menuItem114_Click);
 			// 
 			// menuItem251
 			// 
 			this.menuItem251.Index = 6;
 			this.menuItem251.Text = "+200%";
+			this.menuItem251.Click += new System.EventHandler(this.menuItem245_Click);
 			// 
 			// menuItem205
 			// 
@@ -1899,6 +1920,7 @@ namespace IcdAp
 			this.menuItem206.Index = 19;
 			this.menuItem206.Shortcut = System.Windows.Forms.Shortcut.CtrlD;
 			this.menuItem206.Text = "デジタルボイスアップ";
+			this.menuItem206.Click += new System.EventHandler(this.menuItem117_Click);
 			// 
 			// menuItem207
 			// 
@@ -1914,12 +1936,14 @@ namespace IcdAp
 			this.menuItem208.Index = 0;
 			this.menuItem208.Shortcut = System.Windows.Forms.Shortcut.F10;
 			this.menuItem208.Text = "上げる";
+			this.menuItem208.Click += new System.EventHandler(this.menuItem120_Click);
 			// 
 			// menuItem209
 			// 
 			this.menuItem209.Index = 1;
 			this.menuItem209.Shortcut = System.Windows.Forms.Shortcut.F11;
 			this.menuItem209.Text = "下げる";
+			this.menuItem209.Click += new System.EventHandler(this.menuItem143_Click);
 			// 
 			// menuItem235
 			// 
@@ -1927,6 +1951,7 @@ namespace IcdAp
 			this.menuItem235.Index = 2;
 			this.menuItem235.Shortcut = System.Windows.Forms.Shortcut.F12;
 			this.menuItem235.Text = "ミュート";
+			this.menuItem235.Click += new System.EventHandler(this.menuItem165_Click);
 			// 
 			// menuItem236
 			// 
@@ -1938,17 +1963,20 @@ namespace IcdAp
 			this.menuItem238.Checked = true;
 			this.menuItem238.Index = 2;
 			this.menuItem238.Text = "ピクチャウィンドウ";
+			this.menuItem238.Click += new System.EventHandler(this.menuItem37_Click);
 			// 
 			// menuItem239
 			// 
 			this.menuItem239.Index = 3;
 			this.menuItem239.Text = "ピクチャウィンドウの分離";
+			this.menuItem239.Click += new System.EventHandler(this.menuItem38_Click);
 			// 
 			// menuItem240
 			// 
 			this.menuItem240.Checked = true;
 			this.menuItem240.Index = 4;
 			this.menuItem240.Text = "常に手前に表示";
+			this.menuItem240.Click += new System.EventHandler(this.menuItem240_Click);
 			// 
 			// menuItem241
 			// 
@@ -1960,6 +1988,7 @@ namespace IcdAp
 			this.menuItem242.Checked = true;
 			this.menuItem242.Index = 6;
 			this.menuItem242.Text = "書き起こしキー";
+			this.menuItem242.Click += new System.EventHandler(this.menuItem129_Click);
 			// 
 			// menuItem243
 			// 
@@ -1970,6 +1999,7 @@ namespace IcdAp
 			// 
 			this.menuItem244.Index = 8;
 			this.menuItem244.Text = "閉じる／メイン画面に戻る";
+			this.menuItem244.Click += new System.EventHandler(this.menuItem244_Click);
 			// 
 			// panel7
 			// 
