@@ -117,6 +117,40 @@ namespace IcdAp
 			return 0;
 		}
 
+		//--------------------------
+		// 再生位置までの最後の画像付きブックマークをピクチャーウィンドウに (プレーヤーのタイマーから)
+		//--------------------------
+		private void DrawPlayPositionPicture()
+		{
+			int lPos = GetPlayPosition();
+			int nCount = 0;
+			int nPictureOffset = -1;
+			string strPicture = string.Empty;
+
+			if (m_bmePlayFile == null)
+			{
+				return;
+			}
+			m_bmePlayFile.GetBookmarkCount(ref nCount);
+			for (int i = 0; i < nCount; i++)
+			{
+				bool bExist = false;
+				int nOffset = 0;
+				string strFilePath = string.Empty;
+
+				m_bmePlayFile.GetBMInfo(i, ref bExist, ref nOffset, ref strFilePath);
+				if (bExist && nOffset <= lPos && nOffset > nPictureOffset)
+				{
+					nPictureOffset = nOffset;
+					strPicture = strFilePath;
+				}
+			}
+			if (strPicture != ((pictureBox2.Tag as string) ?? string.Empty))
+			{
+				DrawInformation(strPicture, (short)DRAW_TYPE.DRAW_PICTURE);
+			}
+		}
+
 		#endregion
 
 		#region Thumbnail

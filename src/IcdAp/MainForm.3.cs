@@ -1454,6 +1454,7 @@ namespace IcdAp
             {
                 m_pVoicePlayer->TimerEvent(nEventNo);
                 SetSimplePlayerPlayInfo();
+                DrawPlayPositionPicture();
             }
 
 			return 0;
