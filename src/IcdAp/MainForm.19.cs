@@ -117,6 +117,40 @@ namespace IcdAp
 			return 0;
 		}
 
+		//--------------------------
+		// 再生位置までの最後の画像付きブックマークをピクチャーウィンドウに (プレーヤーのタイマーから)
+		//--------------------------
+		private void DrawPlayPositionPicture()
+		{
+			int lPos = GetPlayPosition();
+			int nCount = 0;
+			int nPictureOffset = -1;
+			string strPicture = string.Empty;
+
+			if (m_bmePlayFile == null)
+			{
+				return;
+			}
+			m_bmePlayFile.GetBookmarkCount(ref nCount);
+			for (int i = 0; i < nCount; i++)
+			{
+				bool bExist = false;
+				int nOffset = 0;
+				string strFilePath = string.Empty;
+
+				m_bmePlayFile.GetBMInfo(i, ref bExist, ref nOffset, ref strFilePath);
+				if (bExist && nOffset <= lPos && nOffset > nPictureOffset)
+				{
+					nPictureOffset = nOffset;
+					strPicture = strFilePath;
+				}
+			}
+			if (strPicture != ((pictureBox2.Tag as string) ?? string.Empty))
+			{
+				DrawInformation(strPicture, (short)DRAW_TYPE.DRAW_PICTURE);
+			}
+		}
+
 		#endregion
 
 		#region Thumbnail
@@ -341,6 +375,8 @@ namespace IcdAp
 
 		#region Simple Player
 
+		private SimplePlayerForm m_SimplePlayerForm;
+
 		//--------------------------
 		// シンプルプレーヤーモードへ (ピクチャーウィンドウを預ける)
 		//--------------------------
@@ -359,8 +395,50 @@ namespace IcdAp
 
 			SimplePlayerForm simplePlayer = new SimplePlayerForm(F6);
 			simplePlayer.Closed += new EventHandler(SimplePlayerForm_Closed);
+			simplePlayer.ContextMenu = contextMenu14;
+			if (F6 != null)
+			{
+				F6.ContextMenu = contextMenu14;
+			}
+			m_SimplePlayerForm = simplePlayer;
 			this.Hide();
 			simplePlayer.Show();
+		}
+
+		//--------------------------
+		// シンプルプレーヤーのメニュー：チェックはメインのメニューと同じ
+		//--------------------------
+		private void contextMenu14_Popup(object sender, EventArgs e)
+		{
+			MenuView_Update(sender, e);
+			MenuPlayer_Update(sender, e);
+			menuItem152.Checked = m_miPlayer_ABRepeat.Checked;
+			menuItem206.Checked = m_miPlayer_VoiceUp.Checked;
+			menuItem235.Checked = m_miPlayer_VolumeMute.Checked;
+			menuItem238.Checked = m_miView_PictureWnd.Checked;
+			menuItem240.Checked = m_SimplePlayerForm.TopMost;
+			menuItem242.Checked = icdRegData.GetSetHotKey();
+		}
+
+		private void menuItem240_Click(object sender, EventArgs e)
+		{
+			m_SimplePlayerForm.TopMost = !m_SimplePlayerForm.TopMost;
+		}
+
+		private void menuItem244_Click(object sender, EventArgs e)
+		{
+			m_SimplePlayerForm.Close();
+		}
+
+		//--------------------------
+		// 再生中のファイル名と位置をシンプルプレーヤーに (プレーヤーのタイマーから)
+		//--------------------------
+		private void SetSimplePlayerPlayInfo()
+		{
+			if (m_SimplePlayerForm != null)
+			{
+				m_SimplePlayerForm.SetPlayInfo((string)lblPlayTitle.Tag, GetPlayPosition(), GetPlayDuration());
+			}
 		}
 
 		//--------------------------
@@ -368,6 +446,7 @@ namespace IcdAp
 		//--------------------------
 		private void SimplePlayerForm_Close(object sender, EventArgs e)
 		{
+			m_SimplePlayerForm = null;
 			SetPictureWindowForSimplePlayerClosed((SimplePlayerForm)sender);
 			ControlPictureWindow();
 

@@ -1453,6 +1453,8 @@ namespace IcdAp
             else
             {
                 m_pVoicePlayer->TimerEvent(nEventNo);
+                SetSimplePlayerPlayInfo();
+                DrawPlayPositionPicture();
             }
 
 			return 0;
