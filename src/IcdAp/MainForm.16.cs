@@ -135,6 +135,7 @@ namespace IcdAp
 			{
 				strPath = Path.Combine(m_strCurrentLocatePath, strName + " (" + i + ")");
 			}
+			m_pIafManager.StopDirWatch();
 			try
 			{
 				Directory.CreateDirectory(strPath);
@@ -572,6 +573,7 @@ namespace IcdAp
 			}
 
 			InitializePlayer();
+			m_pIafManager.StopDirWatch();
 			nameForm.SetMaxFileNameLength(247);		// 名前欄の MaxLength と同じ
 			nameForm.setSelectedFilePath(Path.GetDirectoryName(strPath));
 			nameForm.setSelectedFileName(Path.GetFileName(strPath));
@@ -599,6 +601,7 @@ namespace IcdAp
 				}
 			}
 			nameForm.Dispose();
+			m_pIafManager.StartDirWatch(m_strCurrentSearchPath);
 			EnabledButtons();
 		}
 

@@ -104,6 +104,11 @@ namespace IcdAp
 
 			m_pIafManager.StopDirWatch();
 			CopyPCPaths(arrSrc, strTarget, bMove);
+			if (m_nPCListType == LIST_TYPE.FOLDER_LIST && strTarget == m_strCurrentSearchPath)
+			{
+				// ツリーから見ているフォルダへの貼り付け：一覧を探し直す
+				RefreshPCFileView();
+			}
 			if (bMove)
 			{
 				// 移動したものはもう貼り付けられない

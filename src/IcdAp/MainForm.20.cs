@@ -363,6 +363,7 @@ namespace IcdAp
 		private int PrepareBeforeUndo(Undo undo)
 		{
 			InitializePlayer();
+			m_pIafManager.StopDirWatch();
 			return 0;
 		}
 
@@ -372,6 +373,7 @@ namespace IcdAp
 		private int ReRrawAfterUndo(Undo undo)
 		{
 			RefreshEditedSide((m_nViewSelectSide == VIEW_SELECT_SIDE.DEVICE_SIDE) ? listView1 : listView2);
+			m_pIafManager.StartDirWatch(m_strCurrentSearchPath);
 			return 0;
 		}
 
