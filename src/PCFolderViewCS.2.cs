@@ -117,12 +117,12 @@ unsafe internal partial class CPCFolderView
 			if( n < node.Nodes.Count && NodePath( (FolderNode)node.Nodes[n] ).Equals( strPath ) )
 				continue;
 			FolderNode child = new FolderNode( ( node == m_MainNode && n == 0 ) ? m_strMyComputer : Path.GetFileName( strPath ), strPath );
-			child.m_RenewFlag = GetRenewFlag( strPath, node != m_MainNode );
+			child.m_RenewFlag = GetRenewFlag( strPath, !( node == m_MainNode && n == 0 ) );
 			node.Nodes.Insert( n, child );
 		}
 	}
 
-	/// <summary>1 cut, 2 copy, 4 new folder inside, 8 delete and rename: by write access</summary>
+	/// <summary>1 cut, 2 copy, 4 new folder inside, 8 delete, 0x10 rename: by write access</summary>
 	private static uint GetRenewFlag( string strPath, bool bMovable )
 	{
 		uint nFlag = 2;
@@ -132,7 +132,7 @@ unsafe internal partial class CPCFolderView
 				nFlag |= 4;
 			string strParent = Path.GetDirectoryName( strPath );
 			if( bMovable && strParent != null && ( File.GetAttributes( strParent ) & FileAttributes.ReadOnly ) == 0 )
-				nFlag |= 1 | 8;
+				nFlag |= 1 | 8 | 0x10;
 		}
 		catch( Exception )
 		{

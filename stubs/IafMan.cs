@@ -66,6 +66,11 @@ namespace IafMan
 
 		private void Post(int nMsg, string strW, string strL)
 		{
+			// names starting with "." are hidden, as in the folder's listing
+			if (Path.GetFileName(strW).StartsWith("."))
+			{
+				return;
+			}
 			Win32Bridge.Post(m_hWnd, nMsg, Marshal.StringToHGlobalAnsi(strW), (strL == null) ? IntPtr.Zero : Marshal.StringToHGlobalAnsi(strL));
 		}
 	}

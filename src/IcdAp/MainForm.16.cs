@@ -38,9 +38,11 @@ namespace IcdAp
 			return 0;
 		}
 
-		private void ReselectOldTreeNode(FolderNode node)
+		private unsafe void ReselectOldTreeNode(FolderNode node)
 		{
-			if (m_treeOld != null && m_treeOld != node && m_treeOld.TreeView != null)
+			// 元のフォルダも無くなっていれば戻さない (二つのフォルダの間を行き来しない)
+			if (m_treeOld != null && m_treeOld != node && m_treeOld.TreeView != null &&
+				Directory.Exists(CIcdCommon.GetName(null, m_treeOld.m_pidl, (uint)SHGNO.SHGNO_FORPARSING, 0, m_PCFolderView.LeaveFolder)))
 			{
 				treeView2.SelectedNode = m_treeOld;
 			}

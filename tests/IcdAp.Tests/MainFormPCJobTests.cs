@@ -202,6 +202,25 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void RenameTheFolderOfTheTree()
+		{
+			string strDir = Show("treerename", Path.Combine("f", "x.wav"));
+			Open(Path.Combine(strDir, "f"));
+			w.Call("PCFolderTree_Enter", w.Form, EventArgs.Empty);
+
+			Menu("MenuFile_Popup");
+			Assert.True(w.Get<MenuItem>("m_miFile_ChangeFileName").Enabled);
+			OnNextDialog(f =>
+			{
+				f.Controls.OfType<TextBox>().First().Text = "g";
+				((Button)f.AcceptButton).PerformClick();
+			}, () => Menu("menuItem10_Click"));
+
+			Assert.Equal(new[] { Path.Combine(strDir, "g") }, Directory.GetDirectories(strDir));
+			Assert.Equal(new[] { "x.wav" }, Names());
+		}
+
+		[Fact]
 		public void SelectAllSelectsEveryPCFile()
 		{
 			Show("all", "1.wav", "2.wav", "3.wav");
