@@ -372,6 +372,7 @@ namespace IcdAp
 		//--------------------------
 		private int ReRrawAfterUndo(Undo undo)
 		{
+			m_PCFolderView.RefreshPCFolderView(true);
 			RefreshEditedSide((m_nViewSelectSide == VIEW_SELECT_SIDE.DEVICE_SIDE) ? listView1 : listView2);
 			m_pIafManager.StartDirWatch(m_strCurrentSearchPath);
 			return 0;

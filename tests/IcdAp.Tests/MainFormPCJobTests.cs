@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -50,6 +51,11 @@ namespace IcdAp.Tests
 		{
 			w.Pump();
 			return w.Get<ListView>("listView2").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+		}
+
+		private static IEnumerable<string> Nodes(TreeNodeCollection nodes)
+		{
+			return nodes.Cast<TreeNode>().SelectMany(n => new[] { n.FullPath }.Concat(Nodes(n.Nodes)));
 		}
 
 		private void SelectPCFile(string strName)
@@ -202,7 +208,7 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
-		public void RenameTheFolderOfTheTree()
+		public void RenameTheFolderOfTheTreeAndUndo()
 		{
 			string strDir = Show("treerename", Path.Combine("f", "x.wav"));
 			Open(Path.Combine(strDir, "f"));
@@ -218,6 +224,12 @@ namespace IcdAp.Tests
 
 			Assert.Equal(new[] { Path.Combine(strDir, "g") }, Directory.GetDirectories(strDir));
 			Assert.Equal(new[] { "x.wav" }, Names());
+
+			Menu("menuItem17_Click");
+			Assert.Equal(new[] { Path.Combine(strDir, "f") }, Directory.GetDirectories(strDir));
+			string[] strNodes = Nodes(w.Get<TreeView>("treeView2").Nodes).ToArray();
+			Assert.Contains(strNodes, s => s.EndsWith("treerename\\f"));
+			Assert.DoesNotContain(strNodes, s => s.EndsWith("treerename\\g"));
 		}
 
 		[Fact]
