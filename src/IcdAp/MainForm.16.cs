@@ -38,9 +38,11 @@ namespace IcdAp
 			return 0;
 		}
 
-		private void ReselectOldTreeNode(FolderNode node)
+		private unsafe void ReselectOldTreeNode(FolderNode node)
 		{
-			if (m_treeOld != null && m_treeOld != node && m_treeOld.TreeView != null)
+			// 元のフォルダも無くなっていれば戻さない (二つのフォルダの間を行き来しない)
+			if (m_treeOld != null && m_treeOld != node && m_treeOld.TreeView != null &&
+				Directory.Exists(CIcdCommon.GetName(null, m_treeOld.m_pidl, (uint)SHGNO.SHGNO_FORPARSING, 0, m_PCFolderView.LeaveFolder)))
 			{
 				treeView2.SelectedNode = m_treeOld;
 			}
@@ -135,6 +137,7 @@ namespace IcdAp
 			{
 				strPath = Path.Combine(m_strCurrentLocatePath, strName + " (" + i + ")");
 			}
+			m_pIafManager.StopDirWatch();
 			try
 			{
 				Directory.CreateDirectory(strPath);
@@ -572,6 +575,7 @@ namespace IcdAp
 			}
 
 			InitializePlayer();
+			m_pIafManager.StopDirWatch();
 			nameForm.SetMaxFileNameLength(247);		// 名前欄の MaxLength と同じ
 			nameForm.setSelectedFilePath(Path.GetDirectoryName(strPath));
 			nameForm.setSelectedFileName(Path.GetFileName(strPath));
@@ -599,6 +603,7 @@ namespace IcdAp
 				}
 			}
 			nameForm.Dispose();
+			m_pIafManager.StartDirWatch(m_strCurrentSearchPath);
 			EnabledButtons();
 		}
 
