@@ -354,10 +354,6 @@ namespace IcdAp
 			m_bReadyCMenuDeviceFolder = false;
 			m_bReadyCMenuDeviceFile = false;
 
-			// 名前は LabelEdit で変える (BeforeLabelEdit が一覧自身の編集を取り消す)。Mono の一覧は
-			// 選択中の行のクリックで自身の編集を始め、取り消しの中でマウスを離したことを処理して落ちる
-			listView1.LabelEdit = false;
-			listView3.LabelEdit = false;
 			listView3.SmallImageList = imageListFolderIcon;
 
 			// 残量表示
