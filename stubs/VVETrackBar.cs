@@ -1,5 +1,6 @@
 // Stand-in for the outside VVETrackBar library: a track bar drawn on its background image, with its
 // range and value in public fields; the mouse moves its thumb.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,11 +20,19 @@ namespace VVETrackBar
 			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 		}
 
+		/// <summary>Raised when the value changes, by the mouse or by SetValue.</summary>
+		public event EventHandler ValueChanged;
+
 		/// <summary>Moves the thumb to nValue, kept within m_nMin..m_nMax.</summary>
 		public void SetValue(int nValue)
 		{
+			int nOld = m_nValue;
 			m_nValue = (nValue < m_nMin) ? m_nMin : ((nValue > m_nMax) ? m_nMax : nValue);
 			Invalidate();
+			if (m_nValue != nOld && ValueChanged != null)
+			{
+				ValueChanged(this, EventArgs.Empty);
+			}
 		}
 
 		protected override void OnPaint(PaintEventArgs e)

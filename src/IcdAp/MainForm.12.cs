@@ -161,6 +161,9 @@ namespace IcdAp
 
 			// 録音機の内容変化の通知を受け付ける
 			m_bDirWatchFlag = true;
+
+			// 設定でオンならホットキーを登録
+			ResumeHotKey();
 		}
 
 		//--------------------------
@@ -286,6 +289,14 @@ namespace IcdAp
 			{
 				// 早送り・早戻しの秒数
 				Module1.dfi(m_pVoicePlayer, icdRegData.GetSrhSkip(), icdRegData.GetSrhBack());
+
+				// 速度は段階 -10..40 (0 が等速)、音量はミキサーの 0..100
+				trkBarDpc.m_nOffsetValue = 10;
+				trkBarDpc.m_nMax = 50;
+				trkBarDpc.SetValue(trkBarDpc.m_nOffsetValue);
+				trkBarDpc.ValueChanged += new EventHandler(PlaySpeedTrackBar_ValueChanged);
+				trkBarVolme.m_nMax = 100;
+				trkBarVolme.ValueChanged += new EventHandler(VolumeTrackBar_ValueChanged);
 
 				SetVolumeSliderValue(Module1.dgc(m_pVoicePlayer));
 			}

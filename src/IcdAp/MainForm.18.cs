@@ -564,10 +564,37 @@ namespace IcdAp
 		//--------------------------
 		private void DrawSliderTime(int nPoint)
 		{
-			int lTime = SliderPointToTime(nPoint);
+			DrawInformation(TimeToString(SliderPointToTime(nPoint)), (short)DRAW_TYPE.DRAW_STATE_MSG_CNV);
+		}
 
-			DrawInformation(String.Format("{0:D2}:{1:D2}:{2:D2}", lTime / 3600000, lTime / 60000 % 60, lTime / 1000 % 60),
-				(short)DRAW_TYPE.DRAW_STATE_MSG_CNV);
+		private string TimeToString(int lTime)
+		{
+			return String.Format("{0:D2}:{1:D2}:{2:D2}", lTime / 3600000, lTime / 60000 % 60, lTime / 1000 % 60);
+		}
+
+		//--------------------------
+		// プレーヤーの時計ごと：再生位置を表示しつまみを動かす (つまみ・A・B を持っている間は動かさない)
+		//--------------------------
+		private void DrawPlayPosition()
+		{
+			int lPos = GetPlayPosition();
+			int lNowPoint = m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint;
+
+			// 閉じた後に残っていた時計は表示を戻さない
+			if (GetPlayDuration() <= 0)
+			{
+				return;
+			}
+			DrawInformation(TimeToString(lPos), (short)DRAW_TYPE.DRAW_NOW);
+			if (m_SliderCommon.GetMouseDownFlag() != 4)
+			{
+				return;
+			}
+			m_SliderCommon.SetSeekPoint(m_SliderCommon.m_stSliderBar, TimeToSliderPoint(lPos) + m_SliderCommon.m_stSliderBar.RepA.nWidth);
+			if (m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint != lNowPoint)
+			{
+				pnlSliderBar.Refresh();
+			}
 		}
 
 		private void DrawInformationMouseDown()
@@ -673,6 +700,19 @@ namespace IcdAp
 		private int PlaySpeedTrackBar_MouseEnter(object sender, EventArgs e)
 		{
 			return 0;
+		}
+
+		//--------------------------
+		// 速度・音量のトラックバーの値をプレーヤーへ (メニューの SetDPCSliderValue・音量アップ/ダウンもここを通る)
+		//--------------------------
+		private unsafe void PlaySpeedTrackBar_ValueChanged(object sender, EventArgs e)
+		{
+			Module1.SetPlayerSpeed(m_pVoicePlayer, trkBarDpc.m_nValue - trkBarDpc.m_nOffsetValue);
+		}
+
+		private unsafe void VolumeTrackBar_ValueChanged(object sender, EventArgs e)
+		{
+			Module1.dgd(m_pVoicePlayer, trkBarVolme.m_nValue);
 		}
 
 		private int VolumeTrackBar_MouseEnter(object sender, EventArgs e)

@@ -1453,6 +1453,7 @@ namespace IcdAp
             else
             {
                 m_pVoicePlayer->TimerEvent(nEventNo);
+                DrawPlayPosition();
             }
 
 			return 0;

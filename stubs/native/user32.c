@@ -145,7 +145,7 @@ int KillTimer(void* hWnd, unsigned int uIDEvent)
 
 struct hotkey { void* hWnd; int nID; unsigned int fsModifiers, vk, nState; KeyCode nKeyCode; };
 static struct hotkey s_hotkeys[32];
-static int s_nHotkeys, s_bGrabFailed;
+static int s_nHotkeys, s_bGrabFailed, s_bThread;
 static XErrorHandler s_oldHandler;
 /* NumLock (Mod2) and CapsLock change the state bits, so each grab is made for all four of them. */
 static const unsigned int s_nLockStates[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
@@ -185,6 +185,13 @@ static void* hotkey_thread(void* p)
 		struct hotkey k = { NULL };
 		int bPending;
 		pthread_mutex_lock(&s_lock);
+		/* With no hot key left the thread ends: a thread that called into Mono keeps it from exiting. */
+		if (!s_nHotkeys)
+		{
+			s_bThread = 0;
+			pthread_mutex_unlock(&s_lock);
+			return NULL;
+		}
 		if ((bPending = XPending(display)))
 		{
 			XNextEvent(display, &e);
@@ -205,7 +212,6 @@ static void* hotkey_thread(void* p)
 /* fsModifiers: MOD_ALT 1, MOD_CONTROL 2, MOD_SHIFT 4, MOD_WIN 8. */
 int RegisterHotKey(void* hWnd, int id, unsigned int fsModifiers, unsigned int vk)
 {
-	static int s_bThread;
 	Display* display = w32_display();
 	KeySym sym = vk_to_keysym(vk);
 	unsigned int nState = ((fsModifiers & 1) ? Mod1Mask : 0) | ((fsModifiers & 2) ? ControlMask : 0) | ((fsModifiers & 4) ? ShiftMask : 0) | ((fsModifiers & 8) ? Mod4Mask : 0);

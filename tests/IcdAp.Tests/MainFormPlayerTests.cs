@@ -20,7 +20,7 @@ namespace IcdAp.Tests
 		}
 
 		// 2 seconds of 8 kHz 8-bit mono PCM silence
-		private static void WriteSilence(string strPath)
+		internal static void WriteSilence(string strPath)
 		{
 			using (BinaryWriter bw = new BinaryWriter(File.Create(strPath)))
 			{

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IcdAp.Tests
+{
+	// The player's jobs through the main window as the start makes it: the slider knob and the time
+	// follow the clock, the speed and volume track bars reach the player, a hot key plays.
+	[Collection("MainForm")]
+	public unsafe class MainFormPlayerJobTests
+	{
+		private readonly MainFormTransferTests.Window w;
+
+		public MainFormPlayerJobTests(MainFormTransferTests.Window window)
+		{
+			w = window;
+		}
+
+		private IcdApVoicePlayer* Player
+		{
+			get { return w.Form.m_pVoicePlayer; }
+		}
+
+		// A 2 second recording in its own folder of the PC list, selected there
+		private void SelectPCRecording()
+		{
+			string strFolder = Path.Combine(w.Root, "pcplay");
+			Directory.CreateDirectory(strFolder);
+			MainFormPlayerTests.WriteSilence(Path.Combine(strFolder, "silence.wav"));
+			w.Call("m_PCFolderView", "PC_View_Init", strFolder);
+			w.Pump();
+			w.Call("PCFileList_Enter", w.Form, EventArgs.Empty);
+			ListView listView2 = w.Get<ListView>("listView2");
+			listView2.Items[0].Selected = true;
+			listView2.Items[0].Focused = true;
+			w.Call("SelectPCFileListItem");
+		}
+
+		[Fact]
+		public void HotKeyPlaysAndTheKnobFollows()
+		{
+			SelectPCRecording();
+			stSliderBar sliderBar = w.Get<CSliderCommon>("m_SliderCommon").m_stSliderBar;
+			int nStart = sliderBar.SeekNob.lNowPoint;
+
+			w.Call("WndProc", Message.Create(w.Form.Handle, 0x0312, (IntPtr)ICDHK_HOTKEY_ID.ICDHK_ID_PLAY, IntPtr.Zero));
+			for (int i = 0; i < 5; i++)
+			{
+				w.Pump();
+			}
+			w.Call("WndProc", Message.Create(w.Form.Handle, 0x0312, (IntPtr)ICDHK_HOTKEY_ID.ICDHK_ID_STOP, IntPtr.Zero));
+
+			Assert.Equal(2, Player->GetStatus());
+			Assert.True(sliderBar.SeekNob.lNowPoint > nStart);
+			Assert.StartsWith("00:00:0", w.Get<Label>("lblNow").Text);
+			w.Call("m_PCFolderView", "PC_View_Init", Path.Combine(w.Root, "pc"));
+			w.Pump();
+		}
+
+		[Fact]
+		public void SpeedAndVolumeTrackBarsReachThePlayer()
+		{
+			w.Call("MenuPlayerDPCP100_Click", w.Form, EventArgs.Empty);
+			w.Call("SetVolumeDownSliderValue");
+
+			Assert.Equal(20, Module1.dfs(Player));
+			Assert.Equal(w.Get<VVETrackBar.VVETrackBar>("trkBarVolme").m_nValue, Module1.dgc(Player));
+			w.Call("MenuPlayerDPC0_Click", w.Form, EventArgs.Empty);
+		}
+	}
+}
