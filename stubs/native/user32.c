@@ -80,8 +80,16 @@ static void* timer_thread(void* p)
 		pthread_mutex_unlock(&s_lock);
 		if (t.nGeneration != r.nGeneration)
 			return NULL;
-		if (w32_post)
-			w32_post(t.hWnd, WM_TIMER, t.nID, 0);
+		/* A window that is gone takes its timers with it: the thread, which called into Mono,
+		 * would keep it from exiting. */
+		if (!w32_post || !w32_post(t.hWnd, WM_TIMER, t.nID, 0))
+		{
+			pthread_mutex_lock(&s_lock);
+			if (r.t->nGeneration == r.nGeneration)
+				r.t->nElapse = 0, r.t->nGeneration++;
+			pthread_mutex_unlock(&s_lock);
+			return NULL;
+		}
 	}
 }
 
