@@ -242,7 +242,11 @@ namespace IcdAp
 			switch ((int)m.WParam)
 			{
 				case REQ_PLAYER_END_OF_FILE:
-					NextPlayFile(false);
+					// 連続再生 (オプション・再生タブ) のときだけ次のファイルへ
+					if (icdRegData.GetContinue())
+					{
+						NextPlayFile(false);
+					}
 					break;
 			}
 		}

@@ -22,12 +22,16 @@ namespace IcdAp.Tests
 			get { return w.Form.m_pVoicePlayer; }
 		}
 
-		// A 2 second recording in its own folder of the PC list, selected there
+		// Two 2 second recordings in their own folder, the first of the PC list, selected there
 		private void SelectPCRecording()
 		{
 			string strFolder = Path.Combine(w.Root, "pcplay");
-			Directory.CreateDirectory(strFolder);
-			MainFormPlayerTests.WriteSilence(Path.Combine(strFolder, "silence.wav"));
+			if (!Directory.Exists(strFolder))
+			{
+				Directory.CreateDirectory(strFolder);
+				MainFormPlayerTests.WriteSilence(Path.Combine(strFolder, "silence.wav"));
+				MainFormPlayerTests.WriteSilence(Path.Combine(strFolder, "silence2.wav"));
+			}
 			w.Call("m_PCFolderView", "PC_View_Init", strFolder);
 			w.Pump();
 			w.Call("PCFileList_Enter", w.Form, EventArgs.Empty);
@@ -56,6 +60,29 @@ namespace IcdAp.Tests
 			Assert.StartsWith("00:00:0", w.Get<Label>("lblNow").Text);
 			w.Call("m_PCFolderView", "PC_View_Init", Path.Combine(w.Root, "pc"));
 			w.Pump();
+		}
+
+		[Theory]
+		[InlineData(false, 0)]
+		[InlineData(true, 1)]
+		public void EndOfRecordingGoesOnOnlyWithContinuousPlay(bool bContinue, int nIndex)
+		{
+			SelectPCRecording();
+			w.Form.icdRegData.SetContinue(bContinue);
+
+			w.Call("Play");
+			w.Pump();
+			w.Call("SetPlayPosition", 1990);
+			for (int i = 0; i < 3; i++)
+			{
+				w.Pump();
+			}
+			w.Call("Stop");
+			w.Form.icdRegData.SetContinue(false);
+			w.Call("m_PCFolderView", "PC_View_Init", Path.Combine(w.Root, "pc"));
+			w.Pump();
+
+			Assert.EndsWith(nIndex == 0 ? "silence.wav" : "silence2.wav", System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)Player + 12));
 		}
 
 		[Fact]
