@@ -5,8 +5,9 @@ using Xunit;
 
 namespace IcdAp.Tests
 {
-	// The player's jobs through the main window as the start makes it: the slider knob and the time
-	// follow the clock, the speed and volume track bars reach the player, a hot key plays.
+	// The player's jobs through the main window as the start makes it: hot keys play and stop while
+	// the slider knob and the time follow the clock, continuous play, review, mute and voice up, and
+	// the speed and volume track bars reach the player.
 	[Collection("MainForm")]
 	public unsafe class MainFormPlayerJobTests
 	{
@@ -41,6 +42,13 @@ namespace IcdAp.Tests
 			w.Call("SelectPCFileListItem");
 		}
 
+		// Back to the PC folder the other tests expect
+		private void ShowPCFolder()
+		{
+			w.Call("m_PCFolderView", "PC_View_Init", Path.Combine(w.Root, "pc"));
+			w.Pump();
+		}
+
 		[Fact]
 		public void HotKeyPlaysAndTheKnobFollows()
 		{
@@ -58,8 +66,7 @@ namespace IcdAp.Tests
 			Assert.Equal(2, Player->GetStatus());
 			Assert.True(sliderBar.SeekNob.lNowPoint > nStart);
 			Assert.StartsWith("00:00:0", w.Get<Label>("lblNow").Text);
-			w.Call("m_PCFolderView", "PC_View_Init", Path.Combine(w.Root, "pc"));
-			w.Pump();
+			ShowPCFolder();
 		}
 
 		[Theory]
@@ -79,10 +86,43 @@ namespace IcdAp.Tests
 			}
 			w.Call("Stop");
 			w.Form.icdRegData.SetContinue(false);
-			w.Call("m_PCFolderView", "PC_View_Init", Path.Combine(w.Root, "pc"));
-			w.Pump();
+			ShowPCFolder();
 
 			Assert.EndsWith(nIndex == 0 ? "silence.wav" : "silence2.wav", System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)Player + 12));
+		}
+
+		[Fact]
+		public void ReviewRunsBackFromThePosition()
+		{
+			SelectPCRecording();
+			w.Call("Play");
+			w.Pump();
+			w.Call("SetPlayPosition", 1500);
+
+			w.Call("ReviewButton_Click", w.Form, EventArgs.Empty);
+			w.Pump();
+			short nStatus = Player->GetStatus();
+			int lPos = (int)w.Call("GetPlayPosition");
+			w.Call("Stop");
+			ShowPCFolder();
+
+			Assert.Equal(6, nStatus);
+			Assert.InRange(lPos, 0, 1499);
+		}
+
+		[Fact]
+		public void MuteAndVoiceUpButtonsSwitchThePlayer()
+		{
+			w.Call("MuteButton_Click", w.Form, EventArgs.Empty);
+			w.Call("VoiceUpButton_Click", w.Form, EventArgs.Empty);
+			bool bMute = Module1.dga(Player);
+			bool bVoiceUp = Module1.dfz(Player);
+			w.Call("MuteButton_Click", w.Form, EventArgs.Empty);
+			w.Call("VoiceUpButton_Click", w.Form, EventArgs.Empty);
+
+			Assert.True(bMute);
+			Assert.True(bVoiceUp);
+			Assert.False(Module1.dga(Player));
 		}
 
 		[Fact]
