@@ -1,7 +1,8 @@
 // Stand-in for the Windows message queue: posts a window message into Mono's own WinForms queue, so
 // that the form's WndProc receives it with its wParam and lParam, as PostMessage does on Windows.
 // Connect hands the native Win32 stand-in (stubs/native, libIcdApStubs.so) its managed halves: posting,
-// sending to the program's own windows, IsWindowEnabled and GetSystemMetrics.
+// sending to the program's own windows, IsWindowEnabled and GetSystemMetrics; and it turns the F1 key
+// into WM_HELP for the window that holds the focus, as Windows does and Mono's X11 driver does not.
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -9,6 +10,7 @@ using System.Windows.Forms;
 
 public static class Win32Bridge
 {
+	private const int WM_KEYDOWN = 0x0100, WM_HELP = 0x0053, VK_F1 = 0x70;
 	private const int LVM_GETHEADER = 0x101F, LVM_SETCOLUMNORDERARRAY = 0x103A, HDM_GETITEMCOUNT = 0x1200;
 	private const BindingFlags Any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -38,6 +40,22 @@ public static class Win32Bridge
 		s_enabledQuery = h => (int)Guard(() => (IntPtr)(IsEnabled(h) ? 1 : 0));
 		s_metricQuery = n => (int)Guard(() => (IntPtr)Metric(n));
 		Win32Connect(s_postCall, s_sendCall, s_enabledQuery, s_metricQuery);
+		Application.AddMessageFilter(new HelpKeyFilter());
+	}
+
+	// F1 sends WM_HELP to the form of the focused control; the key itself still reaches the control.
+	private class HelpKeyFilter : IMessageFilter
+	{
+		public bool PreFilterMessage(ref Message m)
+		{
+			Control control = (m.Msg == WM_KEYDOWN && (int)m.WParam == VK_F1) ? Control.FromChildHandle(m.HWnd) : null;
+			Form form = (control as Form) ?? ((control != null) ? control.FindForm() : null);
+			if (form != null)
+			{
+				Send(form.Handle, WM_HELP, IntPtr.Zero, IntPtr.Zero);
+			}
+			return false;
+		}
 	}
 
 	/// <summary>Posts nMsg to the window hWnd; false when the window does not take it.</summary>

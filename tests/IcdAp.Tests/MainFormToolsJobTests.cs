@@ -1,0 +1,194 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IcdAp.Tests
+{
+	// Options, toolbar, layout, mail, voice recognition, help, version and the CD tool, through the
+	// main window's own menu (the transfer tests' window, with the recorder stand-in on a temporary folder).
+	[Collection("MainForm")]
+	public class MainFormToolsJobTests
+	{
+		private readonly MainFormTransferTests.Window w;
+
+		public MainFormToolsJobTests(MainFormTransferTests.Window window)
+		{
+			w = window;
+		}
+
+		// The settings as the next start reads them from the registry
+		private static IcdApRegistryData NextStart()
+		{
+			return (IcdApRegistryData)Activator.CreateInstance(typeof(IcdApRegistryData), true);
+		}
+
+		private void Click(string strMenuItem)
+		{
+			w.Get<MenuItem>(strMenuItem).PerformClick();
+			w.Pump();
+		}
+
+		private void SelectRecording(int nIndex)
+		{
+			w.Get<ListView>("listView3").Items[0].Selected = true;
+			w.Pump();
+			w.Call("DeviceFileList_Enter", w.Form, EventArgs.Empty);
+			ListView listView1 = w.Get<ListView>("listView1");
+			foreach (ListViewItem item in listView1.Items)
+			{
+				item.Selected = (item.Index == nIndex);
+			}
+			listView1.Items[nIndex].Focused = true;
+			w.Call("SelectDeviceFileListItem");
+		}
+
+		// A log file of a stand-in, named by its environment variable; empty when nothing was logged
+		private string Log(string strVariable, Action action)
+		{
+			string strLog = Path.Combine(w.Root, strVariable + ".log");
+			File.Delete(strLog);
+			Environment.SetEnvironmentVariable(strVariable, strLog);
+			action();
+			for (int i = 0; i < 50 && !File.Exists(strLog); i++)
+			{
+				w.Pump();
+			}
+			w.Pump();
+			return File.Exists(strLog) ? File.ReadAllText(strLog) : string.Empty;
+		}
+
+		// Clicks the menu item and hands the modal window it opens to onShown
+		private void ClickModal(string strMenuItem, Action<Form> onShown)
+		{
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != w.Form && f.Modal && f.Visible);
+				if (box != null)
+				{
+					timer.Stop();
+					onShown(box);
+				}
+			};
+			timer.Start();
+			Click(strMenuItem);
+			timer.Stop();
+		}
+
+		[Fact]
+		public void OptionsOKWritesTheSettingsForTheNextStart()
+		{
+			bool bContinue = w.Form.icdRegData.GetContinue();
+			ClickModal("m_miTool_Option", dialog =>
+			{
+				CheckBox chkContinue = (CheckBox)dialog.Controls.Find("chkContinue", true)[0];
+				chkContinue.Checked = !chkContinue.Checked;
+				((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+			});
+
+			Assert.Equal(!bContinue, NextStart().GetContinue());
+		}
+
+		[Fact]
+		public void ToolbarSizeChangesAndTheSameSizeAgainHidesIt()
+		{
+			ToolBar toolBar = w.Get<ToolBar>("m_toolBarMain");
+
+			Click("m_miView_SmallIcon");
+			Assert.True(toolBar.Visible);
+			Assert.Equal(16, toolBar.ImageList.ImageSize.Width);
+			Click("m_miView_LargeIcon");
+			Assert.Equal(24, toolBar.ImageList.ImageSize.Width);
+			Click("m_miView_LargeIcon");
+
+			Assert.False(toolBar.Visible);
+			Assert.Equal((int)TOOLBAR_TYPE.NOTHING, w.Form.ToolBarState);
+			Click("m_miView_LargeIcon");
+		}
+
+		[Fact]
+		public void ColumnWidthIsKeptForTheNextStart()
+		{
+			ListView listView1 = w.Get<ListView>("listView1");
+			listView1.Columns[0].Width = 123;
+
+			w.Call("MainForm_Closed", w.Form, EventArgs.Empty);
+			w.Get<IafMan.IcdApFileManager>("m_pIafManager").StartDirWatch(Path.Combine(w.Root, "pc"));
+
+			Assert.Equal(123, NextStart().GetListColumnsWidth()[2]);
+		}
+
+		[Fact]
+		public void MailAttachesTheSelectedRecording()
+		{
+			string strOutbox = Path.Combine(w.Root, "outbox");
+			Environment.SetEnvironmentVariable("ICDAP_MAIL_OUTBOX", strOutbox);
+			SelectRecording(0);
+
+			Click("m_miFile_Mail");
+
+			string strMail = Directory.GetDirectories(strOutbox).Single();
+			Assert.Equal("one", File.ReadAllText(Path.Combine(strMail, "msg1.wav")));
+		}
+
+		[Fact]
+		public void VoiceRecognitionGetsTheSelectedRecordings()
+		{
+			// The voice-recognition stand-in, registered as its --register does
+			string strProgram = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(strProgram, "stubs", "voicerecog", "voicerecog")))
+			{
+				strProgram = Path.GetDirectoryName(strProgram.TrimEnd('/'));
+			}
+			strProgram = Path.Combine(strProgram, "stubs", "voicerecog", "voicerecog");
+			Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\VoiceRecognition", "AppPath", strProgram);
+			Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\VoiceRecognition", "Version", "7.2");
+			SelectRecording(1);
+
+			string strLog = Log("ICDAP_VOICE_RECOG_LOG", () => Click("m_miFile_VoiceRecognition"));
+
+			Assert.Contains(Path.Combine(w.Root, "rec", "Folder1", "msg2.wav"), strLog);
+		}
+
+		[Fact]
+		public void HelpTopicsAndF1OpenTheHelp()
+		{
+			Assert.Contains("IcdAp.chm\t15\t1", Log("ICDAP_HELP_LOG", () => Click("m_miHelp_HelpTopics")));
+
+			ListView listView3 = w.Get<ListView>("listView3");
+			string strLog = Log("ICDAP_HELP_LOG", () => Win32Bridge.Post(listView3.Handle, 0x0100, (IntPtr)0x70, IntPtr.Zero));
+			Assert.Contains("IcdAp.chm\t15\t1", strLog);
+		}
+
+		[Fact]
+		public void VersionShowsTheProgramVersion()
+		{
+			string strText = null;
+			ClickModal("m_miHelp_Version", box =>
+			{
+				// Mono's message box draws its text itself
+				strText = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+				box.DialogResult = DialogResult.OK;
+			});
+
+			Assert.Contains(typeof(MainForm).Assembly.GetName().Version.ToString(), strText);
+		}
+
+		[Fact]
+		public void CDRecordingToolIsStarted()
+		{
+			// The build puts the tool beside the program; here the program's folder is the runner's
+			string strTool = Path.Combine(Application.StartupPath, "cdrec");
+			if (!File.Exists(strTool))
+			{
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cdrec"), strTool);
+			}
+			string strLog = Log("ICDAP_CD_REC_LOG", () => Click("m_miTool_CDRecTool"));
+
+			Assert.NotEmpty(strLog);
+		}
+	}
+}
