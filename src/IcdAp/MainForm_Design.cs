@@ -1023,7 +1023,7 @@ namespace IcdAp
 			this.listView1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listView1.FullRowSelect = true;
 			this.listView1.HideSelection = false;
-			this.listView1.LabelEdit = true;
+			this.listView1.LabelEdit = false;
 			this.listView1.Location = new System.Drawing.Point(0, 71);
 			this.listView1.Name = "listView1";
 			this.listView1.Size = new System.Drawing.Size(362, 76);
@@ -1098,7 +1098,7 @@ namespace IcdAp
 			this.listView3.FullRowSelect = true;
 			this.listView3.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
 			this.listView3.HideSelection = false;
-			this.listView3.LabelEdit = true;
+			this.listView3.LabelEdit = false;
 			this.listView3.Location = new System.Drawing.Point(0, 0);
 			this.listView3.Name = "listView3";
 			this.listView3.Size = new System.Drawing.Size(362, 68);

@@ -135,6 +135,20 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void FileMenuOffersMailForOneRecordingOnly()
+		{
+			MethodInfo onPopup = typeof(MenuItem).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance);
+			SelectRecording(0);
+			w.Get<ListView>("listView1").Items[1].Selected = true;
+			onPopup.Invoke(w.Get<MenuItem>("m_miFile"), new object[] { EventArgs.Empty });
+			Assert.False(w.Get<MenuItem>("m_miFile_Mail").Enabled);
+
+			SelectRecording(0);
+			onPopup.Invoke(w.Get<MenuItem>("m_miFile"), new object[] { EventArgs.Empty });
+			Assert.True(w.Get<MenuItem>("m_miFile_Mail").Enabled);
+		}
+
+		[Fact]
 		public void VoiceRecognitionGetsTheSelectedRecordings()
 		{
 			// The voice-recognition stand-in, registered as its --register does
