@@ -216,7 +216,8 @@ namespace IcdAp
 				info.szUserName = m_pIadManager.GetMessageInfo(m_nSelectFolderNo, i, ".user");
 				info.szTitle = m_pIadManager.GetMessageInfo(m_nSelectFolderNo, i, ".title");
 				info.szRecDate = File.GetLastWriteTime(arrFile[i]).ToString();
-				info.szRecTime = String.Empty;
+				int nRate = 0, nAlign = 0, nSize = 0;
+				info.szRecTime = ConvertTool.GetWaveFormat(arrFile[i], ref nRate, ref nAlign, ref nSize) ? TimeToString((int)((long)(nSize / nAlign) * 1000 / nRate)) : String.Empty;
 				info.szFileName = Path.GetFileName(arrFile[i]);
 				info.szFullPath = arrFile[i];
 				m_DEVFileView.AddDeviceFileList(info, m_nSelectFolderNo);
