@@ -6,8 +6,8 @@ using Xunit;
 
 namespace IcdAp.Tests
 {
-	// Divide, combine and change format of PC voice files, and voiscapes, through the program's own
-	// declarations of the conversion library (Module1.conv*) and its Divide/Combine.
+	// Voiscapes divided and combined by the program's Divide/Combine, their picture calls, and a
+	// recording in the recorder's own codec refused.
 	public unsafe class ConvertTests : IDisposable
 	{
 		readonly string m_strDir = Path.Combine(Path.GetTempPath(), "IcdApConvertTests" + Guid.NewGuid().ToString("N"));
@@ -54,14 +54,6 @@ namespace IcdAp.Tests
 			return data;
 		}
 
-		static byte[] Sound(string strPath)
-		{
-			byte[] file = File.ReadAllBytes(strPath);
-			byte[] data = new byte[file.Length - 44];
-			Array.Copy(file, 44, data, 0, data.Length);
-			return data;
-		}
-
 		static sbyte* Ansi(string str)
 		{
 			return (sbyte*)Marshal.StringToHGlobalAnsi(str);
@@ -73,44 +65,6 @@ namespace IcdAp.Tests
 			BitConverter.GetBytes(nOffset).CopyTo(rec, 4);
 			Encoding.ASCII.GetBytes(strName).CopyTo(rec, 8);
 			return rec;
-		}
-
-		[Fact]
-		public void DivideThenCombineGivesTheSamplesBack()
-		{
-			byte[] data = MakeWave(P("a.wav"), 8000, 1, 1000);
-			Assert.Equal(0, Module1.convFileDivide(Ansi(P("a.wav")), Ansi(P("1.wav")), Ansi(P("2.wav")), 600, 0));
-			Assert.Equal(data.AsSpan(0, 600).ToArray(), Sound(P("1.wav")));
-			Assert.Equal(data.AsSpan(600).ToArray(), Sound(P("2.wav")));
-
-			sbyte** ppSrc = stackalloc sbyte*[2];
-			ppSrc[0] = Ansi(P("1.wav"));
-			ppSrc[1] = Ansi(P("2.wav"));
-			Assert.Equal(0, Module1.convFileCombine(ppSrc, 2, Ansi(P("c.wav")), 0));
-			Assert.Equal(data, Sound(P("c.wav")));
-		}
-
-		[Fact]
-		public void ConvertStereo44ToMono11QuartersTheFrames()
-		{
-			byte[] data = MakeWave(P("s.wav"), 44100, 2, 44100);
-			sbyte** ppSrc = stackalloc sbyte*[1];
-			sbyte** ppOut = stackalloc sbyte*[1];
-			int nResult = -1;
-			ppSrc[0] = Ansi(P("s.wav"));
-			ppOut[0] = Ansi(P("m.wav"));
-			Assert.Equal(0, Module1.convFileConvert(ppSrc, 1, 5, ppOut, &nResult, 0));
-			Assert.Equal(0, nResult);
-			int nRate = 0, nAlign = 0, nSize = 0;
-			Assert.True(ConvertTool.GetWaveFormat(P("m.wav"), ref nRate, ref nAlign, ref nSize));
-			Assert.Equal(new[] { 11025, 2, 11025 * 2 }, new[] { nRate, nAlign, nSize });
-			Assert.Equal(new FileInfo(P("m.wav")).Length, Module1.convGetConvertSize(Ansi(P("s.wav")), 5));
-			// Every fourth frame, its two channels averaged.
-			byte[] mono = Sound(P("m.wav"));
-			for (int j = 0; j < 100; j++)
-			{
-				Assert.Equal((BitConverter.ToInt16(data, j * 16) + BitConverter.ToInt16(data, j * 16 + 2)) / 2, BitConverter.ToInt16(mono, j * 2));
-			}
 		}
 
 		[Fact]

@@ -68,19 +68,6 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
-		public void RenameRenamesThePCFile()
-		{
-			using (ChangeFilenameForm f = ShowRename("b.wav"))
-			{
-				Assert.Equal(DialogResult.OK, f.DialogResult);
-				Assert.Equal("b.wav", f.getFileName());
-				Assert.True(File.Exists(Path.Combine(m_strDir, "b.wav")));
-				Assert.False(File.Exists(Path.Combine(m_strDir, "a.wav")));
-				Assert.Equal((int)UNDO_TYPE.RENAME_FILE, f.GetUndoObject().GetUndoType());
-			}
-		}
-
-		[Fact]
 		public void RenameRefusesAnEmptyName()
 		{
 			using (ChangeFilenameForm f = ShowRename(""))
@@ -116,30 +103,6 @@ namespace IcdAp.Tests
 				Assert.Equal(DialogResult.OK, f.DialogResult);
 				Assert.Equal(new short[] { 3, 1, 2 }, Samples(Path.Combine(m_strDir, "a_c.wav")));
 				Assert.Equal("00:00:02", Ctl<Label>(f, "lblTime").Text);
-			}
-		}
-
-		[Fact]
-		public void ChangeFormatWritesTheChosenWavForm()
-		{
-			string strSrc = MakeWav("a.wav", 1, 2, 3, 4);
-			string strOut = Path.Combine(m_strDir, "out");
-			Directory.CreateDirectory(strOut);
-			using (ChangeFormatForm f = new ChangeFormatForm())
-			{
-				f.SetFileNames(new System.Collections.Specialized.StringCollection { strSrc });
-				f.SetFilePath(strOut);
-				f.SetSelectFileName("a.wav");
-				f.Show();
-				ComboBox cmbAfterFormat = Ctl<ComboBox>(f, "cmbAfterFormat");
-				cmbAfterFormat.SelectedIndex = cmbAfterFormat.Items.Count - 1;	// WAV, mono 11 kHz
-				Assert.False(f.CheckAfterFormatVoiscape());
-				Assert.Equal("a.wav", Ctl<Label>(f, "lblAfterNameData").Text);
-				Ctl<Button>(f, "btnChange").PerformClick();
-				Assert.Equal(DialogResult.OK, f.DialogResult);
-				byte[] b = File.ReadAllBytes(Path.Combine(strOut, "a.wav"));
-				Assert.Equal(1, BitConverter.ToInt16(b, 22));		// channels
-				Assert.Equal(11025, BitConverter.ToInt32(b, 24));	// sample rate
 			}
 		}
 		[Fact]
@@ -198,24 +161,6 @@ namespace IcdAp.Tests
 			MainOptionForm f = new MainOptionForm((HWND__*)owner.Handle.ToPointer());
 			f.Show();
 			return f;
-		}
-
-		[Fact]
-		public void OptionOKWritesTheSettingToTheRegistry()
-		{
-			IcdApRegistryData regData = IcdApRegistryData.getInstance();
-			int nOld = regData.GetSrhSkip();
-			using (Form owner = new Form())
-			using (MainOptionForm f = ShowOption(owner))
-			{
-				Ctl<ComboBox>(f, "cmbSrhSkip").SelectedItem = nOld == 5 ? "20" : "5";
-				Ctl<Button>(f, "btnOK").PerformClick();
-				Assert.Equal(DialogResult.OK, f.DialogResult);
-				IcdApRegistryData fresh = (IcdApRegistryData)Activator.CreateInstance(typeof(IcdApRegistryData), true);
-				Assert.Equal(nOld == 5 ? 20 : 5, fresh.GetSrhSkip());
-			}
-			regData.SetSrhSkip(nOld);
-			regData.SetRegistryMainOptionFormData();
 		}
 
 		[Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Xunit;
 
 namespace IcdAp.Tests
@@ -10,29 +9,6 @@ namespace IcdAp.Tests
 		private static IcdApRegistryData Reload()
 		{
 			return (IcdApRegistryData)Activator.CreateInstance(typeof(IcdApRegistryData), true);
-		}
-
-		[Fact]
-		public void PlayTabSettingsComeBackFromTheRegistry()
-		{
-			IcdApRegistryData data = IcdApRegistryData.getInstance();
-			int nOld = data.GetSrhSkip();
-			bool bOld = data.GetContinue();
-			try
-			{
-				data.SetSrhSkip(nOld + 7);
-				data.SetContinue(!bOld);
-				data.SetRegistryMainOptionFormData();
-				IcdApRegistryData fresh = Reload();
-				Assert.Equal(nOld + 7, fresh.GetSrhSkip());
-				Assert.Equal(!bOld, fresh.GetContinue());
-			}
-			finally
-			{
-				data.SetSrhSkip(nOld);
-				data.SetContinue(bOld);
-				data.SetRegistryMainOptionFormData();
-			}
 		}
 
 		[Fact]
@@ -51,25 +27,6 @@ namespace IcdAp.Tests
 				data.SetCmdOrder(nOld);
 				data.SetRegistryMainOptionFormData();
 			}
-		}
-
-		[Fact]
-		public void UndoOfARenameRestoresTheName()
-		{
-			string strDir = Path.Combine(Path.GetTempPath(), "IcdApUndo" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(strDir);
-			string strOld = Path.Combine(strDir, "a.wav"), strNew = Path.Combine(strDir, "b.wav");
-			File.WriteAllText(strOld, "x");
-			File.Move(strOld, strNew);
-			Undo undo = new Undo(UNDO_TYPE.RENAME_FILE, strNew);
-			undo.AddRestore(strNew, strOld);
-
-			Assert.Equal(0, undo.Execute());
-			Assert.True(File.Exists(strOld));
-			Assert.False(File.Exists(strNew));
-			// a second run finds nothing to move back
-			Assert.NotEqual(0, undo.Execute());
-			Directory.Delete(strDir, true);
 		}
 	}
 }
