@@ -18,11 +18,6 @@ namespace IcdAp
         }
 
         /// <summary>
-        /// Unregisters every id in the array and returns false if any one failed or the array
-        /// threw. A failure does not stop the loop, so the remaining ids are still released. An
-        /// empty array returns true.
-        /// </summary>
-        /// <summary>
         /// Registers each id with its modifier and key, replacing an earlier registration of the
         /// id; false when any of them fails.
         /// </summary>
@@ -40,6 +35,11 @@ namespace IcdAp
             return bResult;
         }
 
+        /// <summary>
+        /// Unregisters every id in the array and returns false if any one failed or the array
+        /// threw. A failure does not stop the loop, so the remaining ids are still released. An
+        /// empty array returns true.
+        /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool CancelHotKey(ICDHK_HOTKEY_ID[] nArrID)
         {
