@@ -92,26 +92,16 @@ unsafe internal static class CIcdCommon
 	// The format tag of the fmt chunk of a RIFF WAVE file; -1 when it is none
 	private static int GetWaveFormatTag(string strPath)
 	{
+		int nTag = -1, nRate = 0, nAlign = 0, nSize = 0;
 		try
 		{
-			using (BinaryReader br = new BinaryReader(File.OpenRead(strPath)))
-			{
-				if (br.ReadUInt32() != 0x46464952 || br.ReadUInt32() < 4 || br.ReadUInt32() != 0x45564157)
-					return -1;
-				while (true)
-				{
-					uint dwId = br.ReadUInt32();
-					uint dwSize = br.ReadUInt32();
-					if (dwId == 0x20746D66)
-						return br.ReadUInt16();
-					br.BaseStream.Seek(dwSize + (dwSize & 1), SeekOrigin.Current);
-				}
-			}
+			ConvertTool.GetWaveFormat(strPath, ref nTag, ref nRate, ref nAlign, ref nSize);
 		}
 		catch (Exception)
 		{
 			return -1;
 		}
+		return nTag;
 	}
 
 	/// <summary>Nonzero when the file, or a file of the folder (a Voiscape set), is read-only</summary>

@@ -12,17 +12,26 @@ internal partial class ConvertTool
 	/// </summary>
 	public static bool GetWaveFormat(string strPath, ref int nRate, ref int nAlign, ref int nSize)
 	{
+		int nTag = 0;
+		return GetWaveFormat(strPath, ref nTag, ref nRate, ref nAlign, ref nSize);
+	}
+
+	/// <summary>
+	/// The same, and nTag the format tag of the file's fmt chunk as soon as it is read, whatever
+	/// the sound is (nTag is left as it was when the file has none).
+	/// </summary>
+	public static bool GetWaveFormat(string strPath, ref int nTag, ref int nRate, ref int nAlign, ref int nSize)
+	{
 		try
 		{
 			using (BinaryReader br = new BinaryReader(File.OpenRead(strPath)))
 			{
 				Stream st = br.BaseStream;
 				byte[] head = br.ReadBytes(12);
-				if (head.Length < 12 || Encoding.ASCII.GetString(head, 0, 4) != "RIFF" || Encoding.ASCII.GetString(head, 8, 4) != "WAVE")
+				if (head.Length < 12 || Encoding.ASCII.GetString(head, 0, 4) != "RIFF" || BitConverter.ToUInt32(head, 4) < 4 || Encoding.ASCII.GetString(head, 8, 4) != "WAVE")
 				{
 					return false;
 				}
-				int nTag = 0;
 				while (st.Position + 8 <= st.Length)
 				{
 					string strId = Encoding.ASCII.GetString(br.ReadBytes(4));
