@@ -200,7 +200,7 @@ namespace IcdAp
 			lbl.Location = new Point(pic.Left, pic.Bottom + 2);
 			lbl.Size = new Size(nThumbWidth, 12);
 			lbl.TextAlign = ContentAlignment.MiddleCenter;
-			lbl.Text = String.Format("{0:D2}:{1:D2}:{2:D2}", nOffset / 3600000, nOffset / 60000 % 60, nOffset / 1000 % 60);
+			lbl.Text = TimeToString(nOffset);
 
 			pnlThumbnail.Controls.Add(pic);
 			pnlThumbnail.Controls.Add(lbl);
