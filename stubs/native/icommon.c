@@ -27,7 +27,6 @@ enum { CONV_OK = 0, CONV_NG = 1, CONV_NOT_FOUND = 2, CONV_WRONG_FORMAT = 6, CONV
 typedef struct { uint16_t tag, ch, bits, align; uint32_t rate, size; long data; FILE *f; } wav_t;
 
 static const uint16_t s_codecs[] = { 2, 5, 7, 9, 18, 21, 23, 25, 34, 36, 38, 40, 42, 44, 50, 53, 55, 74, 76 };
-static int s_app;
 
 /* A path as the program hands it over, with Windows separators ('\\') turned into '/'. */
 static const char *unix_path(const char *path, char *buf, size_t size)
@@ -279,8 +278,8 @@ static int convert(const char *src, uint32_t type, const char *out)
 
 void convSetApplication(int app)
 {
-	/* Which program uses the library; kept, nothing here depends on it. */
-	s_app = app;
+	/* Which program uses the library; nothing here depends on it. */
+	(void)app;
 }
 
 int convFileDivide(char *src, char *out1, char *out2, unsigned int offset, short lang)
@@ -335,18 +334,6 @@ int convCheckCanConvertFileToFileType(char *path, unsigned int type)
 	if ((rc = wav_open(path, &w)) == CONV_OK)
 		fclose(w.f);
 	return rc;
-}
-
-/* The size in bytes of the file convFileConvert would write, or -1 when it would refuse. */
-int convGetConvertSize(char *path, unsigned int type)
-{
-	wav_t w, o;
-	int rc = wav_open(path, &w);
-
-	if (rc != CONV_OK)
-		return -1;
-	fclose(w.f);
-	return target(type, &w, &o) == CONV_OK ? (int)(44 + o.size) : -1;
 }
 
 void *new(unsigned int n)
