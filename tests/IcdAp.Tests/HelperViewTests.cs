@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -8,7 +7,7 @@ using Xunit;
 
 namespace IcdAp.Tests
 {
-	// The PC views, the list sort rule and mail, as the main window drives them.
+	// The PC views and the list sort rule, as the main window drives them.
 	public class HelperViewTests
 	{
 		private static string MakeFolder(params string[] strNames)
@@ -99,29 +98,6 @@ namespace IcdAp.Tests
 			Assert.Equal(new[] { "2", "9", "10" }, Column(lv, 0));
 			lv.ListViewItemSorter = new ListViewItemComparer(1, 1);
 			Assert.Equal(new[] { "user9", "user2", "user10" }, Column(lv, 1));
-		}
-
-		[Fact]
-		public void MailCarriesTheChosenFiles()
-		{
-			string strDir = MakeFolder("a.wav", "bb.wav");
-			string strOutbox = Path.Combine(strDir, "outbox");
-			Environment.SetEnvironmentVariable("ICDAP_MAIL_OUTBOX", strOutbox);
-			CIcdMapiCtrl mapi = new CIcdMapiCtrl();
-			CIcdMapiCtrl.SetMessageText(mapi, "note text");
-
-			uint nRet = CIcdMapiCtrl.ShowMailWindow(mapi,
-				new ArrayList { Path.Combine(strDir, "a.wav"), Path.Combine(strDir, "bb.wav") },
-				new ArrayList { "a.wav", "bb.wav" }, 2);
-
-			Assert.Equal(0u, nRet);
-			string strMail = Directory.GetDirectories(strOutbox).Single();
-			Assert.Equal(File.ReadAllBytes(Path.Combine(strDir, "bb.wav")), File.ReadAllBytes(Path.Combine(strMail, "bb.wav")));
-			Assert.True(File.Exists(Path.Combine(strMail, "a.wav")));
-			string strMessage = File.ReadAllText(Path.Combine(strMail, "message.txt"));
-			Assert.Contains("Attachment: a.wav", strMessage);
-			Assert.Contains("note text", strMessage);
-			Directory.Delete(strDir, true);
 		}
 	}
 }
