@@ -217,7 +217,11 @@ namespace IcdAp
 				info.szTitle = m_pIadManager.GetMessageInfo(m_nSelectFolderNo, i, ".title");
 				info.szRecDate = File.GetLastWriteTime(arrFile[i]).ToString();
 				int nRate = 0, nAlign = 0, nSize = 0;
-				info.szRecTime = ConvertTool.GetWaveFormat(arrFile[i], ref nRate, ref nAlign, ref nSize) ? TimeToString((int)((long)(nSize / nAlign) * 1000 / nRate)) : String.Empty;
+				bool bWave = ConvertTool.GetWaveFormat(arrFile[i], ref nRate, ref nAlign, ref nSize);
+				info.szRecTime = bWave ? TimeToString((int)((long)(nSize / nAlign) * 1000 / nRate)) : String.Empty;
+				// The format column (ConvertTool.GetCodecString): file types 1 DVF, 2 MSV, 3 WAV; a PCM WAVE file's codec is its format tag 1
+				info.wExtType = (ushort)(Array.IndexOf(new string[] { ".DVF", ".MSV", ".WAV" }, Path.GetExtension(arrFile[i]).ToUpper()) + 1);
+				info.wCodec = bWave ? (ushort)1 : (ushort)0;
 				info.szFileName = Path.GetFileName(arrFile[i]);
 				info.szFullPath = arrFile[i];
 				m_DEVFileView.AddDeviceFileList(info, m_nSelectFolderNo);

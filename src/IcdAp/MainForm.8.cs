@@ -508,6 +508,8 @@ namespace IcdAp
 		}	// private int PCFileList_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		private int PCFileList_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			SelectPCFileListItem();		// as on the device list: the select order follows the settled selection
+
 			// PC側でアイテムを選択し、リストファイルのコンテクストメニューの表示
 			if( m_bIsSelectByDrag == true && listView2.SelectedItems.Count < 1 )
 			{
@@ -666,6 +668,10 @@ namespace IcdAp
 
 		private int DeviceFileList_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			// The list settles its selection by now (a plain click on one of several selected items drops
+			// the others only on mouse-up), so the select order follows it here
+			SelectDeviceFileListItem();
+
 			// デバイス側でアイテムを選択し、リストファイルのコンテクストメニューの表示
 			if( m_bIsSelectByDrag == true && listView1.SelectedItems.Count < 1 )
 			{
