@@ -22,13 +22,7 @@ namespace IcdAp.Tests
 				Directory.Delete(s_strRecorder, true);
 			}
 			Directory.CreateDirectory(Path.Combine(s_strRecorder, "FOLDER_A"));
-			using (BinaryWriter bw = new BinaryWriter(File.Create(Path.Combine(s_strRecorder, "FOLDER_A", "REC0001.WAV"))))
-			{
-				bw.Write(0x46464952); bw.Write(36 + 40000); bw.Write(0x45564157);
-				bw.Write(0x20746D66); bw.Write(16); bw.Write((short)1); bw.Write((short)1);
-				bw.Write(8000); bw.Write(8000); bw.Write((short)1); bw.Write((short)8);
-				bw.Write(0x61746164); bw.Write(40000); bw.Write(new byte[40000]);
-			}
+			TestWave.Write(Path.Combine(s_strRecorder, "FOLDER_A", "REC0001.WAV"), 8000, 1, 8, new byte[40000]);
 			using (Bitmap bmp = new Bitmap(640, 480))
 			{
 				bmp.Save(s_strPicture, ImageFormat.Jpeg);

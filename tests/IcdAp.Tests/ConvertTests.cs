@@ -35,22 +35,7 @@ namespace IcdAp.Tests
 			{
 				BitConverter.GetBytes((short)(n * 7 - 20000)).CopyTo(data, n * 2);
 			}
-			using (BinaryWriter bw = new BinaryWriter(File.Create(strPath)))
-			{
-				bw.Write(Encoding.ASCII.GetBytes("RIFF"));
-				bw.Write(36 + data.Length);
-				bw.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-				bw.Write(16);
-				bw.Write(nTag);
-				bw.Write((short)nChannels);
-				bw.Write(nRate);
-				bw.Write(nRate * nChannels * 2);
-				bw.Write((short)(nChannels * 2));
-				bw.Write((short)16);
-				bw.Write(Encoding.ASCII.GetBytes("data"));
-				bw.Write(data.Length);
-				bw.Write(data);
-			}
+			TestWave.Write(strPath, nRate, (short)nChannels, 16, data, nTag);
 			return data;
 		}
 

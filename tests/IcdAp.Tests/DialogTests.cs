@@ -34,15 +34,9 @@ namespace IcdAp.Tests
 		// 16-bit mono PCM at 8 kHz whose samples are the given values
 		private string MakeWav(string strName, params short[] samples)
 		{
-			string strPath = Path.Combine(m_strDir, strName);
-			using (BinaryWriter w = new BinaryWriter(File.Create(strPath)))
-			{
-				w.Write("RIFF".ToCharArray()); w.Write(36 + samples.Length * 2); w.Write("WAVEfmt ".ToCharArray());
-				w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-				w.Write("data".ToCharArray()); w.Write(samples.Length * 2);
-				foreach (short s in samples) w.Write(s);
-			}
-			return strPath;
+			byte[] data = new byte[samples.Length * 2];
+			Buffer.BlockCopy(samples, 0, data, 0, data.Length);
+			return TestWave.Write(Path.Combine(m_strDir, strName), 8000, 1, 16, data);
 		}
 
 		private static short[] Samples(string strPath)

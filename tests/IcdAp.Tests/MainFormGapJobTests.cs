@@ -39,13 +39,7 @@ namespace IcdAp.Tests
 		public void BookmarkMenuJumpsToTheNextAndTheLastBookmarkWhilePlaying()
 		{
 			// 4 seconds of 8 kHz 8-bit mono silence (a bookmark can't be in the last second)
-			using (BinaryWriter bw = new BinaryWriter(File.Create(Path.Combine(w.Root, "rec", "Folder2", "gbm.wav"))))
-			{
-				bw.Write(0x46464952); bw.Write(36 + 32000); bw.Write(0x45564157);
-				bw.Write(0x20746D66); bw.Write(16); bw.Write((short)1); bw.Write((short)1);
-				bw.Write(8000); bw.Write(8000); bw.Write((short)1); bw.Write((short)8);
-				bw.Write(0x61746164); bw.Write(32000); bw.Write(Enumerable.Repeat((byte)0x80, 32000).ToArray());
-			}
+			TestWave.Write(Path.Combine(w.Root, "rec", "Folder2", "gbm.wav"), 8000, 1, 8, Enumerable.Repeat((byte)0x80, 32000).ToArray());
 			ListViewItem lvi = SelectRecording("gbm.wav").SelectedItems[0];
 			BookmarkEdit bmEdit = new BookmarkEdit();
 			bmEdit.Init(w.Get<IadMan.IcdApDeviceManager>("m_pIadManager"), 1, ((ListItemDevice)lvi.Tag).m_nMessageNo);

@@ -24,15 +24,7 @@ namespace IcdAp.Tests
 		// nSec seconds of 8 kHz 8-bit mono PCM whose samples are the second they are in
 		private static string WriteWave(string strPath, int nSec)
 		{
-			using (BinaryWriter bw = new BinaryWriter(File.Create(strPath)))
-			{
-				bw.Write(0x46464952); bw.Write(36 + 8000 * nSec); bw.Write(0x45564157);
-				bw.Write(0x20746D66); bw.Write(16); bw.Write((short)1); bw.Write((short)1);
-				bw.Write(8000); bw.Write(8000); bw.Write((short)1); bw.Write((short)8);
-				bw.Write(0x61746164); bw.Write(8000 * nSec);
-				bw.Write(Enumerable.Range(0, 8000 * nSec).Select(i => (byte)(i / 8000)).ToArray());
-			}
-			return strPath;
+			return TestWave.Write(strPath, 8000, 1, 8, Enumerable.Range(0, 8000 * nSec).Select(i => (byte)(i / 8000)).ToArray());
 		}
 
 		private string PCFile(string strName)

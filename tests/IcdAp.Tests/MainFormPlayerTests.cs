@@ -22,13 +22,7 @@ namespace IcdAp.Tests
 		// 2 seconds of 8 kHz 8-bit mono PCM silence
 		internal static void WriteSilence(string strPath)
 		{
-			using (BinaryWriter bw = new BinaryWriter(File.Create(strPath)))
-			{
-				bw.Write(0x46464952); bw.Write(36 + 16000); bw.Write(0x45564157);
-				bw.Write(0x20746D66); bw.Write(16); bw.Write((short)1); bw.Write((short)1);
-				bw.Write(8000); bw.Write(8000); bw.Write((short)1); bw.Write((short)8);
-				bw.Write(0x61746164); bw.Write(16000); bw.Write(Enumerable.Repeat((byte)0x80, 16000).ToArray());
-			}
+			TestWave.Write(strPath, 8000, 1, 8, Enumerable.Repeat((byte)0x80, 16000).ToArray());
 		}
 
 		[Fact]

@@ -25,16 +25,7 @@ namespace IcdAp.Tests
 		// A 3-second 8 kHz 16-bit mono WAV of silence.
 		private static string Wav()
 		{
-			string strPath = Path.GetTempFileName();
-			int nData = 16000 * 3;
-			using (BinaryWriter w = new BinaryWriter(File.Create(strPath)))
-			{
-				w.Write(0x46464952); w.Write(36 + nData); w.Write(0x45564157);
-				w.Write(0x20746D66); w.Write(16); w.Write((short)1); w.Write((short)1);
-				w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-				w.Write(0x61746164); w.Write(nData); w.Write(new byte[nData]);
-			}
-			return strPath;
+			return TestWave.Write(Path.GetTempFileName(), 8000, 1, 16, new byte[16000 * 3]);
 		}
 
 		private int Open(string strPath)
