@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Collections;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.IO;
@@ -87,8 +87,8 @@ using IadMan;
                 Directory.Delete(strDstDir, true);
                 return result;
             }
-            List<byte[]> arrPic = new List<byte[]>();
-            List<byte[]> arrThumb = new List<byte[]>();
+            ArrayList arrPic = new ArrayList();
+            ArrayList arrThumb = new ArrayList();
             int nBase = 0;
             for (int n = 0; n < strSrcDirs.Length; n++)
             {

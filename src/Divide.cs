@@ -5,7 +5,7 @@ using IcdInfo;
 using IadMan;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
-using System.Collections.Generic;
+using System.Collections;
 
     internal class Divide
     {
@@ -103,7 +103,7 @@ using System.Collections.Generic;
 					Directory.Delete(strDstDirs[n], true);
 					continue;
 				}
-				List<byte[]> arrPic = new List<byte[]>();
+				ArrayList arrPic = new ArrayList();
 				foreach (byte[] rec in Module1.VoiscapeLoad(Path.Combine(strSrcDir, Module1.VOISCAPE_PICTURE_INDEX)))
 				{
 					int nPicOffset = BitConverter.ToInt32(rec, 4);
@@ -114,8 +114,18 @@ using System.Collections.Generic;
 						Module1.VoiscapeCopyPicture(strSrcDir, strDstDirs[n], rec);
 					}
 				}
-				List<byte[]> arrThumb = Module1.VoiscapeLoad(Path.Combine(strSrcDir, Module1.VOISCAPE_THUMB_INDEX)).FindAll(
-					rec => arrPic.Exists(pic => Module1.VoiscapeName(pic) == Module1.VoiscapeName(rec)));
+				ArrayList arrThumb = new ArrayList();
+				foreach (byte[] rec in Module1.VoiscapeLoad(Path.Combine(strSrcDir, Module1.VOISCAPE_THUMB_INDEX)))
+				{
+					foreach (byte[] pic in arrPic)
+					{
+						if (Module1.VoiscapeName(pic) == Module1.VoiscapeName(rec))
+						{
+							arrThumb.Add(rec);
+							break;
+						}
+					}
+				}
 				l_int = Module1.VoiscapeSave(Path.Combine(strDstDirs[n], Module1.VOISCAPE_PICTURE_INDEX), arrPic)
 					| Module1.VoiscapeSave(Path.Combine(strDstDirs[n], Module1.VOISCAPE_THUMB_INDEX), arrThumb);
 			}

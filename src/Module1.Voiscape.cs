@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Collections;
 using System.IO;
 using System.Runtime.InteropServices;
 
@@ -81,9 +81,9 @@ internal partial class Module1
 	/// <summary>
 	/// The records of an index file; none when it does not exist.
 	/// </summary>
-	public static List<byte[]> VoiscapeLoad(string strIndex)
+	public static ArrayList VoiscapeLoad(string strIndex)
 	{
-		List<byte[]> arrRec = new List<byte[]>();
+		ArrayList arrRec = new ArrayList();
 		if (File.Exists(strIndex))
 		{
 			byte[] data = File.ReadAllBytes(strIndex);
@@ -97,7 +97,7 @@ internal partial class Module1
 		return arrRec;
 	}
 
-	public static int VoiscapeSave(string strIndex, List<byte[]> arrRec)
+	public static int VoiscapeSave(string strIndex, ArrayList arrRec)
 	{
 		try
 		{
@@ -133,10 +133,17 @@ internal partial class Module1
 		return new string(*(sbyte**)c);
 	}
 
-	unsafe static int VoiscapeFind(List<byte[]> arrRec, sbyte* pName)
+	unsafe static int VoiscapeFind(ArrayList arrRec, sbyte* pName)
 	{
 		string strName = new string(pName);
-		return arrRec.FindIndex(rec => string.Compare(VoiscapeName(rec), strName, true) == 0);
+		for (int n = 0; n < arrRec.Count; n++)
+		{
+			if (string.Compare(VoiscapeName((byte[])arrRec[n]), strName, true) == 0)
+			{
+				return n;
+			}
+		}
+		return -1;
 	}
 
 	/// <summary>
@@ -148,7 +155,7 @@ internal partial class Module1
 		{
 			return 2;
 		}
-		List<byte[]> arrRec = VoiscapeLoad(VoiscapeIndex(c));
+		ArrayList arrRec = VoiscapeLoad(VoiscapeIndex(c));
 		byte** ppData = (byte**)((byte*)pList + 16);
 		if (*ppData != null)
 		{
@@ -157,7 +164,7 @@ internal partial class Module1
 		*ppData = (byte*)Module1.@new((uint)(arrRec.Count * VOISCAPE_RECORD));
 		for (int n = 0; n < arrRec.Count; n++)
 		{
-			Marshal.Copy(arrRec[n], 0, (IntPtr)(*ppData + n * VOISCAPE_RECORD), VOISCAPE_RECORD);
+			Marshal.Copy((byte[])arrRec[n], 0, (IntPtr)(*ppData + n * VOISCAPE_RECORD), VOISCAPE_RECORD);
 		}
 		*(int*)((byte*)pList + 8) = arrRec.Count;
 		*(int*)((byte*)pList + 12) = arrRec.Count;
@@ -166,7 +173,7 @@ internal partial class Module1
 
 	unsafe static int VoiscapeWriteAll(void* c, void* pList)
 	{
-		List<byte[]> arrRec = new List<byte[]>();
+		ArrayList arrRec = new ArrayList();
 		byte* pData = *(byte**)((byte*)pList + 16);
 		for (int n = 0; n < *(int*)((byte*)pList + 8); n++)
 		{
@@ -182,7 +189,7 @@ internal partial class Module1
 	/// </summary>
 	unsafe static int VoiscapeGet(void* c, int nIndex, sbyte* pName, void* pRec)
 	{
-		List<byte[]> arrRec = VoiscapeLoad(VoiscapeIndex(c));
+		ArrayList arrRec = VoiscapeLoad(VoiscapeIndex(c));
 		if (pName != null)
 		{
 			nIndex = VoiscapeFind(arrRec, pName);
@@ -191,7 +198,7 @@ internal partial class Module1
 		{
 			return 2;
 		}
-		Marshal.Copy(arrRec[nIndex], 0, (IntPtr)pRec, VOISCAPE_RECORD);
+		Marshal.Copy((byte[])arrRec[nIndex], 0, (IntPtr)pRec, VOISCAPE_RECORD);
 		return 0;
 	}
 
@@ -202,7 +209,7 @@ internal partial class Module1
 	/// </summary>
 	unsafe static int VoiscapeChange(void* c, int nIndex, sbyte* pName, void* pRec, int nMode)
 	{
-		List<byte[]> arrRec = VoiscapeLoad(VoiscapeIndex(c));
+		ArrayList arrRec = VoiscapeLoad(VoiscapeIndex(c));
 		if (pName != null)
 		{
 			nIndex = VoiscapeFind(arrRec, pName);

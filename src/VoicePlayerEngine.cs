@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 
@@ -17,7 +17,7 @@ internal sealed class VoicePlayerEngine
     // The time one block holds is written nowhere in the program; a block is taken as 256 ms.
     private const int BLOCK_MSEC = 256;
 
-    private static readonly Dictionary<IntPtr, VoicePlayerEngine> s_mapEngine = new Dictionary<IntPtr, VoicePlayerEngine>();
+    private static readonly Hashtable m_mapEngine = new Hashtable();
 
     private readonly SoundSink m_sink = new SoundSink();
     private readonly Stopwatch m_swClock = new Stopwatch();
@@ -33,11 +33,11 @@ internal sealed class VoicePlayerEngine
     /// <summary>The engine of the player block at pPlayer, made on first use.</summary>
     public static VoicePlayerEngine Of(IntPtr pPlayer)
     {
-        VoicePlayerEngine engine;
-        if (!s_mapEngine.TryGetValue(pPlayer, out engine))
+        VoicePlayerEngine engine = (VoicePlayerEngine)m_mapEngine[pPlayer];
+        if (engine == null)
         {
             engine = new VoicePlayerEngine();
-            s_mapEngine[pPlayer] = engine;
+            m_mapEngine[pPlayer] = engine;
         }
         return engine;
     }

@@ -18,7 +18,7 @@ namespace IcdAp{
         private const int PICTURE_LIST_COUNT = 8;
         private const int PICTURE_LIST_DATA = 16;
         //短いファイル名の領域
-        private static IntPtr s_pShortFileName = Marshal.AllocHGlobal(PICTURE_NAME_SIZE);
+        private static IntPtr m_pShortFileName = Marshal.AllocHGlobal(PICTURE_NAME_SIZE);
 
         //機器のブックマーク情報を取得
         unsafe private ICDBM_ERR CreateDeviceBMInfo() {
@@ -418,9 +418,9 @@ namespace IcdAp{
         unsafe private static sbyte* GetShortFileName(string strFilePath) {
             byte[] arrName = System.Text.Encoding.Default.GetBytes(Path.GetFileName(strFilePath));
             int nLen = Math.Min(arrName.Length, PICTURE_NAME_SIZE - 1);
-            Marshal.Copy(arrName, 0, s_pShortFileName, nLen);
-            ((byte*)s_pShortFileName)[nLen] = 0;
-            return (sbyte*)s_pShortFileName;
+            Marshal.Copy(arrName, 0, m_pShortFileName, nLen);
+            ((byte*)m_pShortFileName)[nLen] = 0;
+            return (sbyte*)m_pShortFileName;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using IadMan;
 using IafMan;
-using static ConvertTool;
 using StringTools;
 using System.Drawing;
 using System.Diagnostics;

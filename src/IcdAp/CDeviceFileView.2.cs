@@ -23,10 +23,15 @@ namespace IcdAp
 		ListViewItem	AddDeviceFileListEx(ICD_MESSAGE_INFO_t pMessageInfo, short nSelNo)
 		{
 			int		nSmall	= GetSmallListImageIndex(Path.GetExtension(pMessageInfo.szFileName).TrimStart('.'), pMessageInfo.wCodec);
+			string	strCodec	= ConvertTool.GetCodecString(pMessageInfo.wExtType, pMessageInfo.wCodec);
+			if (strCodec == null)
+			{
+				strCodec = string.Empty;
+			}
 			ListViewItem	lvItem	= new ListViewItem(new string[] {
 				(pMessageInfo.nMessageNo+1).ToString(), pMessageInfo.szUserName, pMessageInfo.szTitle,
 				pMessageInfo.szRecDate, pMessageInfo.szRecTime,
-				ConvertTool.GetCodecString(pMessageInfo.wExtType, pMessageInfo.wCodec) ?? string.Empty,
+				strCodec,
 				pMessageInfo.szFileName });
 
 			lvItem.ImageIndex	= nSmall;

@@ -73,9 +73,17 @@ namespace IcdAp
 		}
 
 		//--------------------------
+		// 録音機の状態が変わった：PC側を表示し直す
+		//--------------------------
+		private void UpdatePCSide()
+		{
+			UpdatePCSide(true);
+		}
+
+		//--------------------------
 		// 録音機の状態が変わった：PC側を表示し直す (b：ファイルも)
 		//--------------------------
-		private void UpdatePCSide(bool b = true)
+		private void UpdatePCSide(bool b)
 		{
 			m_PCFolderView.RefreshPCFolderView(true);
 			if (b)

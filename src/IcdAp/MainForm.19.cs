@@ -145,7 +145,7 @@ namespace IcdAp
 					strPicture = strFilePath;
 				}
 			}
-			if (strPicture != ((pictureBox2.Tag as string) ?? string.Empty))
+			if (strPicture != (pictureBox2.Tag != null ? (string)pictureBox2.Tag : string.Empty))
 			{
 				DrawInformation(strPicture, (short)DRAW_TYPE.DRAW_PICTURE);
 			}

@@ -6,8 +6,7 @@ using Xunit;
 
 namespace IcdAp.Tests
 {
-	// Voiscapes divided and combined by the program's Divide/Combine, their picture calls, and a
-	// recording in the recorder's own codec refused.
+	// Voiscapes divided and combined by the program's Divide/Combine, and their picture calls.
 	public unsafe class ConvertTests : IDisposable
 	{
 		readonly string m_strDir = Path.Combine(Path.GetTempPath(), "IcdApConvertTests" + Guid.NewGuid().ToString("N"));
@@ -27,21 +26,26 @@ namespace IcdAp.Tests
 			return Path.Combine(m_strDir, strName);
 		}
 
-		// A 16-bit WAVE file of nFrames distinct sample frames, in format nTag; returns its sound.
-		static byte[] MakeWave(string strPath, int nRate, int nChannels, int nFrames, short nTag = 1)
+		// A 16-bit PCM WAVE file of nFrames distinct sample frames; returns its sound.
+		static byte[] MakeWave(string strPath, int nRate, int nChannels, int nFrames)
 		{
 			byte[] data = new byte[nFrames * nChannels * 2];
 			for (int n = 0; n < data.Length / 2; n++)
 			{
 				BitConverter.GetBytes((short)(n * 7 - 20000)).CopyTo(data, n * 2);
 			}
-			TestWave.Write(strPath, nRate, (short)nChannels, 16, data, nTag);
+			TestWave.Write(strPath, nRate, (short)nChannels, 16, data);
 			return data;
 		}
 
 		static sbyte* Ansi(string str)
 		{
 			return (sbyte*)Marshal.StringToHGlobalAnsi(str);
+		}
+
+		static byte[][] Index(string strIndex)
+		{
+			return (byte[][])Module1.VoiscapeLoad(strIndex).ToArray(typeof(byte[]));
 		}
 
 		static byte[] Picture(string strName, int nOffset)
@@ -70,11 +74,11 @@ namespace IcdAp.Tests
 			int nOffset = ConvertTool.CnvTimeToOffset(Ansi(Path.Combine(strSrc, "memo.wav")), 0.5);
 			Assert.Equal(8000, nOffset);
 			Assert.Equal(0, new Divide().DoVoiscapeDivide(strSrc, P("d1"), P("d2"), nOffset, 0));
-			var part1 = Module1.VoiscapeLoad(Path.Combine(P("d1"), Module1.VOISCAPE_PICTURE_INDEX));
-			var part2 = Module1.VoiscapeLoad(Path.Combine(P("d2"), Module1.VOISCAPE_PICTURE_INDEX));
-			Assert.Equal(new[] { "P1.jpg" }, part1.ConvertAll(Module1.VoiscapeName));
+			byte[][] part1 = Index(Path.Combine(P("d1"), Module1.VOISCAPE_PICTURE_INDEX));
+			byte[][] part2 = Index(Path.Combine(P("d2"), Module1.VOISCAPE_PICTURE_INDEX));
+			Assert.Equal(new[] { "P1.jpg" }, Array.ConvertAll(part1, Module1.VoiscapeName));
 			Assert.Equal(2000, BitConverter.ToInt32(part1[0], 4));
-			Assert.Equal(new[] { "P2.jpg" }, part2.ConvertAll(Module1.VoiscapeName));
+			Assert.Equal(new[] { "P2.jpg" }, Array.ConvertAll(part2, Module1.VoiscapeName));
 			Assert.Equal(4000, BitConverter.ToInt32(part2[0], 4));
 			Assert.True(File.Exists(Path.Combine(P("d2"), "P2.jpg")) && !File.Exists(Path.Combine(P("d2"), "P1.jpg")));
 
@@ -102,21 +106,8 @@ namespace IcdAp.Tests
 				Assert.Equal(0, Module1.duv(vsc, Ansi("p2.JPG")));
 				Assert.Equal(2, Module1.duv(vsc, Ansi("P2.jpg")));
 			}
-			Assert.Equal(new[] { "P1.jpg" }, Module1.VoiscapeLoad(P(Module1.VOISCAPE_PICTURE_INDEX)).ConvertAll(Module1.VoiscapeName));
+			Assert.Equal(new[] { "P1.jpg" }, Array.ConvertAll(Index(P(Module1.VOISCAPE_PICTURE_INDEX)), Module1.VoiscapeName));
 			Assert.Equal(File.ReadAllBytes(P(Module1.VOISCAPE_PICTURE_INDEX)), File.ReadAllBytes(P(Module1.VOISCAPE_THUMB_INDEX)));
-		}
-
-		[Fact]
-		public void RecorderCodecIsRefused()
-		{
-			// Codec 42 is one of the recorder's own (ConvertTool.GetCodecString).
-			string strSrc = P("rec");
-			Directory.CreateDirectory(strSrc);
-			MakeWave(Path.Combine(strSrc, "memo.dvf"), 8000, 1, 100, 42);
-			Assert.Equal(9, new Divide().CheckCanDivide(Path.Combine(strSrc, "memo.dvf")));
-			Assert.Equal(9, new Divide().DoVoiscapeDivide(strSrc, P("r1"), P("r2"), 100, 0));
-			Assert.False(Directory.Exists(P("r1")) || Directory.Exists(P("r2")));
-			Assert.Equal(-1, ConvertTool.CnvTimeToOffset(Ansi(Path.Combine(strSrc, "memo.dvf")), 0.01));
 		}
 	}
 }

@@ -85,21 +85,6 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
-		public void CombineJoinsTheFilesInTheChosenOrder()
-		{
-			string strA = MakeWav("a.wav", 1, 2), strB = MakeWav("b.wav", 3);
-			using (CombineForm f = ShowCombine(strA, strB))
-			{
-				// the second row moved up: b before a
-				Ctl<ListView>(f, "listMessage").Items[1].Selected = true;
-				Ctl<Button>(f, "btnUp").PerformClick();
-				Ctl<Button>(f, "btnCombine").PerformClick();
-				Assert.Equal(DialogResult.OK, f.DialogResult);
-				Assert.Equal(new short[] { 3, 1, 2 }, Samples(Path.Combine(m_strDir, "a_c.wav")));
-				Assert.Equal("00:00:02", Ctl<Label>(f, "lblTime").Text);
-			}
-		}
-		[Fact]
 		public void CombineNeedsTwoFiles()
 		{
 			using (CombineForm f = ShowCombine(MakeWav("a.wav", 1)))

@@ -6,8 +6,8 @@ using Xunit;
 
 namespace IcdAp.Tests
 {
-	// Bookmark jumps while playing and the recorder list's recording time, through the main window
-	// as the start makes it, on WAV recordings in the recorder stand-in's second folder.
+	// Bookmark jumps while playing and the recorder list's recording time and format, through the
+	// main window as the start makes it, on WAV recordings in the recorder stand-in's second folder.
 	[Collection("MainForm")]
 	public unsafe class MainFormGapJobTests
 	{
@@ -61,13 +61,14 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
-		public void RecorderListShowsTheLengthOfAWaveRecording()
+		public void RecorderListShowsTheLengthAndFormatOfAWaveRecording()
 		{
 			MainFormPlayerTests.WriteSilence(Path.Combine(w.Root, "rec", "Folder2", "glen.wav"));
 
 			ListView listView1 = SelectRecording("glen.wav");
 
 			Assert.Equal("00:00:02", listView1.SelectedItems[0].SubItems[4].Text);
+			Assert.Equal("WAV", listView1.SelectedItems[0].SubItems[5].Text);
 		}
 	}
 }

@@ -1,13 +1,12 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace IcdAp.Tests
 {
-	// The selection order of the recording and file lists, and the recorder list's format column,
-	// through the main window as the start makes it.
+	// The selection order of the recording and file lists, through the main window as the start
+	// makes it.
 	[Collection("MainForm")]
 	public class MainFormSelectionJobTests : IDisposable
 	{
@@ -65,12 +64,6 @@ namespace IcdAp.Tests
 			w.Call("m_PCFolderView", "PC_View_Init", strDir);
 			w.Pump();
 			ClickFirstOfTwo(w.Get<ListView>("listView2"), "listView2", "SelectPCFileListItem", "PCFileList_Enter");
-		}
-
-		[Fact]
-		public void RecorderListShowsAWavRecordingsFormat()
-		{
-			Assert.Equal(new[] { "WAV", "WAV" }, ShowFolder().Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text).ToArray());
 		}
 	}
 }

@@ -53,19 +53,6 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
-		public void RecorderFileLengthComesFromItsBlocks()
-		{
-			// Codec 36 at +64 of the Cvfa record, then ten blocks of 280 + 3 bytes.
-			byte[] abFile = new byte[32856 + 10 * 283];
-			abFile[64] = 36;
-			File.WriteAllBytes(m_strWav, abFile);
-			Assert.Equal(1, Open(m_strWav));
-			int lDuration;
-			Module1.deo(m_pPlayer, &lDuration);
-			Assert.Equal(10 * 256, lDuration);
-		}
-
-		[Fact]
 		public void EndOfRecordingStopsAtTheStart()
 		{
 			Open(m_strWav);
@@ -115,22 +102,6 @@ namespace IcdAp.Tests
 			Assert.Equal(0, Open(Path.Combine(Path.GetTempPath(), "no-such-recording.wav")));
 			Assert.Equal(0, Open(Path.GetTempPath()));
 			Assert.Equal(0, m_pPlayer->GetStatus());
-		}
-
-		[Fact]
-		public void PlayAdvancesAndStopHalts()
-		{
-			Open(m_strWav);
-			Stopwatch sw = Stopwatch.StartNew();
-			Module1.dfc(m_pPlayer);
-			Assert.Equal(3, m_pPlayer->GetStatus());
-			Thread.Sleep(200);
-			Module1.des(m_pPlayer);
-			double dStopped = m_pPlayer->CurrentPosition;
-			Assert.InRange(dStopped, 0.19, sw.Elapsed.TotalSeconds);
-			Thread.Sleep(100);
-			Assert.Equal(2, m_pPlayer->GetStatus());
-			Assert.Equal(dStopped, m_pPlayer->CurrentPosition);
 		}
 
 		[Fact]

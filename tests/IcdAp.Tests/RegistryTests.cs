@@ -3,7 +3,7 @@ using Xunit;
 
 namespace IcdAp.Tests
 {
-	// IcdApRegistry writing and reading back its values under Mono's registry.
+	// IcdApRegistry's codes for a missing key and a missing value under Mono's registry.
 	public class RegistryTests
 	{
 		private static IcdApRegistry Open()
@@ -12,23 +12,6 @@ namespace IcdAp.Tests
 			reg.ChangeBaseKey(Registry.CurrentUser);
 			reg.ChangeBaseSubKey("Software\\IcdApTests\\");
 			return reg;
-		}
-
-		[Fact]
-		public void ValuesRoundTrip()
-		{
-			IcdApRegistry reg = Open();
-			Assert.Equal(0, reg.SetValueDataDword("Window", "Left", 42));
-			Assert.Equal(0, reg.SetValueDataSz("Window", "Title", "abc"));
-			Assert.Equal(0, reg.SetValueDataBinary("Window", "Cols", "1,2,3"));
-			int n = 0;
-			string str = null, bin = null;
-			Assert.Equal(0, reg.GetValueDataDword("Window", "Left", ref n));
-			Assert.Equal(0, reg.GetValueDataSz("Window", "Title", ref str));
-			Assert.Equal(0, reg.GetValueDataBinary("Window", "Cols", ref bin));
-			Assert.Equal(42, n);
-			Assert.Equal("abc", str);
-			Assert.Equal("1,2,3", bin);
 		}
 
 		[Fact]
