@@ -1,9 +1,11 @@
 // Stand-in for the outside IadMan library: the IC recorder (a device this machine lacks) as a folder on this machine.
 // The folder is named by the environment variable ICDAP_RECORDER_DIR. Its subfolders are the recorder's
-// folders and their files its recordings, both numbered from 0 in name order; names starting with '.' are
-// neither. A folder's icon id and title are kept in its files .icon and .title, a recording's user name
-// and title in .user and .title of its bookmark folder, the recorder's settings in .settings at its root. The manager tells the
-// window of the recorder with the WM_IADMAN_* messages below.
+// folders and their files its recordings, both numbered from 0: the folders in name order, the recordings in
+// the order of their folder's .order file (one name a line; the others after them in name order); names
+// starting with '.' are neither. A folder's icon id and title are kept in its files .icon and .title, a
+// recording's user name and title in .user and .title of its bookmark folder (which goes with it), the
+// recorder's settings in .settings at its root. The manager tells the window of the recorder with the
+// WM_IADMAN_* messages below, looking for its folder every second.
 using System;
 using System.Collections;
 using System.IO;
@@ -23,6 +25,7 @@ namespace IadMan
 		private IntPtr	m_hWnd;
 		private string	m_strDevicePath;
 		private int		m_nSelectDeviceNo = -1;
+		private System.Threading.Timer m_watch;
 
 		/// <summary>One PluginManageInfo per attached recorder, in device-number order.</summary>
 		public ArrayList m_PluginManagerList = new ArrayList();
@@ -39,7 +42,17 @@ namespace IadMan
 		public int InitializeManager(IntPtr hWnd)
 		{
 			m_hWnd = hWnd;
+			if (m_watch == null)
+			{
+				m_watch = new System.Threading.Timer(new System.Threading.TimerCallback(Watch), null, 1000, 1000);
+			}
 			return 0;
+		}
+
+		// As a device change would: the recorder folder that came or went is told to the window
+		private void Watch(object state)
+		{
+			CheckDevice();
 		}
 
 		public int CreateIcdApDevice()
@@ -93,16 +106,26 @@ namespace IadMan
 			try
 			{
 				string[] arrFolder = List(Directory.GetDirectories(m_strDevicePath));
-				string[] arrMsg = List(Directory.GetFiles(arrFolder[nSrcFolderNo]));
+				ArrayList arrSrc = Messages(arrFolder[nSrcFolderNo]);
+				ArrayList arrDst = Messages(arrFolder[nDstFolderNo]);
 				string[] arrMove = new string[nCount];
 				for (int i = 0; i < nCount; i++)
 				{
-					arrMove[i] = arrMsg[pMsgNo[i]];
+					arrMove[i] = (string)arrSrc[pMsgNo[i]];
 				}
 				foreach (string strMsg in arrMove)
 				{
-					File.Move(strMsg, Path.Combine(arrFolder[nDstFolderNo], Path.GetFileName(strMsg)));
+					string strDst = Path.Combine(arrFolder[nDstFolderNo], Path.GetFileName(strMsg));
+					File.Move(strMsg, strDst);
+					if (Directory.Exists(SideFolder(strMsg)))
+					{
+						Directory.Move(SideFolder(strMsg), SideFolder(strDst));
+					}
+					arrSrc.Remove(strMsg);
+					arrDst.Add(strDst);
 				}
+				WriteOrder(arrFolder[nSrcFolderNo], arrSrc);
+				WriteOrder(arrFolder[nDstFolderNo], arrDst);
 			}
 			catch (Exception)
 			{
@@ -163,10 +186,52 @@ namespace IadMan
 			return (string[])arrList.ToArray(typeof(string));
 		}
 
+		/// <summary>Full paths of a folder's recordings: those its .order file names, in that order, then the others.</summary>
+		private static ArrayList Messages(string strFolder)
+		{
+			string[] arrFile = List(Directory.GetFiles(strFolder));
+			string strOrder = Path.Combine(strFolder, ".order");
+			ArrayList arrList = new ArrayList();
+			foreach (string strName in File.Exists(strOrder) ? File.ReadAllLines(strOrder) : new string[0])
+			{
+				string strPath = Path.Combine(strFolder, strName);
+				if (Array.IndexOf(arrFile, strPath) >= 0 && !arrList.Contains(strPath))
+				{
+					arrList.Add(strPath);
+				}
+			}
+			foreach (string strPath in arrFile)
+			{
+				if (!arrList.Contains(strPath))
+				{
+					arrList.Add(strPath);
+				}
+			}
+			return arrList;
+		}
+
+		/// <summary>Keeps the order of a folder's recordings (full paths) in its .order file.</summary>
+		private static void WriteOrder(string strFolder, ArrayList arrMsg)
+		{
+			ArrayList arrName = new ArrayList();
+			foreach (string strPath in arrMsg)
+			{
+				arrName.Add(Path.GetFileName(strPath));
+			}
+			File.WriteAllLines(Path.Combine(strFolder, ".order"), (string[])arrName.ToArray(typeof(string)));
+		}
+
+		/// <summary>A recording's bookmark folder: its name with '.' in front, beside it.</summary>
+		private static string SideFolder(string strPath)
+		{
+			return Path.Combine(Path.GetDirectoryName(strPath), "." + Path.GetFileName(strPath));
+		}
+
 		/// <summary>
 		/// Looks for the recorder folder and tells the window when it came or went; false when
 		/// nothing changed. The posted strings stay allocated, since the window reads them later.
 		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		private bool CheckDevice()
 		{
 			string strPath = Environment.GetEnvironmentVariable("ICDAP_RECORDER_DIR");
@@ -223,7 +288,7 @@ namespace IadMan
 		{
 			try
 			{
-				return List(Directory.GetFiles(List(Directory.GetDirectories(m_strDevicePath))[nFolderNo]));
+				return (string[])Messages(List(Directory.GetDirectories(m_strDevicePath))[nFolderNo]).ToArray(typeof(string));
 			}
 			catch (Exception)
 			{
@@ -280,16 +345,24 @@ namespace IadMan
 			return 0;
 		}
 
-		/// <summary>Deletes recordings of a folder by number; 0 done, -1 failed.</summary>
+		/// <summary>Deletes recordings of a folder by number, each with its bookmark folder; 0 done, -1 failed.</summary>
 		public int DeleteMessages(short nFolderNo, short[] nMsgNo)
 		{
 			try
 			{
-				string[] arrMsg = GetMessageFiles(nFolderNo);
+				string strFolder = List(Directory.GetDirectories(m_strDevicePath))[nFolderNo];
+				ArrayList arrList = Messages(strFolder);
+				string[] arrMsg = (string[])arrList.ToArray(typeof(string));
 				foreach (short n in nMsgNo)
 				{
 					File.Delete(arrMsg[n]);
+					if (Directory.Exists(SideFolder(arrMsg[n])))
+					{
+						Directory.Delete(SideFolder(arrMsg[n]), true);
+					}
+					arrList.Remove(arrMsg[n]);
 				}
+				WriteOrder(strFolder, arrList);
 			}
 			catch (Exception)
 			{
@@ -298,22 +371,17 @@ namespace IadMan
 			return 0;
 		}
 
-		/// <summary>
-		/// Swaps the places of two recordings of a folder. The names hold the order, so the two
-		/// swap their names, each keeping its own extension; 0 done, -1 failed.
-		/// </summary>
+		/// <summary>Swaps the places of two recordings of a folder in its order; 0 done, -1 failed.</summary>
 		public int SwapMessages(short nFolderNo, short nMsgNoA, short nMsgNoB)
 		{
 			try
 			{
-				string[] arrMsg = GetMessageFiles(nFolderNo);
-				string strA = arrMsg[nMsgNoA];
-				string strB = arrMsg[nMsgNoB];
-				string strDir = Path.GetDirectoryName(strA);
-				string strTemp = Path.Combine(strDir, ".swap");
-				File.Move(strA, strTemp);
-				File.Move(strB, Path.Combine(strDir, Path.GetFileNameWithoutExtension(strA) + Path.GetExtension(strB)));
-				File.Move(strTemp, Path.Combine(strDir, Path.GetFileNameWithoutExtension(strB) + Path.GetExtension(strA)));
+				string strFolder = List(Directory.GetDirectories(m_strDevicePath))[nFolderNo];
+				ArrayList arrMsg = Messages(strFolder);
+				object objA = arrMsg[nMsgNoA];
+				arrMsg[nMsgNoA] = arrMsg[nMsgNoB];
+				arrMsg[nMsgNoB] = objA;
+				WriteOrder(strFolder, arrMsg);
 			}
 			catch (Exception)
 			{
@@ -366,16 +434,11 @@ namespace IadMan
 					strDst = Path.Combine(strFolder, Path.GetFileNameWithoutExtension(strPath) + " (" + i + ")" + Path.GetExtension(strPath));
 				}
 				File.Copy(strPath, strDst);
-				string[] arrMsg = GetMessageFiles(nFolderNo);
-				int nNo = Array.IndexOf(arrMsg, strDst);
-				int nTarget = (nInsertNo < 0 || arrMsg.Length <= nInsertNo) ? arrMsg.Length - 1 : nInsertNo;
-				for (int nStep = (nNo < nTarget) ? 1 : -1; nNo != nTarget; nNo += nStep)
-				{
-					if (SwapMessages(nFolderNo, (short)nNo, (short)(nNo + nStep)) != 0)
-					{
-						return -1;
-					}
-				}
+				ArrayList arrMsg = Messages(strFolder);
+				arrMsg.Remove(strDst);
+				int nNo = (nInsertNo < 0 || arrMsg.Count < nInsertNo) ? arrMsg.Count : nInsertNo;
+				arrMsg.Insert(nNo, strDst);
+				WriteOrder(strFolder, arrMsg);
 				return nNo;
 			}
 			catch (Exception)
@@ -440,8 +503,7 @@ namespace IadMan
 			{
 				return null;
 			}
-			string strPath = arrMsg[nMsgNo];
-			return Path.Combine(Path.GetDirectoryName(strPath), "." + Path.GetFileName(strPath));
+			return SideFolder(arrMsg[nMsgNo]);
 		}
 
 		/// <summary>A recording's user name (strItem ".user") or title (".title"), kept in its bookmark folder; empty when not set.</summary>

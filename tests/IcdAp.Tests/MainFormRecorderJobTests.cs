@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,16 +87,27 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
-		public void RecordingMovesDownAndUp()
+		public void AddedAndMovedRecordingsKeepTheirSoundTitleAndUserName()
 		{
 			ListView listView1 = SelectFolder(0);
-			listView1.Items[0].Selected = true;
+			Directory.CreateDirectory(Rec("Folder1", ".msg1.wav"));
+			File.WriteAllText(Rec("Folder1", ".msg1.wav", ".user"), "anna");
+			File.WriteAllText(Rec("Folder1", ".msg1.wav", ".title"), "Zeta");
+			Rectangle rc = listView1.Items[0].Bounds;
+			Point pt = listView1.PointToScreen(new Point(rc.X + 5, rc.Y + rc.Height / 2));
+			DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(w.Root, "pc", "voice.wav") });
+			w.Call("DeviceFileList_DragDrop", listView1, new DragEventArgs(data, 0, pt.X, pt.Y, DragDropEffects.All, DragDropEffects.Copy));
+			listView1.SelectedItems.Clear();
+			listView1.Items[1].Selected = true;
 			w.Call("DeviceDown");
-			string strMoved = File.ReadAllText(Rec("Folder1", "msg2.wav"));
-			w.Call("DeviceUp");
+			string[] arrRow = listView1.Items.Cast<ListViewItem>()
+				.Select(i => File.ReadAllText(Rec("Folder1", i.SubItems[6].Text)) + "/" + i.SubItems[1].Text + "/" + i.SubItems[2].Text).ToArray();
+			File.Delete(Rec("Folder1", "voice.wav"));
+			File.Delete(Rec("Folder1", ".order"));
+			Directory.Delete(Rec("Folder1", ".msg1.wav"), true);
+			w.Call("RefreshDeviceView");
 
-			Assert.Equal("one", strMoved);
-			Assert.Equal("one", File.ReadAllText(Rec("Folder1", "msg1.wav")));
+			Assert.Equal(new[] { "pc//", "two//", "one/anna/Zeta" }, arrRow);
 		}
 
 		[Fact]
