@@ -45,6 +45,11 @@ namespace IcdAp
 		//--------------------------
 		protected override void WndProc(ref Message m)
 		{
+			// 編集中に別の編集欄を開くと前の欄の終了が届く：新しい欄はまだリストの上にあるので片付けない
+			if (WM_CHG_DEV_FOLDER_TITLE <= m.Msg && m.Msg <= WM_CHG_PC_TITLE_NAME && null != m_LabelEdit.Parent)
+			{
+				return;
+			}
 			switch (m.Msg)
 			{
 				case IcdApDeviceManager.WM_IADMAN_FIND_DEVICE:

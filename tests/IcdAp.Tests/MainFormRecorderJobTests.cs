@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -160,6 +161,28 @@ namespace IcdAp.Tests
 			File.Delete(Rec("Folder2", ".title"));
 			w.Call("RefreshDeviceView");
 
+			Assert.Equal("Meetings", strTitle);
+		}
+
+		// A second Change Title while the first edit is open (as F2 in the editor does), then Return
+		[Fact]
+		public void FolderTitleEditOpenedAgainEndsByReturn()
+		{
+			ListView listView3 = w.Get<ListView>("listView3");
+			SelectFolder(1);
+			w.Call("ListView3Enter", w.Form, EventArgs.Empty);
+			w.Form.UpdateTitle();
+			w.Form.UpdateTitle();
+			TextBox edit = w.Get<TextBox>("m_LabelEdit");
+			edit.Text = "Meetings";
+			typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { new KeyEventArgs(Keys.Enter) });
+			w.Pump();
+			string strTitle = listView3.Items[1].Text;
+			File.Delete(Rec("Folder2", ".title"));
+			w.Call("RefreshDeviceView");
+
+			Assert.True(w.Form.Visible);
+			Assert.Empty(listView3.Controls.OfType<TextBox>());
 			Assert.Equal("Meetings", strTitle);
 		}
 
