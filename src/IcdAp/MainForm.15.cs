@@ -722,6 +722,9 @@ namespace IcdAp
 				lblZanryou.Text = m_DeviceRemainInfo.m_dRemainDisk.ToString("F1");
 				label3.Text = ConvertTool.GetString(ResourceDB.m_strResGUI, "MENU_MB_SIZE");
 			}
+			// 数値の幅に合わせ、単位をその後ろへ
+			lblZanryou.Width = lblZanryou.PreferredWidth;
+			label3.Left = lblZanryou.Right;
 		}
 
 		//--------------------------
