@@ -323,24 +323,24 @@ namespace IadMan
 		}
 
 		/// <summary>
-		/// Copies recordings to a folder of the PC and adds each copy's path to arrSaved; a name
-		/// that is taken is overwritten only with bOverwrite. 0 done, 1 a name was taken, -1 failed.
+		/// Copies recordings to the PC, each to its path in strDstPath, and adds each copy's path to arrSaved;
+		/// a name that is taken is overwritten only with bOverwrite. 0 done, 1 a name was taken, -1 failed.
 		/// </summary>
-		public int SaveMessages(short nFolderNo, short[] nMsgNo, string strDstFolder, bool bOverwrite, ArrayList arrSaved)
+		public int SaveMessages(short nFolderNo, short[] nMsgNo, string[] strDstPath, bool bOverwrite, ArrayList arrSaved)
 		{
 			int nRet = 0;
 			try
 			{
 				string[] arrMsg = GetMessageFiles(nFolderNo);
-				foreach (short n in nMsgNo)
+				for (int i = 0; i < nMsgNo.Length; i++)
 				{
-					string strDst = Path.Combine(strDstFolder, Path.GetFileName(arrMsg[n]));
+					string strDst = strDstPath[i];
 					if (File.Exists(strDst) && !bOverwrite)
 					{
 						nRet = 1;
 						continue;
 					}
-					File.Copy(arrMsg[n], strDst, true);
+					File.Copy(arrMsg[nMsgNo[i]], strDst, true);
 					arrSaved.Add(strDst);
 				}
 			}

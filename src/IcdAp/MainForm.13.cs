@@ -591,6 +591,31 @@ namespace IcdAp
 			}
 		}
 
+		//--------------------------
+		// メインツールバーのボタン：オプションの表示タブの順 (0 は区切り線、他はボタンの Tag；1 と 2 は「元に戻す」)、削除ボタンは先頭
+		//--------------------------
+		private void ArrangeMainToolBar()
+		{
+			ToolBarButton[] tbtnCmd = { m_tbtnMainUndo, m_tbtnMainUndo, m_tbtnMainAllSave, m_tbtnMainSelectIcd, m_tbtnMainSetupIcd,
+				m_tbtnMainVoiceRecognition, m_tbtnMainMail, m_tbtnMainCDRec, m_tbtnMainSimplePlayer, m_tbtnMainOption, m_tbtnMainHelp };
+
+			m_toolBarMain.Buttons.Clear();
+			m_toolBarMain.Buttons.Add(m_tbtnMainDelete);
+			foreach (int nCmd in icdRegData.GetCmdOrder())
+			{
+				ToolBarButton tbtn = new ToolBarButton();
+				tbtn.Style = ToolBarButtonStyle.Separator;
+				if (nCmd > 0)
+				{
+					tbtn = tbtnCmd[nCmd - 1];
+				}
+				if (!m_toolBarMain.Buttons.Contains(tbtn))
+				{
+					m_toolBarMain.Buttons.Add(tbtn);
+				}
+			}
+		}
+
 		#endregion
 
 		#region Dialog
@@ -607,7 +632,8 @@ namespace IcdAp
 				if(m_bCanUsePlayer) {
 					Module1.dfi(m_pVoicePlayer, icdRegData.GetSrhSkip(), icdRegData.GetSrhBack());
 				}
-				// 表示タブ：一覧の表示項目
+				// 表示タブ：ツールバーのボタン、一覧の表示項目
+				ArrangeMainToolBar();
 				RefreshView(VIEW_SELECT_SIDE.JUSTVIEW_FLAG, LIST_TYPE.JUSTVIEW_FLAG);
 			}
 			optionForm.Dispose();

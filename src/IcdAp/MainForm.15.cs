@@ -210,23 +210,31 @@ namespace IcdAp
 			listView1.BeginUpdate();
 			for (short i = 0; i < arrFile.Length; i++)
 			{
-				ICD_MESSAGE_INFO_t info = new ICD_MESSAGE_INFO_t();
-
-				info.nMessageNo = i;
-				info.szUserName = m_pIadManager.GetMessageInfo(m_nSelectFolderNo, i, ".user");
-				info.szTitle = m_pIadManager.GetMessageInfo(m_nSelectFolderNo, i, ".title");
-				info.szRecDate = File.GetLastWriteTime(arrFile[i]).ToString();
-				int nRate = 0, nAlign = 0, nSize = 0;
-				bool bWave = ConvertTool.GetWaveFormat(arrFile[i], ref nRate, ref nAlign, ref nSize);
-				info.szRecTime = bWave ? TimeToString((int)((long)(nSize / nAlign) * 1000 / nRate)) : String.Empty;
-				// The format column (ConvertTool.GetCodecString): file types 1 DVF, 2 MSV, 3 WAV; a PCM WAVE file's codec is its format tag 1
-				info.wExtType = (ushort)(Array.IndexOf(new string[] { ".DVF", ".MSV", ".WAV" }, Path.GetExtension(arrFile[i]).ToUpper()) + 1);
-				info.wCodec = bWave ? (ushort)1 : (ushort)0;
-				info.szFileName = Path.GetFileName(arrFile[i]);
-				info.szFullPath = arrFile[i];
-				m_DEVFileView.AddDeviceFileList(info, m_nSelectFolderNo);
+				m_DEVFileView.AddDeviceFileList(GetDeviceMessageInfo(m_nSelectFolderNo, i, arrFile[i]), m_nSelectFolderNo);
 			}
 			listView1.EndUpdate();
+		}
+
+		//--------------------------
+		// 録音機の用件ひとつ (一覧の行、PCへ保存するファイル名の部品)
+		//--------------------------
+		private ICD_MESSAGE_INFO_t GetDeviceMessageInfo(short nFolderNo, short i, string strPath)
+		{
+			ICD_MESSAGE_INFO_t info = new ICD_MESSAGE_INFO_t();
+
+			info.nMessageNo = i;
+			info.szUserName = m_pIadManager.GetMessageInfo(nFolderNo, i, ".user");
+			info.szTitle = m_pIadManager.GetMessageInfo(nFolderNo, i, ".title");
+			info.szRecDate = File.GetLastWriteTime(strPath).ToString();
+			int nRate = 0, nAlign = 0, nSize = 0;
+			bool bWave = ConvertTool.GetWaveFormat(strPath, ref nRate, ref nAlign, ref nSize);
+			info.szRecTime = bWave ? TimeToString((int)((long)(nSize / nAlign) * 1000 / nRate)) : String.Empty;
+			// The format column (ConvertTool.GetCodecString): file types 1 DVF, 2 MSV, 3 WAV; a PCM WAVE file's codec is its format tag 1
+			info.wExtType = (ushort)(Array.IndexOf(new string[] { ".DVF", ".MSV", ".WAV" }, Path.GetExtension(strPath).ToUpper()) + 1);
+			info.wCodec = bWave ? (ushort)1 : (ushort)0;
+			info.szFileName = Path.GetFileName(strPath);
+			info.szFullPath = strPath;
+			return info;
 		}
 
 		//--------------------------

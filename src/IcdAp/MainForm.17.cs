@@ -8,6 +8,8 @@ namespace IcdAp
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 
+	using IcdInfo;
+
 	#region Public Class MainForm
 
 	public partial class MainForm : System.Windows.Forms.Form
@@ -237,7 +239,7 @@ namespace IcdAp
 
 			ArrayList arrSaved = new ArrayList();
 			m_pIafManager.StopDirWatch();
-			int lRet = m_pIadManager.SaveMessages(m_nSelectFolderNo, GetSelectMessageNos(), strTarget, false, arrSaved);
+			int lRet = SaveMessages(m_nSelectFolderNo, GetSelectMessageNos(), strTarget, arrSaved);
 			FinishSaveDeviceFiles(lRet, arrSaved);
 		}
 
@@ -280,7 +282,7 @@ namespace IcdAp
 				{
 					nMsgNo[i] = i;
 				}
-				lRet = m_pIadManager.SaveMessages(nNo, nMsgNo, strFolder, false, arrSaved);
+				lRet = SaveMessages(nNo, nMsgNo, strFolder, arrSaved);
 				if (lRet != 0)
 				{
 					break;
@@ -300,6 +302,75 @@ namespace IcdAp
 				}
 			}
 			return FinishSaveDeviceFiles(lRet, arrSaved);
+		}
+
+		//--------------------------
+		// 用件をPCのフォルダへ、オプションの保存タブの名前で；「WAVで保存」なら変換ライブラリでWAVに (PCMのWAVEはそのまま)
+		// 0：保存した、1：同じ名前のファイルがあった、-1：保存・変換できなかった
+		//--------------------------
+		private unsafe int SaveMessages(short nFolderNo, short[] nMsgNo, string strTarget, ArrayList arrSaved)
+		{
+			string[] arrMsg = m_pIadManager.GetMessageFiles(nFolderNo);
+			int lRet = 0;
+
+			foreach (short nNo in nMsgNo)
+			{
+				string strDst = Path.Combine(strTarget, GetSaveFileName(nFolderNo, nNo, arrMsg[nNo]));
+				int nRet = 1;
+				if (!icdRegData.GetWavFormat() || GetDeviceMessageInfo(nFolderNo, nNo, arrMsg[nNo]).wCodec == 1)
+				{
+					nRet = m_pIadManager.SaveMessages(nFolderNo, new short[] { nNo }, new string[] { strDst }, false, arrSaved);
+				}
+				else if (!File.Exists(strDst))
+				{
+					sbyte* pIn = (sbyte*)Marshal.StringToHGlobalAnsi(arrMsg[nNo]).ToPointer();
+					sbyte* pOut = (sbyte*)Marshal.StringToHGlobalAnsi(strDst).ToPointer();
+					int nResult = 0;
+					// 3：WAV_DEFAULT
+					nRet = (Module1.convFileConvert(&pIn, 1, 3, &pOut, &nResult, 0) == 0) ? 0 : -1;
+					Marshal.FreeHGlobal((IntPtr)pIn);
+					Marshal.FreeHGlobal((IntPtr)pOut);
+					if (nRet == 0)
+					{
+						arrSaved.Add(strDst);
+					}
+				}
+				if (nRet == -1)
+				{
+					return -1;
+				}
+				lRet = Math.Max(lRet, nRet);
+			}
+			return lRet;
+		}
+
+		//--------------------------
+		// 保存するファイル名：オプションの保存タブでチェックした部品を、その例 (FORM_OP_EX_*) の順と形で
+		//--------------------------
+		private string GetSaveFileName(short nFolderNo, short nMsgNo, string strPath)
+		{
+			ICD_MESSAGE_INFO_t info = GetDeviceMessageInfo(nFolderNo, nMsgNo, strPath);
+			ushort wIconId = 0;
+			string strFolderTitle = String.Empty;
+			m_pIadManager.GetFolderInfo(nFolderNo, ref wIconId, ref strFolderTitle);
+			string strMode = ConvertTool.GetCodecString(info.wExtType, info.wCodec);
+			DateTime dtRec = File.GetLastWriteTime(strPath);
+
+			bool[] bPart = { icdRegData.GetModel(), icdRegData.GetFolderNo(), icdRegData.GetFolderTitle(), icdRegData.GetMsgNo(),
+				icdRegData.GetUsername(), icdRegData.GetTitle(), icdRegData.GetRecMode(), icdRegData.GetRecDate(), icdRegData.GetRecTime() };
+			string[] strPart = { comboBox1.Text, ((char)('A' + nFolderNo)).ToString(), strFolderTitle, (nMsgNo + 1).ToString("000"),
+				info.szUserName, info.szTitle, (strMode == null) ? String.Empty : strMode.Substring(strMode.LastIndexOf(' ') + 1),
+				dtRec.ToString("yyyyMMdd"), dtRec.ToString("HHmm") };
+			string strName = String.Empty;
+			// 値の無い部品 (タイトルの無い用件など) は付けない
+			for (int i = 0; i < bPart.Length; i++)
+			{
+				if (bPart[i] && strPart[i].Length > 0)
+				{
+					strName += ((i == 0) ? String.Empty : "_") + strPart[i];
+				}
+			}
+			return strName + (icdRegData.GetWavFormat() ? ".wav" : Path.GetExtension(strPath));
 		}
 
 		//--------------------------

@@ -480,6 +480,7 @@ namespace IcdAp
 			// ツールバーの表示
 			//-------------------
 			ToolBarState = icdRegData.GetToolBarState();
+			ArrangeMainToolBar();
 			
 			switch(ToolBarState)
 			{

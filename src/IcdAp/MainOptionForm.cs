@@ -2078,11 +2078,11 @@ namespace IcdAp
 					int nIdx = ((ListViewItem)lstbCtrl.Items[i]).Index;
 
 					// This reverses the load mapping. A cloned delimiter has no owning list view,
-					// so its Index is -1 and it is stored as 0. Indexes from 2 up are stored one
-					// higher, so index 3 is written as 4 and the value 2 is never written.
+					// so its Index is -1 and it is stored as 0. Commands are stored one higher
+					// (their toolbar button's Tag), so index 3 is written as 4.
 					if(nIdx == -1){
 						nIdx = 0;
-					}else if(nIdx >= 2){
+					}else if(nIdx >= 1){
 						nIdx = nIdx + 1;
 					}
 

@@ -251,7 +251,7 @@ namespace IcdAp.Tests
 
 			Menu("menuItem47_Click");
 
-			Assert.Equal("two", File.ReadAllText(Path.Combine(strDir, comboBox1.Text, "Folder1", "msg2.wav")));
+			Assert.Contains("two", Directory.GetFiles(Path.Combine(strDir, comboBox1.Text, "Folder1")).Select(File.ReadAllText));
 			Assert.True(Directory.Exists(Path.Combine(strDir, comboBox1.Text, "Folder2")));
 		}
 
@@ -271,7 +271,7 @@ namespace IcdAp.Tests
 			ListView listView2 = w.Get<ListView>("listView2");
 			w.Call("PCFileList_DragDrop", listView2, DropAt(listView2, new Point(5, listView2.Height - 5), new DataObject(strFormat, "")));
 
-			Assert.Equal("one", File.ReadAllText(Path.Combine(strDir, "msg1.wav")));
+			Assert.Equal("one", File.ReadAllText(Directory.GetFiles(strDir).Single()));
 		}
 
 		[Fact]

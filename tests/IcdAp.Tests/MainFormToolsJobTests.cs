@@ -92,6 +92,88 @@ namespace IcdAp.Tests
 			Assert.Equal(!bContinue, NextStart().GetContinue());
 		}
 
+		private static void Press(Form dialog, string strButton)
+		{
+			((Button)dialog.Controls.Find(strButton, true)[0]).PerformClick();
+		}
+
+		[Fact]
+		public void SaveToPCNamesTheFileFromTheTickedParts()
+		{
+			ClickModal("m_miTool_Option", dialog =>
+			{
+				foreach (string strCheck in new[] { "chkModel", "chkFolderNo", "chkFolderTitle", "chkUsername", "chkTitle", "chkRecMode", "chkRecDate", "chkRecTime", "chkWav" })
+				{
+					((CheckBox)dialog.Controls.Find(strCheck, true)[0]).Checked = (strCheck == "chkFolderTitle");
+				}
+				Press(dialog, "btnOK");
+			});
+			try
+			{
+				SelectRecording(1);
+				w.Get<Button>("button1").PerformClick();
+
+				Assert.Equal("two", File.ReadAllText(Path.Combine(w.Root, "pc", "_Folder1_002.wav")));
+			}
+			finally
+			{
+				ClickModal("m_miTool_Option", dialog => { Press(dialog, "btnDefaultPcSave"); Press(dialog, "btnOK"); });
+			}
+		}
+
+		[Fact]
+		public void SaveAsWavOfARecordingTheLibraryRefusesSavesNothingAndSaysSo()
+		{
+			string strCodec = Path.Combine(w.Root, "rec", "Folder1", "msg3.dvf");
+			File.WriteAllText(strCodec, "not a WAVE file");
+			int nPCFiles = Directory.GetFiles(Path.Combine(w.Root, "pc")).Length;
+			ClickModal("m_miTool_Option", dialog =>
+			{
+				((CheckBox)dialog.Controls.Find("chkWav", true)[0]).Checked = true;
+				Press(dialog, "btnOK");
+			});
+			try
+			{
+				SelectRecording(2);
+				string strText = w.CloseNextMessageBox(() => w.Get<Button>("button1").PerformClick());
+
+				Assert.NotNull(strText);
+				Assert.Equal(nPCFiles, Directory.GetFiles(Path.Combine(w.Root, "pc")).Length);
+			}
+			finally
+			{
+				File.Delete(strCodec);
+				ClickModal("m_miTool_Option", dialog => { Press(dialog, "btnDefaultPcSave"); Press(dialog, "btnOK"); });
+			}
+		}
+
+		[Fact]
+		public void ToolbarFollowsTheCommandOrderChosenInOptions()
+		{
+			ClickModal("m_miTool_Option", dialog =>
+			{
+				TabControl tabOption = (TabControl)dialog.Controls.Find("tabOption", true)[0];
+				tabOption.SelectedTab = tabOption.TabPages["view"];
+				ListBox lstbCurrentCmd = (ListBox)dialog.Controls.Find("lstbCurrentCmd", true)[0];
+				lstbCurrentCmd.SelectedIndex = 1;
+				Press(dialog, "btnUp");
+				lstbCurrentCmd.SelectedIndex = 4;
+				Press(dialog, "btnDel");
+				Press(dialog, "btnOK");
+			});
+			try
+			{
+				ToolBar toolBar = w.Get<ToolBar>("m_toolBarMain");
+				Assert.Equal(new[] { "1", "3", "2", "4", "-", "6", "7", "8", "9", "10", "11" },
+					toolBar.Buttons.Cast<ToolBarButton>().Select(b => b.Style == ToolBarButtonStyle.Separator ? "-" : (string)b.Tag));
+				Assert.Equal(new[] { 3, 2, 4, 0, 6, 7, 8, 9, 10, 11 }, NextStart().GetCmdOrder());
+			}
+			finally
+			{
+				ClickModal("m_miTool_Option", dialog => { Press(dialog, "btnDefaultView"); Press(dialog, "btnOK"); });
+			}
+		}
+
 		[Fact]
 		public void ToolbarSizeChangesAndTheSameSizeAgainHidesIt()
 		{

@@ -156,7 +156,7 @@ namespace IcdAp.Tests
 			SelectRecording(0, 1);
 			w.Get<Button>("button1").PerformClick();
 
-			Assert.Equal("two", File.ReadAllText(Path.Combine(w.Root, "pc", "msg2.wav")));
+			Assert.Contains("two", Directory.GetFiles(Path.Combine(w.Root, "pc")).Select(File.ReadAllText));
 		}
 
 		[Fact]
