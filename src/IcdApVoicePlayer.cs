@@ -114,12 +114,12 @@ public unsafe struct IcdApVoicePlayer
 		}
 	}
 
-	/// <summary>Easy search forward by the seconds set with dfi.</summary>
+	/// <summary>After StartABRepeat: the preset point (A or B) is where playback is, and it plays on from there.</summary>
 	public void SkipForward()
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			CurrentPosition += *(Int32*)((byte*)c + 2916) / 1000.0;
+			*(Int32*)((byte*)c + (*((sbyte*)c + 2936) == (sbyte)IcdAp.PLAYER_STATUS.ABREPEAT_PRESET_START ? 2928 : 2932)) = VoicePlayerEngine.Of((IntPtr)c).Position;
 		}
 	}
 

@@ -111,6 +111,24 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void SetAWhilePlayingKeepsThePosition()
+		{
+			SelectPCRecording();
+			w.Call("Play");
+			w.Pump();
+			w.Call("SetPlayPosition", 1000);
+
+			w.Get<MenuItem>("m_miPlayer_ABRepeat").PerformClick();
+			w.Get<MenuItem>("m_miPlayer_SetA").PerformClick();
+			int lPos = (int)w.Call("GetPlayPosition");
+			w.Get<MenuItem>("m_miPlayer_ABRepeat").PerformClick();
+			w.Call("Stop");
+			ShowPCFolder();
+
+			Assert.InRange(lPos, 1000, 1000 + Module1.PLAYER_TICK);
+		}
+
+		[Fact]
 		public void MuteAndVoiceUpButtonsSwitchThePlayer()
 		{
 			w.Call("MuteButton_Click", w.Form, EventArgs.Empty);
