@@ -471,6 +471,11 @@ namespace IcdAp
 			m_nDevFileSelectedIdx = lvi.Index;
 			SetSelectMessageNo();
 			DrawListItemInformation(lvi, lvi.Text);
+			// プレーヤーは選んだファイルを開いておく (再生はしない)
+			if (!IsPlayerOpenedFile(GetPlayFilePath(listView1, lvi)))
+			{
+				OpenPlayFile(listView1, lvi, false);
+			}
 			EnabledButtons();
 			return lvi.Index;
 		}

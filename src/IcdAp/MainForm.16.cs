@@ -358,6 +358,11 @@ namespace IcdAp
 
 			m_nPCFileSelectedIdx = lvi.Index;
 			DrawListItemInformation(lvi, String.Empty);
+			// プレーヤーは選んだファイルを開いておく (再生はしない)
+			if (!IsPlayerOpenedFile(GetPlayFilePath(listView2, lvi)))
+			{
+				OpenPlayFile(listView2, lvi, false);
+			}
 			EnabledButtons();
 			return lvi.Index;
 		}

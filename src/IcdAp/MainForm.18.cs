@@ -328,17 +328,24 @@ namespace IcdAp
 		{
 			ReleasePlayFileBookmark();
 
+			// サムネール窓は音声と画像のファイル数 (ブックマーク数 + 1) を数える
+			int nCount = 0;
 			BookmarkEdit bmEdit = CreateBookmarkEdit(lv, lvi);
 			if (bmEdit != null)
 			{
-				// サムネール窓は音声と画像のファイル数 (ブックマーク数 + 1) を数える
-				int nCount = 0;
 				bmEdit.GetBookmarkCount(ref nCount);
-				m_pVoiceFileInfo->file_cnt = nCount + 1;
 				m_bmePlayFile = bmEdit;
 			}
+			m_pVoiceFileInfo->file_cnt = nCount + 1;
 			DeleteBookmarkIcon();
 			MakeBookmarkIcon();
+
+			// 開いているサムネール窓は閉じて開き直し、このファイルのブックマークで作り直す
+			if (bThumbnailView)
+			{
+				ThumNailLabelViewEnableChange();
+				ThumNailLabelViewEnableChange();
+			}
 		}
 
 		private void ReleasePlayFileBookmark()
