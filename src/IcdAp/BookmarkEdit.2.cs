@@ -138,6 +138,7 @@ namespace IcdAp{
                 // them with the sound.
                 BackupSoundInfo();
                 File.Move(arrFile[0], m_strEditDvfPath);
+                m_bEditDvfChanged = true;
             } catch (Exception ex) {
                 Debug.WriteLine(ex.ToString());
                 return ICDBM_ERR.ICDBM_NG;
@@ -224,8 +225,8 @@ namespace IcdAp{
             }
             CPictureEntry* cPicEntry = CreatePictureEntryList();
             try {
-                //音声の書き戻し
-                if (File.Exists(m_strEditDvfPath)) {
+                //音声の書き戻し(この編集で音声を変えたときだけ：一時フォルダの編集用コピーは他の編集と共用)
+                if (m_bEditDvfChanged && File.Exists(m_strEditDvfPath)) {
                     if (!CopyFileA(m_strEditDvfPath, m_strDvfPath)) {
                         return ICDBM_ERR.ICDBM_NG;
                     }

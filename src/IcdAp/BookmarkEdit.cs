@@ -1095,6 +1095,7 @@ namespace IcdAp{
         private string m_strTitlePath;
         private bool m_ChgTitlePic;
         private string m_strEditDvfPath;
+        private bool m_bEditDvfChanged; //この編集で音声を変えた
         private string m_strVoiscapePath;
         private string m_strPinPath;
         private string m_strDvfPath;
