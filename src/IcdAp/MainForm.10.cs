@@ -1100,8 +1100,7 @@ namespace IcdAp
 
 		/// <summary>
 		/// Handles keys for the device file list. Unlike the other lists, it never shows a menu
-		/// when nothing is selected, and it calls no Show here, so ShowContextMenu_DeviceFile must
-		/// display the menu itself.
+		/// when nothing is selected.
 		/// </summary>
 		private int DeviceFileList_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
@@ -1113,6 +1112,7 @@ namespace IcdAp
 					Point point = m_lstUtil.GetSelectedItemPosition(listView1);
 					pointListView = point;
 					ShowContextMenu_DeviceFile(pointListView);
+					listView1.ContextMenu.Show(listView1, pointListView);
 				}
 			}
 

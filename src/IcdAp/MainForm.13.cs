@@ -368,6 +368,10 @@ namespace IcdAp
 			menuItem146.Enabled = m_miICD_PCSave.Enabled;
 
 			listView3.ContextMenu = contextMenu1;
+			if(m_bReadyCMenuDeviceFolder) {		// 右クリックから、一度だけ (キーからは呼ぶ側が表示する)
+				m_bReadyCMenuDeviceFolder = false;
+				contextMenu1.Show(listView3, pt);
+			}
 		}
 
 		//--------------------------
@@ -380,10 +384,14 @@ namespace IcdAp
 			menuItem147.Enabled = m_miFile_ICDFolder.Enabled;
 
 			listView3.ContextMenu = contextMenu2;
+			if(m_bReadyCMenuDeviceFolder) {
+				m_bReadyCMenuDeviceFolder = false;
+				contextMenu2.Show(listView3, pt);
+			}
 		}
 
 		//--------------------------
-		// デバイスファイル (呼ぶ側は表示しないので、ここで表示する)
+		// デバイスファイル
 		//--------------------------
 		private void ShowContextMenu_DeviceFile(Point pt)
 		{
@@ -402,7 +410,11 @@ namespace IcdAp
 			menuItem168.Enabled = m_miFile_ChangeFileName.Enabled;
 			menuItem172.Enabled = m_miICD_PCSave.Enabled;
 
-			contextMenu3.Show(listView1, pt);
+			listView1.ContextMenu = contextMenu3;
+			if(m_bReadyCMenuDeviceFile) {
+				m_bReadyCMenuDeviceFile = false;
+				contextMenu3.Show(listView1, pt);
+			}
 		}
 
 		//--------------------------
@@ -430,6 +442,10 @@ namespace IcdAp
 
 			m_bPCListContextOpen = 1;
 			listView2.ContextMenu = contextMenu8;
+			if(m_bReadyCMenuPCFile) {
+				m_bReadyCMenuPCFile = false;
+				contextMenu8.Show(listView2, pt);
+			}
 		}
 
 		//--------------------------
@@ -443,6 +459,36 @@ namespace IcdAp
 			menuItem249.Enabled = m_miFile_PCFolder.Enabled;
 
 			listView2.ContextMenu = contextMenu9;
+			if(m_bReadyCMenuPCFile) {
+				m_bReadyCMenuPCFile = false;
+				contextMenu9.Show(listView2, pt);
+			}
+		}
+
+		//--------------------------
+		// キーを押したリストに、いまのメニューを付ける (付いているメニューのショートカットが効く)
+		//--------------------------
+		private void ListView_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+		{
+			bool bSelected = (((ListView)sender).SelectedItems.Count != 0);
+			if(sender == listView3 && bSelected) {
+				ShowContextMenu_DeviceFolder(Point.Empty);
+			}
+			else if(sender == listView3) {
+				ShowContextMenu_DeviceFolderList(Point.Empty);
+			}
+			else if(sender == listView2 && bSelected) {
+				ShowContextMenu_PCFile(Point.Empty);
+			}
+			else if(sender == listView2) {
+				ShowContextMenu_PCFileList(Point.Empty);
+			}
+			else if(bSelected) {
+				ShowContextMenu_DeviceFile(Point.Empty);
+			}
+			else {
+				listView1.ContextMenu = null;
+			}
 		}
 
 		//--------------------------

@@ -427,6 +427,7 @@ namespace IcdAp
 			if( e.Button == System.Windows.Forms.MouseButtons.Right )
 			{
 				m_bReadyCMenuPCFile = true;
+				listView2.ContextMenu = null;		// Mono は付いているメニューを MouseUp より前に出す。メニューは MouseUp で出す
 			}
 
 			int selIndex = -1;
@@ -552,6 +553,7 @@ namespace IcdAp
 			if( e.Button == System.Windows.Forms.MouseButtons.Right )
 			{
 				m_bReadyCMenuDeviceFolder = true;
+				listView3.ContextMenu = null;		// Mono は付いているメニューを MouseUp より前に出す。メニューは MouseUp で出す
 			}
 			return 0;
 		}	// private int DeviceFolderList_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -591,6 +593,7 @@ namespace IcdAp
 			if( e.Button == System.Windows.Forms.MouseButtons.Right )
 			{
 				m_bReadyCMenuDeviceFile = true;
+				listView1.ContextMenu = null;		// Mono は付いているメニューを MouseUp より前に出す。メニューは MouseUp で出す
 			}
 
 			int selIndex = -1;

@@ -1030,6 +1030,7 @@ namespace IcdAp
 			this.listView1.TabIndex = 1;
 			this.listView1.View = System.Windows.Forms.View.Details;
 			this.listView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView1_KeyDown);
+			this.listView1.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.ListView_PreviewKeyDown);
 			this.listView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseDown);
 			this.listView1.Click += new System.EventHandler(this.listView1_Click);
 			this.listView1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listView1_KeyPress);
@@ -1105,6 +1106,7 @@ namespace IcdAp
 			this.listView3.TabIndex = 0;
 			this.listView3.View = System.Windows.Forms.View.Details;
 			this.listView3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView3_KeyDown);
+			this.listView3.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.ListView_PreviewKeyDown);
 			this.listView3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listView3_MouseDown);
 			this.listView3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listView3_MouseUp);
 			this.listView3.DragOver += new System.Windows.Forms.DragEventHandler(this.listView3_DragOver);
@@ -1428,6 +1430,7 @@ namespace IcdAp
 			this.listView2.TabIndex = 1;
 			this.listView2.View = System.Windows.Forms.View.Details;
 			this.listView2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView2_KeyDown);
+			this.listView2.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.ListView_PreviewKeyDown);
 			this.listView2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listView2_MouseDown);
 			this.listView2.Click += new System.EventHandler(this.listView2_Click);
 			this.listView2.DoubleClick += new System.EventHandler(this.listView2_DoubleClick);

@@ -159,6 +159,19 @@ namespace IcdAp.Tests
 			Assert.Equal("two", File.ReadAllText(Path.Combine(w.Root, "pc", "msg2.wav")));
 		}
 
+		// The recordings list's own menu key, with nothing right-clicked before
+		[Fact]
+		public void CtrlSInTheRecordingListSavesTheRecording()
+		{
+			SelectRecording(0, 0);
+			ListView listView1 = w.Get<ListView>("listView1");
+			// A key-down as the message loop hands it to the list (the Ctrl state rides in the key code)
+			Message msg = Message.Create(listView1.Handle, 0x100, (IntPtr)(int)(Keys.Control | Keys.S), IntPtr.Zero);
+			listView1.PreProcessControlMessage(ref msg);
+
+			Assert.Equal("one", File.ReadAllText(Path.Combine(w.Root, "pc", "msg1.wav")));
+		}
+
 		[Fact]
 		public void DeleteWithNothingSelectedKeepsTheRecordings()
 		{
