@@ -164,12 +164,13 @@ namespace IcdAp.Tests
 		public void CtrlSInTheRecordingListSavesTheRecording()
 		{
 			SelectRecording(0, 0);
+			string[] strBefore = Directory.GetFiles(Path.Combine(w.Root, "pc"));
 			ListView listView1 = w.Get<ListView>("listView1");
 			// A key-down as the message loop hands it to the list (the Ctrl state rides in the key code)
 			Message msg = Message.Create(listView1.Handle, 0x100, (IntPtr)(int)(Keys.Control | Keys.S), IntPtr.Zero);
 			listView1.PreProcessControlMessage(ref msg);
 
-			Assert.Equal("one", File.ReadAllText(Path.Combine(w.Root, "pc", "msg1.wav")));
+			Assert.Equal("one", File.ReadAllText(Directory.GetFiles(Path.Combine(w.Root, "pc")).Except(strBefore).Single()));
 		}
 
 		[Fact]
