@@ -62,6 +62,10 @@ internal partial class ConvertTool
 		catch (IOException)
 		{
 		}
+		catch (UnauthorizedAccessException)
+		{
+			// a folder, or a file this user may not read
+		}
 		return false;
 	}
 

@@ -210,23 +210,24 @@ unsafe internal partial class CPCFileView
 		string			strPath	= FilePath( pIaf );
 		bool			bDir	= Directory.Exists( strPath );
 		FileSystemInfo	fi		= bDir ? (FileSystemInfo)new DirectoryInfo( strPath ) : new FileInfo( strPath );
+		int				nRate	= 0, nAlign = 0, nSize = 0;
 
 		item.SubItems.Clear();
 		item.Text = fi.Name;
 		item.SubItems.Add( string.Empty );		// ユーザー名
 		item.SubItems.Add( string.Empty );		// タイトル
 		item.SubItems.Add( fi.Exists ? fi.LastWriteTime.ToString() : string.Empty );
-		item.SubItems.Add( string.Empty );		// 録音時間
+		item.SubItems.Add( ConvertTool.GetWaveFormat( strPath, ref nRate, ref nAlign, ref nSize ) ? IcdAp.MainForm.TimeToString( (int)( (long)( nSize / nAlign ) * 1000 / nRate ) ) : string.Empty );		// 録音時間
 		item.SubItems.Add( bDir ? string.Empty : fi.Extension.TrimStart( '.' ).ToUpper() );
 		item.SubItems.Add( ( bDir || !fi.Exists ) ? string.Empty : string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0:N0} KB", ( ((FileInfo)fi).Length + 1023 ) / 1024 ) );
 		item.SubItems.Add( strPath );
 		item.Tag = new ListItemFile( pIaf );
 	}
 
-	/// <summary>Only the types of the conditional list go in; a new item gets its own image</summary>
+	/// <summary>Only the types of the conditional list go in, a path already listed not again; a new item gets its own image</summary>
 	private bool AdmitFileList( ListViewItem pItem )
 	{
-		if( !m_pCList.IsShown( pItem.SubItems[7].Text ) )
+		if( !m_pCList.IsShown( pItem.SubItems[7].Text ) || FindFileList( pItem.SubItems[7].Text ) != null )
 			return false;
 		if( pItem.ImageIndex < 0 && m_ListView.LargeImageList != null && m_ListView.SmallImageList != null )
 		{
@@ -261,7 +262,7 @@ unsafe internal partial class CPCFileView
 	/// <summary>
 	/// What may be done with the file: 2 copy; when writable 1 cut, 8 and 0x100 delete, 0x10 rename;
 	/// for a voice file 0x80 save and bookmarks, 0x200 play and divide, 0x400 and 0x1000 add to the
-	/// recorder; for the recorder's own formats also 0x20 user name and 0x40 title.
+	/// recorder, 0x800 change format; for the recorder's own formats also 0x20 user name and 0x40 title.
 	/// </summary>
 	public uint GetRenewFileSystem( CIcdApFile* pIaf )
 	{
@@ -276,11 +277,11 @@ unsafe internal partial class CPCFileView
 		{
 		case ".DVF":
 		case ".MSV":
-			nFlag |= 0x20 | 0x40 | 0x80 | 0x200 | 0x400 | 0x1000;
+			nFlag |= 0x20 | 0x40 | 0x80 | 0x200 | 0x400 | 0x800 | 0x1000;
 			break;
 		case ".WAV":
 		case ".MP3":
-			nFlag |= 0x80 | 0x200 | 0x400 | 0x1000;
+			nFlag |= 0x80 | 0x200 | 0x400 | 0x800 | 0x1000;
 			break;
 		}
 		return nFlag;

@@ -644,6 +644,7 @@ namespace IcdAp
 				Marshal.FreeHGlobal( hOut[i] );
 			}
 			if( nRet != 0 ){
+				Module1.cuj( this, ConvertTool.GetString( "CONVERT_MSG_CANNOT_CONVERT" ), ConvertTool.GetString( "FORM_CAPTION_TITLE" ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
 				return;
 			}
 			DialogResult = DialogResult.OK;

@@ -575,7 +575,7 @@ namespace IcdAp
 			DrawInformation(TimeToString(SliderPointToTime(nPoint)), (short)DRAW_TYPE.DRAW_STATE_MSG_CNV);
 		}
 
-		private string TimeToString(int lTime)
+		internal static string TimeToString(int lTime)
 		{
 			return String.Format("{0:D2}:{1:D2}:{2:D2}", lTime / 3600000, lTime / 60000 % 60, lTime / 1000 % 60);
 		}

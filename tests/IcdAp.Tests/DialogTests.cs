@@ -78,7 +78,7 @@ namespace IcdAp.Tests
 			f.SetFileNames(strPaths);
 			foreach (string strPath in strPaths)
 			{
-				f.SetListViewItem(new ListViewItem(new string[] { Path.GetFileName(strPath), "", "", "", "00:00:01" }));
+				f.SetListViewItem(new ListViewItem(new string[] { Path.GetFileName(strPath), "", "", "", "" }));
 			}
 			f.Show();
 			return f;
@@ -96,7 +96,6 @@ namespace IcdAp.Tests
 				Ctl<Button>(f, "btnCombine").PerformClick();
 				Assert.Equal(DialogResult.OK, f.DialogResult);
 				Assert.Equal(new short[] { 3, 1, 2 }, Samples(Path.Combine(m_strDir, "a_c.wav")));
-				Assert.Equal("00:00:02", Ctl<Label>(f, "lblTime").Text);
 			}
 		}
 		[Fact]

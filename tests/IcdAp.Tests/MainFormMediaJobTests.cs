@@ -243,8 +243,11 @@ namespace IcdAp.Tests
 			string strOut = Path.Combine(w.Root, "converted");
 			Directory.CreateDirectory(strOut);
 			SelectPCFiles(WriteWave(PCFile("fmt.wav"), 1));
+			w.Call("MenuPC_Update", w.Form, EventArgs.Empty);
+			MenuItem menu = w.Get<MenuItem>("m_miPC_ConvFileFormat");
+			Assert.True(menu.Enabled);
 
-			WithDialog<ChangeFormatForm>(() => w.Call("ConvertFormat"), dlg =>
+			WithDialog<ChangeFormatForm>(() => menu.PerformClick(), dlg =>
 			{
 				ComboBox cmbAfterFormat = Field<ComboBox>(dlg, "cmbAfterFormat");
 				cmbAfterFormat.SelectedIndex = cmbAfterFormat.Items.Count - 1;
@@ -255,6 +258,59 @@ namespace IcdAp.Tests
 			byte[] header = File.ReadAllBytes(Path.Combine(strOut, "fmt.wav")).Take(28).ToArray();
 			Assert.Equal(1, BitConverter.ToInt16(header, 22));
 			Assert.Equal(11025, BitConverter.ToInt32(header, 24));
+		}
+
+		[Fact]
+		public void FormatChangeTheLibraryRefusesGetsTheMessage()
+		{
+			SelectPCFiles(WriteWave(PCFile("lpec.wav"), 1));
+			string strText = null;
+
+			// the first target, LPEC ST, is one the conversion library here can't write
+			WithDialog<ChangeFormatForm>(() => w.Call("ConvertFormat"), dlg =>
+			{
+				Timer timer = new Timer { Interval = 100 };
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dlg && f != w.Form && f.Visible).ToArray())
+					{
+						strText = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+						box.Close();
+					}
+				};
+				timer.Start();
+				Field<Button>(dlg, "btnChange").PerformClick();
+				timer.Stop();
+				dlg.Close();
+			});
+
+			Assert.NotNull(strText);
+			Assert.Equal(ConvertTool.GetString("CONVERT_MSG_CANNOT_CONVERT"), strText);
+			Assert.False(File.Exists(PCFile("lpec")));
+		}
+
+		[Fact]
+		public void CombineTotalsTheLengthsOfPCFiles()
+		{
+			SelectPCFiles(WriteWave(PCFile("len_a.wav"), 1), WriteWave(PCFile("len_b.wav"), 2));
+			string strTotal = null;
+
+			WithDialog<CombineForm>(() => w.Call("CombineVoiceFiles"), dlg => { strTotal = Field<Label>(dlg, "lblTime").Text; dlg.Close(); });
+
+			Assert.Equal("00:00:03", strTotal);
+		}
+
+		[Fact]
+		public void CombinedFileIsListedOnceWhenTheWatcherReportsItLate()
+		{
+			SelectPCFiles(WriteWave(PCFile("late_a.wav"), 1), WriteWave(PCFile("late_b.wav"), 1));
+			WithDialog<CombineForm>(() => w.Call("CombineVoiceFiles"), dlg => Field<Button>(dlg, "btnCombine").PerformClick());
+
+			// the folder watcher's "created" message for the new file, come after the list's own refresh
+			Win32Bridge.Post(w.Form.Handle, IafMan.IcdApFileManager.WM_IAFMAN_FILE_WATCHER_CREATED, System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(PCFile("late_a_c.wav")), IntPtr.Zero);
+			w.Pump();
+
+			Assert.Single(w.Get<ListView>("listView2").Items.Cast<ListViewItem>(), i => i.Text == "late_a_c.wav");
 		}
 	}
 }
