@@ -78,7 +78,7 @@ namespace IcdAp.Tests
 			f.SetFileNames(strPaths);
 			foreach (string strPath in strPaths)
 			{
-				f.SetListViewItem(new ListViewItem(new string[] { Path.GetFileName(strPath), "", "", "", "00:00:01" }));
+				f.SetListViewItem(new ListViewItem(new string[] { Path.GetFileName(strPath), "", "", "", "" }));
 			}
 			f.Show();
 			return f;
