@@ -269,18 +269,7 @@ namespace IcdAp.Tests
 			// the first target, LPEC ST, is one the conversion library here can't write
 			WithDialog<ChangeFormatForm>(() => w.Call("ConvertFormat"), dlg =>
 			{
-				Timer timer = new Timer { Interval = 100 };
-				timer.Tick += (s, e) =>
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dlg && f != w.Form && f.Visible).ToArray())
-					{
-						strText = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-						box.Close();
-					}
-				};
-				timer.Start();
-				Field<Button>(dlg, "btnChange").PerformClick();
-				timer.Stop();
+				strText = w.CloseNextMessageBox(() => Field<Button>(dlg, "btnChange").PerformClick());
 				dlg.Close();
 			});
 

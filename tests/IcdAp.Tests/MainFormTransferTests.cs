@@ -86,11 +86,13 @@ namespace IcdAp.Tests
 				Timer timer = new Timer { Interval = 200 };
 				timer.Tick += (s, e) =>
 				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Modal && f.Visible);
+					// Mono's message box keeps its text in msgbox_text
+					FieldInfo text = typeof(MessageBox).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && text.DeclaringType.IsInstanceOfType(f));
 					if (box != null)
 					{
 						timer.Stop();
-						strText = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+						strText = (string)text.GetValue(box);
 						box.DialogResult = DialogResult.OK;
 					}
 				};
