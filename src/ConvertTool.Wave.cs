@@ -64,7 +64,7 @@ internal partial class ConvertTool
 		}
 		catch (UnauthorizedAccessException)
 		{
-			// a folder, or a file this user may not read
+			// a file this user may not read
 		}
 		return false;
 	}

@@ -217,7 +217,7 @@ unsafe internal partial class CPCFileView
 		item.SubItems.Add( string.Empty );		// ユーザー名
 		item.SubItems.Add( string.Empty );		// タイトル
 		item.SubItems.Add( fi.Exists ? fi.LastWriteTime.ToString() : string.Empty );
-		item.SubItems.Add( ConvertTool.GetWaveFormat( strPath, ref nRate, ref nAlign, ref nSize ) ? IcdAp.MainForm.TimeToString( (int)( (long)( nSize / nAlign ) * 1000 / nRate ) ) : string.Empty );		// 録音時間
+		item.SubItems.Add( !bDir && ConvertTool.GetWaveFormat( strPath, ref nRate, ref nAlign, ref nSize ) ? IcdAp.MainForm.TimeToString( (int)( (long)( nSize / nAlign ) * 1000 / nRate ) ) : string.Empty );		// 録音時間
 		item.SubItems.Add( bDir ? string.Empty : fi.Extension.TrimStart( '.' ).ToUpper() );
 		item.SubItems.Add( ( bDir || !fi.Exists ) ? string.Empty : string.Format( System.Globalization.CultureInfo.InvariantCulture, "{0:N0} KB", ( ((FileInfo)fi).Length + 1023 ) / 1024 ) );
 		item.SubItems.Add( strPath );
