@@ -120,41 +120,6 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
-		public void TitlePictureLeavesTheSoundAsItIs()
-		{
-			IcdApDeviceManager mgr = NewRecording();
-			BookmarkEdit bmEdit = Open(mgr);
-			bmEdit.AddBookmark(0, true, 2000, s_strPicture);
-			Assert.Equal(ICDBM_ERR.ICDBM_OK, bmEdit.UpdateBMInfo());
-			bmEdit.Free();
-			string strSound = Path.Combine(s_strRecorder, "FOLDER_A", "REC0001.WAV");
-			byte[] abSound = File.ReadAllBytes(strSound);
-
-			// The player's bookmarks, then an editor cutting sound in its copy (in the same temp folder)
-			BookmarkEdit bmPlay = Open(mgr);
-			BookmarkEdit bmEditor = Open(mgr);
-			Assert.Equal(0, bmEditor.DeleteSound(1000, 3000));
-			// As the thumbnail menu's "set as title picture" does it
-			bool bExist = false;
-			int nOffset = 0;
-			string strPath = null;
-			bmPlay.GetBMInfo(0, ref bExist, ref nOffset, ref strPath);
-			stBookmarkFileInfo stTitle = bmPlay.GetBMTitleInfo();
-			stTitle.m_bExist = true;
-			stTitle.m_strFilePath = strPath;
-			stTitle.m_nEditOp = 3;
-			bmPlay.SetTitlePath(strPath);
-			Assert.Equal(ICDBM_ERR.ICDBM_OK, bmPlay.UpdateBMInfo());
-			bmPlay.Free();
-			bmEditor.Free();
-
-			Assert.Equal(abSound, File.ReadAllBytes(strSound));
-			bmEdit = Open(mgr);
-			Assert.Equal(Path.GetFileName(strPath), Path.GetFileName(bmEdit.GetBMTitleInfo().m_strFilePath));
-			bmEdit.Free();
-		}
-
-		[Fact]
 		public void EditorShowsTheBookmarksAndSavesOnOK()
 		{
 			IcdApDeviceManager mgr = NewRecording();

@@ -138,6 +138,27 @@ namespace IcdAp.Tests
 		}
 
 		[Fact]
+		public void TitlePictureFromTheThumbnailMenuLeavesTheSoundAsItIs()
+		{
+			string strPicture = MakeBookmarkedFile("titlepic.wav");
+			byte[] abSound = File.ReadAllBytes(PCFile("titlepic.wav"));
+			// the bookmark editor cuts sound in its copy, in the temp folder the player's bookmarks share
+			ListView listView2 = w.Get<ListView>("listView2");
+			BookmarkEdit bmEditor = (BookmarkEdit)w.Call("CreateBookmarkEdit", listView2, listView2.SelectedItems[0]);
+			Assert.Equal(0, bmEditor.DeleteSound(1000, 3000));
+
+			w.Call("lblThumbnail_Click", w.Form, EventArgs.Empty);
+			w.Call("Thumbnail_MouseDown", w.Get<PictureBoxEx[]>("picArray")[0], new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+			w.Call("ContextThumbnailTitlePic_Click", w.Form, EventArgs.Empty);
+			w.Call("lblThumbnail_Click", w.Form, EventArgs.Empty);
+			bmEditor.Free();
+			Open(SelectPCFiles(PCFile("titlepic.wav")));
+
+			Assert.Equal(abSound, File.ReadAllBytes(PCFile("titlepic.wav")));
+			Assert.Equal(Path.GetFileName(strPicture), Path.GetFileName(w.Get<BookmarkEdit>("m_bmePlayFile").GetBMTitleInfo().m_strFilePath));
+		}
+
+		[Fact]
 		public void PictureWindowShowsTheBookmarkPictureWhilePlaying()
 		{
 			string strPicture = MakeBookmarkedFile("picwnd.wav");
