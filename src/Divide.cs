@@ -41,10 +41,10 @@ using System.Collections;
 
             try
             {
-                // File.Open with only a mode asks for read-write access with no sharing, so a
-                // read-only or already opened file throws and ends up returning 0.
+                // The file is opened for reading only and shared with other readers and writers,
+                // so a read-only or already opened file can still be checked.
                 FileStream	atTestSampleFile
-                        = File.Open(strSourceFileName, FileMode.Open);
+                        = File.Open(strSourceFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 if (atTestSampleFile.CanRead == isError)
                 {
