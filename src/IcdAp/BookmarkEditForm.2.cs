@@ -182,7 +182,6 @@ namespace IcdAp
 					return;
 				}
 				// As for a move, the start keeps a bookmark without a picture.
-				m_bIsAddNoPicLead = false;
 				if(eBMStatus == BM_STATUS.PICTURE_LEAD)
 				{
 					AddNoPictureLeadBM();
@@ -384,7 +383,10 @@ namespace IcdAp
 			if(strFilePath.Length != 0)
 			{
 				FileStream fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
-				pct.Image = Image.FromStream(fs);
+				using(Image img = Image.FromStream(fs))
+				{
+					pct.Image = new Bitmap(img);
+				}
 				fs.Close();
 			}
 			pct.Click += new System.EventHandler(this.m_pctThumbnail_Click);

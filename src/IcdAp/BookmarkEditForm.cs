@@ -1301,6 +1301,7 @@ namespace IcdAp
 
 					// Needed again because inserting the lead shifts every later index by one.
 					UpdateBMIndex();
+					m_nSelectedBMIdx = Convert.ToInt32(m_pnlMoveThumbnail.Tag);
 					m_nActionCount++;
 				}
 
@@ -1635,6 +1636,8 @@ namespace IcdAp
 				nRet = 0;
 
 				nDelIdx = m_nSelectedBMIdx;
+
+				m_bIsAddNoPicLead = false;
 
 				//
 				// Undo用にブックマークを保存する
@@ -2032,7 +2035,10 @@ namespace IcdAp
 				// replaced.
 				fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
 				pct = (PictureBox)m_stArrBM[nReplaceIdx].m_pnlThumbnail.Controls[0];
-				pct.Image = Image.FromStream(fs);
+				using(Image img = Image.FromStream(fs))
+				{
+					pct.Image = new Bitmap(img);
+				}
 				fs.Close();
 			}
 			catch(Exception e)
