@@ -144,9 +144,9 @@ namespace IcdAp
                         //フロッピドライブの処理を無効へ
                         else if (CUnitFolder.isFloppyDrive(m_strCurrentLocatePath) != 0)
                         {
-                            // Paste and New are disabled on a floppy only when the path exists as
-                            // a directory.
-                            if (Directory.Exists(m_strCurrentLocatePath) == true)
+                            // Paste and New are disabled on a floppy only when the path does not
+                            // exist as a directory.
+                            if (Directory.Exists(m_strCurrentLocatePath) == false)
                             {
                                 m_tbtnPCNew.Enabled = false;
                                 m_tbtnPCPast.Enabled = false;
@@ -620,6 +620,20 @@ namespace IcdAp
 
             if (test != null)
             {
+                // A child node's path is resolved through its parent's shell folder. The root node
+                // stands for the desktop.
+                if (_treeNode.Parent != null)
+                {
+                    pathFromTree = CIcdCommon.GetName(((FolderNode)_treeNode.Parent).m_pShellFolder, _treeNode.m_pidl, (uint)SHGNO.SHGNO_FORPARSING, 0, m_PCFolderView.LeaveFolder);
+                    CIcdCommon.DebugMessageOut("treeView2_MouseDown Select Path = " + pathFromTree);
+                    m_strCurrentLocatePath = String.Copy(pathFromTree);
+
+                }
+                else
+                {
+                    m_strCurrentLocatePath = m_PCFolderView.DesktopPath;
+                }
+
                 // Item 7 can be enabled by either drive test. The m_bDevViewEnable check comes
                 // last, so it always overrides both.
                 if (CUnitFolder.isFixedDrive(m_strCurrentLocatePath) != 0)
@@ -648,21 +662,6 @@ namespace IcdAp
                 EnableMenu(_treeNode, 4u, 2);
                 EnableMenu(_treeNode, 8u, 4);
                 EnableMenu(_treeNode, 8u, 5);
-
-
-                // A child node's path is resolved through its parent's shell folder. The root node
-                // stands for the desktop.
-                if (_treeNode.Parent != null)
-                {
-                    pathFromTree = CIcdCommon.GetName(((FolderNode)_treeNode.Parent).m_pShellFolder, _treeNode.m_pidl, (uint)SHGNO.SHGNO_FORPARSING, 0, m_PCFolderView.LeaveFolder);
-                    CIcdCommon.DebugMessageOut("treeView2_MouseDown Select Path = " + pathFromTree);
-                    m_strCurrentLocatePath = String.Copy(pathFromTree);
-
-                }
-                else
-                {
-                    m_strCurrentLocatePath = m_PCFolderView.DesktopPath;
-                }
 
                 // The previous selection is captured before m_treeCurrent is replaced, so both old
                 // and new are available afterwards.
