@@ -72,11 +72,11 @@ namespace IcdAp
 		public int Seek( long i64SeekTime, long i64Duration ) {
 			double	l_dPos;
 
-			// Scales the played ratio onto a span made of the three marker widths, then offsets by
-			// half the handle plus A. With widths 10, 18, 18 and half the track played: 46 * 0.5 =
-			// 23, Left = 5 + 18 + 23 = 46. i64Duration must not be zero, or the ratio is not
+			// Scales the played ratio onto the bar width less the three marker widths, then offsets by
+			// half the handle plus A. With a 201 bar, widths 10, 18, 18 and half the track played:
+			// 155 * 0.5 = 77.5, Left = 5 + 18 + 77 = 100. i64Duration must not be zero, or the ratio is not
 			// finite and the int cast gives no usable position.
-			l_dPos =	((double)(m_SeekPanel.Width + m_RepBLabel.Width +
+			l_dPos =	((double)(m_SliderPanel.Width - m_SeekPanel.Width - m_RepBLabel.Width -
 						 m_RepALabel.Width)) * ((double)i64SeekTime / (double)i64Duration);
 
 			m_SeekPanel.Left = m_SeekPanel.Width / 2 + m_RepALabel.Width + (int)l_dPos;

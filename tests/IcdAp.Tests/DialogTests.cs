@@ -127,6 +127,11 @@ namespace IcdAp.Tests
 				f.Show();
 				f.SetPlayInfo("a.wav", 61000, 120000);
 				Assert.Equal("00:01:01", Ctl<Label>(f, "lblTime").Text);
+				// about half played: the handle stands near the middle of the bar
+				SliderForm slider = Ctl<SliderForm>(f, "m_SliderForm");
+				Panel seek = Ctl<Panel>(slider, "m_SeekPanel");
+				int nBarWidth = Ctl<Panel>(slider, "m_SliderPanel").Width;
+				Assert.InRange(seek.Left + seek.Width / 2, nBarWidth * 2 / 5, nBarWidth * 3 / 5);
 				Assert.Same(f6, f.GetPictureWindow());
 				f.Location = new System.Drawing.Point(40, 30);
 				f.Close();
