@@ -388,7 +388,7 @@ static partial class Module1
             // Below normal speed the level runs from S at the floor rate f down to 0 at rate 1.0,
             // so slow levels come out from 0 to S, rounded by adding 0.5; e.g. S = -10, f = 0.5
             // and rate 0.75 give -5.
-            lSpeedLevel = (Int32)((SpeedRate - f) / (1.0 - f) * -S + S + 0.5);
+            lSpeedLevel = (Int32)Math.Floor((SpeedRate - f) / (1.0 - f) * -S + S + 0.5);
         }
         else
         {
