@@ -45,8 +45,7 @@ namespace IcdAp
         /// <returns></returns>
         int SetPlayerViewForSeparatePictureWindow()
         {
-            Size clsize = this.ClientSize;
-            panel6.Width = clsize.Width;
+            panel6.Width = this.ClientSize.Width;
             return 0;
         }
 
@@ -57,8 +56,7 @@ namespace IcdAp
         /// <returns></returns>
         int SetPlayerViewForClosePictureWindow()
         {
-            Size clsize = this.ClientSize;
-            panel6.Width = clsize.Width - m_PicturePanel.Width;
+            panel6.Width = this.ClientSize.Width - m_PicturePanel.Width;
             return 0;
         }
 
@@ -83,26 +81,21 @@ namespace IcdAp
             // row; panel6 loses the picture pane's width, and both are bottom-aligned.
             if (m_PictureBoxDocking == true)
             {
-                Size clsize = this.ClientSize;
-                panel6.Width = clsize.Width - m_PicturePanel.Width;
+                panel6.Width = this.ClientSize.Width - m_PicturePanel.Width;
 
-                Size clsize3 = this.ClientSize;
                 // Bottom-aligns the footer; panel8 and the thumbnail layout are positioned
                 // relative to panel6.Top, so this must run before them.
-                panel6.Top = clsize3.Height - panel6.Height;
+                panel6.Top = this.ClientSize.Height - panel6.Height;
 
-                Size clsize2 = this.ClientSize;
-                m_PicturePanel.Left = clsize2.Width - m_PicturePanel.Width;
+                m_PicturePanel.Left = this.ClientSize.Width - m_PicturePanel.Width;
                 // The picture pane takes the same Top as the footer, so panel6.Top has to be set
                 // first.
                 m_PicturePanel.Top = panel6.Top;
             }
             else
             {
-                Size clsize = this.ClientSize;
-                panel6.Width = clsize.Width;
-                Size clsize2 = this.ClientSize;
-                panel6.Top = clsize2.Height - panel6.Height;
+                panel6.Width = this.ClientSize.Width;
+                panel6.Top = this.ClientSize.Height - panel6.Height;
             }
 
             return 0;
@@ -118,22 +111,17 @@ namespace IcdAp
 
             if (m_PictureBoxDocking == true)
             {
-                Size clsize = this.ClientSize;
-                panel6.Width = clsize.Width - m_PicturePanel.Width;
+                panel6.Width = this.ClientSize.Width - m_PicturePanel.Width;
 
-                Size clsize3 = this.ClientSize;
-                panel6.Top = clsize3.Height - panel6.Height;
+                panel6.Top = this.ClientSize.Height - panel6.Height;
 
-                Size clsize2 = this.ClientSize;
-                m_PicturePanel.Left = clsize2.Width - m_PicturePanel.Width;
+                m_PicturePanel.Left = this.ClientSize.Width - m_PicturePanel.Width;
                 m_PicturePanel.Top = panel6.Top;
             }
             else
             {
-                Size clsize = this.ClientSize;
-                panel6.Width = clsize.Width;
-                Size clsize2 = this.ClientSize;
-                panel6.Top = clsize2.Height - panel6.Height;
+                panel6.Width = this.ClientSize.Width;
+                panel6.Top = this.ClientSize.Height - panel6.Height;
             }
 
             return 0;
@@ -146,8 +134,7 @@ namespace IcdAp
         /// <returns>成功０、失敗−１</returns>
         int ResizeMainFormThumbnailView()
         {
-            Size clsize = this.ClientSize;
-            panel8.Width = clsize.Width;
+            panel8.Width = this.ClientSize.Width;
 
             //サムネール表示中ならリサイズ
             if (bThumbnailView == true)
