@@ -322,25 +322,25 @@ namespace IcdAp
         /// PlayerWindowをOpenしていない時のメニューのグレーアウト処理。
         /// </summary>
         /// <returns>成功０、失敗−１</returns>
-        int EnableMenu(FolderNode node, uint check, int CheckNum)
+        int EnableMenu(FolderNode node, uint flagBit, int menuIndex)
         {
 
             //メニューをグレーアウトするかどうか
             //デバイスを操作中にも、「クリップボードから貼り付け」メニューの表示を変更する。
-            if ((node.m_RenewFlag & check) != 0)
+            if ((node.m_RenewFlag & flagBit) != 0)
             {
                 // Index 2 of the context menu is the paste item; it stays disabled while the
                 // clipboard is empty, even when the node's flag allows it.
-                if (CheckNum == 2 && isEmptyClipboard() == true)
+                if (menuIndex == 2 && isEmptyClipboard() == true)
                 {
                     this.treeView2.ContextMenu.MenuItems[2].Enabled = false;
                 }
                 else
-                    this.treeView2.ContextMenu.MenuItems[CheckNum].Enabled = true;
+                    this.treeView2.ContextMenu.MenuItems[menuIndex].Enabled = true;
             }
             else
             {
-                this.treeView2.ContextMenu.MenuItems[CheckNum].Enabled = false;
+                this.treeView2.ContextMenu.MenuItems[menuIndex].Enabled = false;
             }
 
             return 0;
@@ -352,9 +352,9 @@ namespace IcdAp
         /// 再生ボタンの使用可能不可能処理。
         /// </summary>
         /// <returns>成功０、失敗−１</returns>
-        int PlayerButtonEnable(bool m_PlayerButton)
+        int PlayerButtonEnable(bool bEnable)
         {
-            if (m_PlayerButton)
+            if (bEnable)
             {
                 // 選択したファイルの数が１個以上ある時のみ有効
                 button22.Enabled = true;
@@ -409,11 +409,11 @@ namespace IcdAp
         /// ドライブの状態によって、作成メニューの活性、非活性の処理
         /// </summary>
         /// <returns>成功０、失敗−１</returns>
-        int EnableDrive(int m_drive, String strPath)
+        int EnableDrive(int nDriveType, String strPath)
         {
             // Drive types 0 and 1 disable the create items at 0, 1 and 7; any other value enables
             // them.
-            if ((m_drive == 0) || (m_drive == 1))
+            if ((nDriveType == 0) || (nDriveType == 1))
             {
                 this.treeView2.ContextMenu.MenuItems[0].Enabled = false;
                 this.treeView2.ContextMenu.MenuItems[1].Enabled = false;
@@ -434,7 +434,7 @@ namespace IcdAp
 
             // Paste is re-evaluated only for drive type 0. It needs both clipboard content and an
             // existing target directory; for other drive types, item 2 keeps its previous state.
-            if (m_drive == 0)
+            if (nDriveType == 0)
             {
                 if (isEmptyClipboard() == false &&
                    Directory.Exists(strPath) == true)
@@ -445,7 +445,7 @@ namespace IcdAp
                 this.treeView2.ContextMenu.MenuItems[4].Enabled = false;
                 this.treeView2.ContextMenu.MenuItems[5].Enabled = false;
             }
-            else if (m_drive == 2)
+            else if (nDriveType == 2)
             {
                 this.treeView2.ContextMenu.MenuItems[4].Enabled = true;
                 this.treeView2.ContextMenu.MenuItems[5].Enabled = true;
@@ -628,8 +628,7 @@ namespace IcdAp
             }
 
             //ファイル情報表示・タイトル名称取得
-            ListViewItem.ListViewSubItem LVSubItem2 = LvItem.SubItems[2];
-            strTitle = LVSubItem2.Text;
+            strTitle = LvItem.SubItems[2].Text;
 
             return 0;
         }
@@ -715,9 +714,8 @@ namespace IcdAp
                 pnlThumbnail.Name = "pnlThumbnail";
                 pnlThumbnail.AutoScroll = true;
 
-                pnlThumbnail.Anchor = ((System.Windows.Forms.AnchorStyles)
-                    ((System.Windows.Forms.AnchorStyles.Bottom
-                    | System.Windows.Forms.AnchorStyles.Right)));
+                pnlThumbnail.Anchor = System.Windows.Forms.AnchorStyles.Bottom
+                    | System.Windows.Forms.AnchorStyles.Right;
 
                 //コントロール内でのタブ順序を設定（TreeView2の次にしておく）
                 pnlThumbnail.TabIndex = treeView2.TabIndex + 1;
@@ -728,18 +726,18 @@ namespace IcdAp
                 // parent.
                 pnlThumbnail.Dock = DockStyle.Bottom;
 
-                int persentNo; //録音機ファイル数 
+                int nFileCnt; //録音機ファイル数 
                 //録音機ファイル数の取得。
-                persentNo = (*m_pVoiceFileInfo).file_cnt;
+                nFileCnt = (*m_pVoiceFileInfo).file_cnt;
 
-                picArray = new PictureBoxEx[persentNo];
+                picArray = new PictureBoxEx[nFileCnt];
 
-                lblArray = new System.Windows.Forms.Label[persentNo];
+                lblArray = new System.Windows.Forms.Label[nFileCnt];
 
                 //「画像取得」し「サムネール窓に表示」を実行する。
                 short nThumbIndex = 0;
-                int nThumbLast = persentNo - 1;
-                // Runs while nThumbIndex is less than persentNo - 1, so the last array slot gets
+                int nThumbLast = nFileCnt - 1;
+                // Runs while nThumbIndex is less than nFileCnt - 1, so the last array slot gets
                 // no MakeThumbnail call.
                 for (; nThumbIndex < nThumbLast; ++nThumbIndex)
                 {
@@ -850,28 +848,28 @@ namespace IcdAp
         {
             String szFormat;
 
-            short wTmp;
+            short wFmtTag;
 
             // The format tag is narrowed to short before comparing. Any tag other than the three
             // listed, including 4132, gets the ST label.
-            wTmp = (short)cVsc->fmttag;
+            wFmtTag = (short)cVsc->fmttag;
 
             szFormat = GetStringResource(
                 "CONVERT_ITEM_VOISCAPE_LPEC_ST");
 
-            if (wTmp != 4132)
+            if (wFmtTag != 4132)
             {
-                if (wTmp == 4170)
+                if (wFmtTag == 4170)
                 {
                     szFormat = GetStringResource(
                         "CONVERT_ITEM_VOISCAPE_LPEC_SP");
                 }
-                else if (wTmp == 4172)
+                else if (wFmtTag == 4172)
                 {
                     szFormat = GetStringResource(
                         "CONVERT_ITEM_VOISCAPE_LPEC_LP");
                 }
-                else if (wTmp == 4136)
+                else if (wFmtTag == 4136)
                 {
                     szFormat = GetStringResource(
                         "CONVERT_ITEM_VOISCAPE_LPEC_STLP");
@@ -888,22 +886,22 @@ namespace IcdAp
                 int nTempFileCnt,
                 int nTempType)
         {
-            String strBlank;
+            String strNewLine;
 
             CIcdMapiCtrl pIcdMapiCtrl = GetMapiCtrl();
 
             if (pIcdMapiCtrl != null)
             {
-                strBlank = Environment.NewLine;
+                strNewLine = Environment.NewLine;
 
-                String szMessageText = strBlank +
-                    strBlank + strBlank +
-                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT1") + strBlank +
-                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT2") + strBlank +
-                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT3") + strBlank +
-                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT4") + strBlank +
-                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT5") + strBlank +
-                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT6") + strBlank +
+                String szMessageText = strNewLine +
+                    strNewLine + strNewLine +
+                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT1") + strNewLine +
+                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT2") + strNewLine +
+                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT3") + strNewLine +
+                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT4") + strNewLine +
+                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT5") + strNewLine +
+                    GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT6") + strNewLine +
                     GetStringResource("MAIL_SEND_MSG_ATTACH_NOTETEXT7");
 
                 // Type 2 sends attachments with no body text; all other types get the fixed note
@@ -932,10 +930,8 @@ namespace IcdAp
             int* nConvertIndex,
             int* nFileCnt)
         {
-            StringCollection scTmpFormats;
-            scTmpFormats = (StringCollection)scFormats;
             // *nFileCnt is used as an index into scFormats and must be less than its Count.
-            String szFormat = (String)scTmpFormats[(int)*nFileCnt];
+            String szFormat = scFormats[*nFileCnt];
 
            //コンボ順変更対応
 
@@ -975,7 +971,7 @@ namespace IcdAp
            int* nReadOnlyCnt)
        {
            int i;
-           int nTmp;
+           int nFileIdx;
            String[] pFiles; // 取得ファイルのデータ
            int nFileNum;
            String strFile;
@@ -990,7 +986,7 @@ namespace IcdAp
                    // match strFilterAll; subfolders are not searched. Entries are appended to
                    // strReadOnlyFiles and counted in *nReadOnlyCnt, so a caller's prior contents
                    // and count carry over.
-                   if ((IsReadOnlyFile((String)strVcapeFiles[i])) != 0)
+                   if ((IsReadOnlyFile(strVcapeFiles[i])) != 0)
                    {
                        strReadOnlyFiles.Add(strVcapeFiles[i]);
                        ++(*nReadOnlyCnt);
@@ -998,17 +994,17 @@ namespace IcdAp
                     // Directory.GetFiles throws if the entry is not an existing directory, rather
                     // than returning null.
                     if ((pFiles = Directory.GetFiles(
-                                    (String)strVcapeFiles[i],
+                                    strVcapeFiles[i],
                                     strFilterAll
                                    )) != null)
                    {
-                       nFileNum = ((System.Collections.ICollection)pFiles).Count;
-                       nTmp = 0;
+                       nFileNum = pFiles.Length;
+                       nFileIdx = 0;
                        if (0 < nFileNum)
                        {
-                           for (; nTmp < nFileNum; ++nTmp)
+                           for (; nFileIdx < nFileNum; ++nFileIdx)
                            {
-                               strFile = (String)((System.Collections.IList)pFiles)[nTmp];
+                               strFile = pFiles[nFileIdx];
 
                                if ((IsReadOnlyFile(strFile)) != 0)
                                {
