@@ -161,15 +161,12 @@ namespace IcdAp
 				// first item's Top, so it assumes row-major layout starting at index 0.
 				Rectangle rcSelItem = new Rectangle();
 				Rectangle rcCompareItem = new Rectangle();
-				Rectangle rcTmp = new Rectangle();
-				rcTmp = listView2.Items[0].Bounds;
-				rcSelItem = rcTmp;
+				rcSelItem = listView2.Items[0].Bounds;
 
 				// 一列の数を求める
 				for(int i = 1; i < listView2.Items.Count; i++)
 				{
-					rcTmp = listView2.Items[i].Bounds;
-					rcCompareItem = rcTmp;
+					rcCompareItem = listView2.Items[i].Bounds;
 
 					if (rcSelItem.Top != rcCompareItem.Top)
 					{
@@ -179,12 +176,9 @@ namespace IcdAp
 					nLineCnt++;
 				}
 
-				Rectangle rcTmp2 = new Rectangle();
 				Rectangle rcList = new Rectangle();
-				rcTmp2		= listView2.ClientRectangle;
-				rcList		= rcTmp2;	// リストの表示領域を取得
-				rcTmp2		= listView2.Items[0].Bounds;
-				rcSelItem	= rcTmp2;	// アイテムのサイズ
+				rcList		= listView2.ClientRectangle;	// リストの表示領域を取得
+				rcSelItem	= listView2.Items[0].Bounds;	// アイテムのサイズ
 
 				// リストに表示されているアイテム数
 				int nVisibleItemCnt = (rcList.Height / (rcSelItem.Height + 23)) + 1;
@@ -593,15 +587,12 @@ namespace IcdAp
 
 				Rectangle rcSelItem = new Rectangle();
 				Rectangle rcCompareItem = new Rectangle();
-				Rectangle rcTmp = new Rectangle();
-				rcTmp = listView1.Items[0].Bounds;
-				rcSelItem = rcTmp;
+				rcSelItem = listView1.Items[0].Bounds;
 
 				// 一列の数を求める
 				for(int i = 1; i < listView1.Items.Count; i++)
 				{
-					rcTmp = listView1.Items[i].Bounds;
-					rcCompareItem = rcTmp;
+					rcCompareItem = listView1.Items[i].Bounds;
 
 					if (rcSelItem.Top != rcCompareItem.Top)
 					{
@@ -611,12 +602,9 @@ namespace IcdAp
 					nLineCnt++;
 				}
 
-				Rectangle rcTmp2 = new Rectangle();
 				Rectangle rcList = new Rectangle();
-				rcTmp2		= listView1.ClientRectangle;
-				rcList		= rcTmp2;	// リストの表示領域を取得
-				rcTmp2		= listView1.Items[0].Bounds;
-				rcSelItem	= rcTmp2;	// アイテムのサイズ
+				rcList		= listView1.ClientRectangle;	// リストの表示領域を取得
+				rcSelItem	= listView1.Items[0].Bounds;	// アイテムのサイズ
 
 				// リストに表示されているアイテム数
 				int nVisibleItemCnt = (rcList.Height / (rcSelItem.Height + 23)) + 1;
