@@ -387,7 +387,7 @@ namespace IcdAp
 		private int SortDeviceList()
 		{
 			// ソートアイコンを設定する。
-			CIcdCommon.SetSortIcon(listView1, (short)m_nDeviceFileSortColumnNo, (short)m_nDeviceFileSortOrder, SortMarkList);
+			CIcdCommon.SetSortIcon(listView1, m_nDeviceFileSortColumnNo, m_nDeviceFileSortOrder, SortMarkList);
 
 			// コンパレータクラスのインスタンスを生成する。
 			listView1.ListViewItemSorter = new ListViewItemComparer((int) m_nDeviceFileSortColumnNo, (int) m_nDeviceFileSortOrder);
@@ -415,12 +415,12 @@ namespace IcdAp
 		/// <summary>
 		/// シンプルプレーヤーが閉じたときは子フォームへの参照をメインフォームに持ち帰る
 		/// </summary>
-		/// <param name="F"></param>
+		/// <param name="simplePlayerForm"></param>
 		/// <returns></returns>
-		private int SetPictureWindowForSimplePlayerClosed(SimplePlayerForm F)
+		private int SetPictureWindowForSimplePlayerClosed(SimplePlayerForm simplePlayerForm)
 		{
             // ある状態で、シンプルプレーヤーを閉じる時にObjectDisposedExceptionが出る対処。
-            F6 = F.GetPictureWindow();
+            F6 = simplePlayerForm.GetPictureWindow();
             if (F6 != null)
             {
                 F6.Close();
@@ -915,7 +915,7 @@ namespace IcdAp
 			string strMessage;
 
 			// Unusable characters for a filename
-			string strWrongTestMethod = "\\/:*?\"<>|";
+			string strInvalidChars = "\\/:*?\"<>|";
 
 			// 保存先に既に同名フォルダが無いかをチェック
 			nRet = CheckSameFolderNameForExecSaveAll(strSaveOutFolderFullPath);
@@ -924,7 +924,7 @@ namespace IcdAp
 				return nRet;
 			}
 
-			if (StringTools.CStringTools.StrCutOfLeftAtLast(strSaveOutFolderFullPath, Path.DirectorySeparatorChar.ToString()).IndexOfAny(strWrongTestMethod.ToCharArray()) > -1)
+			if (StringTools.CStringTools.StrCutOfLeftAtLast(strSaveOutFolderFullPath, Path.DirectorySeparatorChar.ToString()).IndexOfAny(strInvalidChars.ToCharArray()) > -1)
 			{
 				strMessage = ConvertTool.GetString("FORM_CFN_MSG_WRONG_FILE_NAME1")
 					+ System.Environment.NewLine
@@ -1006,28 +1006,28 @@ namespace IcdAp
 		/// </summary>
 		private unsafe int ShowMoveFolderForm(ref System.Windows.Forms.DialogResult result, int folderNumber, int* comboSelect, int[] nFolderSelectNo)
 		{
-			short nFoldrCnt = (short)listView3.SelectedItems.Count;
+			short nFolderCnt = (short)listView3.SelectedItems.Count;
 
-            MoveFolderForm F = new MoveFolderForm();
+            MoveFolderForm moveFolderForm = new MoveFolderForm();
 			
 
 			// 移動先フォームのコンボボックスに、移動元デバイスファイルと、
 			// 移動元フォルダを除外するように設定する。
-			for (int i = 0; i < nFoldrCnt; i++)
+			for (int i = 0; i < nFolderCnt; i++)
 			{
 				// Folders that are the source of the move are left out of the destination choices.
-				F.SetExcludeFolderNo( nFolderSelectNo[i] );
+				moveFolderForm.SetExcludeFolderNo( nFolderSelectNo[i] );
 			}
 
 			// 表示を移動先フォルダ指定にする
 			if (folderNumber < 0)
 			{
-				F.SetIcdApDeviceInfo(m_pIadManager);
-				F.InitializeControl();
-				result = F.ShowDialog(this);
+				moveFolderForm.SetIcdApDeviceInfo(m_pIadManager);
+				moveFolderForm.InitializeControl();
+				result = moveFolderForm.ShowDialog(this);
 			}
 			
-			*comboSelect = F.GetSelectFolder();
+			*comboSelect = moveFolderForm.GetSelectFolder();
 
 			return 0;
 		}
@@ -1263,7 +1263,7 @@ namespace IcdAp
 			string strPathName = string.Empty;
 
 			// デバイス名を取得
-			wParam = (System.IntPtr)m.WParam;
+			wParam = m.WParam;
 			unsafe 
 			{
 				strDeviceName = Marshal.PtrToStringAnsi(wParam);
@@ -1271,7 +1271,7 @@ namespace IcdAp
 			
 			// パス名
 			CIcdCommon.DebugMessageOut("WM_IADMAN_FIND_DEVICE received");
-			lParam = (System.IntPtr)m.LParam;
+			lParam = m.LParam;
 			unsafe 
 			{
 				strPathName = Marshal.PtrToStringAnsi(lParam);
@@ -1292,14 +1292,14 @@ namespace IcdAp
 			string strDeviceName = string.Empty;
 
 			// デバイス名を取得
-			wParam = (System.IntPtr)m.WParam;
+			wParam = m.WParam;
 			unsafe 
 			{
 				strDeviceName = Marshal.PtrToStringAnsi(wParam);
 			}
 
 			CIcdCommon.DebugMessageOut("WM_IADMAN_LOST_DEVICE received");
-			lParam = (System.IntPtr)m.LParam;
+			lParam = m.LParam;
 			// For a lost device, lParam carries a disk number rather than a string.
 			diskno = (int)lParam;
 
@@ -1312,7 +1312,7 @@ namespace IcdAp
 			System.IntPtr wParam = m.WParam;
 						
 			// Passes the raw device-change message parameters on to the device manager.
-			m_pIadManager.DeviceStateChange((uint)wParam.ToInt32(), (int)lParam.ToInt32());
+			m_pIadManager.DeviceStateChange((uint)wParam.ToInt32(), lParam.ToInt32());
 			return 0;
 		}
 
@@ -1332,8 +1332,8 @@ namespace IcdAp
 		{
 			// ワーカースレッドからリスト表示の処理の依頼がきました。
 
-			System.IntPtr lParamPtr = (System.IntPtr)m.LParam;
-			System.IntPtr wParamPtr = (System.IntPtr)m.WParam;
+			System.IntPtr lParamPtr = m.LParam;
+			System.IntPtr wParamPtr = m.WParam;
 			m_PCFileView.DirWatch_Change(wParamPtr.ToPointer(), lParamPtr.ToPointer(), m_pIafManager);
 			// リストビューのソートマークを入れる
 			CIcdCommon.SetSortIcon(listView2, m_nPCFileSortColumnNo, m_nPCFileSortOrder, SortMarkList);
@@ -1352,7 +1352,6 @@ namespace IcdAp
 			//        wParam
 			//        新規ファイルのフルパス
 
-			System.IntPtr lParamPtr;
 			System.IntPtr wParamPtr;
 
 			DateTime Time = System.DateTime.Now;
@@ -1360,7 +1359,7 @@ namespace IcdAp
 
 			if ( !m_InsertMode ) 
 			{
-				wParamPtr = (System.IntPtr)m.WParam;
+				wParamPtr = m.WParam;
 				m_PCFileView.DirWatch_Create((CIcdApFile*)wParamPtr.ToPointer());
 				// リストビューのソートマークを入れる
 				CIcdCommon.SetSortIcon(listView2, m_nPCFileSortColumnNo, m_nPCFileSortOrder, SortMarkList);
@@ -1368,8 +1367,8 @@ namespace IcdAp
 			else if (m_InsertMode == result )
 			{
 				// In insert mode the new path is also taken from WParam.
-				lParamPtr = (System.IntPtr)m.WParam;
-				m_PCFileView.DirWatch_Create_Combine((CIcdApFile*)lParamPtr.ToPointer(), m_nCombineIndex);                
+				wParamPtr = m.WParam;
+				m_PCFileView.DirWatch_Create_Combine((CIcdApFile*)wParamPtr.ToPointer(), m_nCombineIndex);                
 
                 if (!m_DivideFlg)
                 {
@@ -1401,8 +1400,8 @@ namespace IcdAp
 		{
 			// ワーカースレッドからリスト表示の処理の依頼がきました。
 
-			System.IntPtr lParamPtr = (System.IntPtr)m.WParam;
-			m_PCFileView.DirWatch_Delete(lParamPtr.ToPointer(), m_pIafManager);
+			System.IntPtr wParamPtr = m.WParam;
+			m_PCFileView.DirWatch_Delete(wParamPtr.ToPointer(), m_pIafManager);
 			m_bOutDeleteFlag = true;
 			return 0;
 		}
@@ -1416,8 +1415,8 @@ namespace IcdAp
 			//        変更前のファイルのフルパス
 			//                               変更後のファイルのフルパス
 
-			lParamPtr = (System.IntPtr)m.LParam;
-			wParamPtr = (System.IntPtr)m.WParam;
+			lParamPtr = m.LParam;
+			wParamPtr = m.WParam;
 			m_PCFileView.DirWatch_ReName(wParamPtr.ToPointer(), lParamPtr.ToPointer(), m_pIafManager);
 			
 			// リストビューのソートマークを入れる
@@ -1429,7 +1428,7 @@ namespace IcdAp
 		unsafe private int WndProcTimer(ref System.Windows.Forms.Message m)
 		{
 			// タイマー処理
-			System.IntPtr wParamPtr = (System.IntPtr)m.WParam;
+			System.IntPtr wParamPtr = m.WParam;
 			int			  nEventNo  = (int)wParamPtr;
 
 			// The app's own timer event refreshes file state; every other timer id goes to the
@@ -1451,7 +1450,7 @@ namespace IcdAp
 		
 		unsafe private int WndProcGraphnotify(ref System.Windows.Forms.Message m)
 		{
-			System.IntPtr wParamPtr = (System.IntPtr)m.WParam;
+			System.IntPtr wParamPtr = m.WParam;
             m_pVoicePlayer->GraphNotify((int)wParamPtr);
             return 0;
 		}
@@ -1471,7 +1470,7 @@ namespace IcdAp
 				return -1;	// ダイアログが表示されているときは反応しない
 			}
 
-			wParamPtr = (System.IntPtr)m.WParam;
+			wParamPtr = m.WParam;
 
 			switch((int)wParamPtr)
 			{
