@@ -25,7 +25,6 @@ namespace IcdAp
 		//--------------------------
 		private int WndProcIadmanDirwatch(ref Message m)
 		{
-			IntPtr devInfoptr;
 			IntPtr pluginId;
 			
 			pluginId = IntPtr.Zero;
@@ -37,8 +36,7 @@ namespace IcdAp
 			// or not the update ran.
 			if (m_nDirWatchCnt > 0 && m_bDirWatchFlag)
 			{
-				devInfoptr = m.WParam;
-				pluginId = devInfoptr;
+				pluginId = m.WParam;
 				UpdateDeviceInfo(pluginId);
 			}
 			
@@ -772,7 +770,7 @@ namespace IcdAp
 			uint renewflag;
 			
 			// 選択中のファイルのフォルダー作成状態を取得する。
-			bool b = IsSelectedPCFileList();
+			bool bSelected = IsSelectedPCFileList();
 			
 			// クリップボードが空でない場合はTrue
 			if( !isEmptyClipboard() )
@@ -780,7 +778,7 @@ namespace IcdAp
 				m_miPC_Past.Enabled = true;
 			}
 			
-			if(b)
+			if(bSelected)
 			{
 				//	ファイルの属性を取得する
 				renewflag = 0xFFFFFFFF;
@@ -1108,7 +1106,7 @@ namespace IcdAp
 			FolderNode node;
 			
 			// 選択中のツリーのノード情報を取得する。
-			TreeNode tyNode = treeView2.SelectedNode;
+			TreeNode selectedNode = treeView2.SelectedNode;
 			
 			//メニューバーの「ファイル」メニュー内の「PCフォルダへ」処理を使用可能とする。
 			m_miFile_PCFolder.Enabled = true;
@@ -1122,10 +1120,10 @@ namespace IcdAp
 			//メニューバーの「ファイル」メニュー内の「メール」を使用不可とする。
 			m_miFile_Mail.Enabled = false;
 
-			if (tyNode != null)
+			if (selectedNode != null)
 			{
 				// TreeNodeを子クラスのFolderNodeにキャストする
-				node = (FolderNode)tyNode;
+				node = (FolderNode)selectedNode;
 
 				// 選択ファイル削除可能
 				if ((node.m_RenewFlag & 0x0008) != 0)
@@ -1336,7 +1334,7 @@ namespace IcdAp
 			if (m_PCFileOrder.Count > 0)
 			{
 				uint renewflag;
-				bool b = true;
+				bool bCanCombine = true;
 				string strfile;
 				
 				// カレントフォルダ直下から編集メニュー表示状態判断
@@ -1397,7 +1395,7 @@ namespace IcdAp
 						if(CUnitFolder.isDirectory(strfile) != 0 ||
 							CUnitFolder.isDrive( strfile ) == 0)
 						{
-							b = false;
+							bCanCombine = false;
 							break;  	// ループを抜ける
 						}
 						renewflag = m_PCFileView.GetRenewFileSystem(((ListItemFile)listView2.SelectedItems[i].Tag).m_pIaf);
@@ -1405,11 +1403,11 @@ namespace IcdAp
 						//	１つだけ操作不可な状態が混じった場合
 						if( ( renewflag & 0x0200 ) == 0 )
 						{
-							b = false;
+							bCanCombine = false;
 							break;
 						}
 					}
-					m_miEdit_Combine.Enabled = b;
+					m_miEdit_Combine.Enabled = bCanCombine;
 				}
 			}
 
