@@ -244,7 +244,7 @@ namespace IcdAp
                         // The flag starts with every bit set so that ANDing over the selection
                         // leaves only the rights that all selected items share. For example, items
                         // with 0x3 and 0x1 give 0x1, so only Cut is enabled.
-                        flag = unchecked((uint)0xFFFFFFFF);
+                        flag = 0xFFFFFFFF;
 
                         if (this.listView2.SelectedItems.Count == 1)
                         {
@@ -615,10 +615,10 @@ namespace IcdAp
 
             // The node under the mouse is used, not the selected one. A click on empty space gets
             // null and changes nothing.
-            TreeNode test = treeView2.GetNodeAt(point.X, point.Y);
-            _treeNode = (FolderNode)test;
+            TreeNode nodeAtPoint = treeView2.GetNodeAt(point.X, point.Y);
+            _treeNode = (FolderNode)nodeAtPoint;
 
-            if (test != null)
+            if (nodeAtPoint != null)
             {
                 // A child node's path is resolved through its parent's shell folder. The root node
                 // stands for the desktop.
@@ -638,7 +638,7 @@ namespace IcdAp
                 // last, so it always overrides both.
                 if (CUnitFolder.isFixedDrive(m_strCurrentLocatePath) != 0)
                 {
-                    ((MenuItem)treeView2.ContextMenu.MenuItems[7]).Enabled = true;
+                    treeView2.ContextMenu.MenuItems[7].Enabled = true;
                 }
 
                 if (CUnitFolder.isDrive(m_strCurrentLocatePath) != 0)
@@ -801,10 +801,10 @@ namespace IcdAp
             // it runs.
             m_bTreeViewLock = true;
             m_bUpdatePCSide = true;
-            IntPtr hancle = this.Handle;
+            IntPtr handle = this.Handle;
             // The message is posted, not sent, so the reselect runs after the current event
             // handler returns.
-            PostMessageA((HWND__*)hancle.ToPointer(), 0xB202u, 0, 0);
+            PostMessageA((HWND__*)handle.ToPointer(), 0xB202u, 0, 0);
         }
 
         [DllImport("user32.dll")]
@@ -1193,7 +1193,7 @@ namespace IcdAp
             return 0;
         }
 
-        private int GetLitViewItemByType(System.Windows.Forms.ListView lv, LISTVIEW_ITEM_DEMAND_TYPE type, ArrayList list)
+        private int GetListViewItemByType(System.Windows.Forms.ListView lv, LISTVIEW_ITEM_DEMAND_TYPE type, ArrayList list)
         {
             bool bFlag = true;
 
