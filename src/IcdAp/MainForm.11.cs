@@ -258,20 +258,20 @@ namespace IcdAp
 				// the A-B span visible between them.
 				if (m_bSetABRepeat)
 				{
-					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepA.bmRepA_N, (int)m_SliderCommon.m_stSliderBar.RepA.lNowPoint, 14);
-					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepB.bmRepB_N, (int)m_SliderCommon.m_stSliderBar.RepB.lNowPoint, 14);
-					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.BarM.bmBar_M, 0, 21, (int)m_SliderCommon.m_stSliderBar.RepA.lNowPoint, m_SliderCommon.m_stSliderBar.BarM.nHeight);
+					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepA.bmRepA_N, m_SliderCommon.m_stSliderBar.RepA.lNowPoint, 14);
+					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepB.bmRepB_N, m_SliderCommon.m_stSliderBar.RepB.lNowPoint, 14);
+					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.BarM.bmBar_M, 0, 21, m_SliderCommon.m_stSliderBar.RepA.lNowPoint, m_SliderCommon.m_stSliderBar.BarM.nHeight);
 					// The right segment starts at B's right edge. With lSliderWidth 300, B at 200
 					// and B width 8, it runs from x=208 and is 92 pixels wide.
-					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.BarM.bmBar_M, (int)m_SliderCommon.m_stSliderBar.RepB.nWidth + (int)m_SliderCommon.m_stSliderBar.RepB.lNowPoint, 21, (int)(m_SliderCommon.m_stSliderBar.lSliderWidth - m_SliderCommon.m_stSliderBar.RepB.lNowPoint - m_SliderCommon.m_stSliderBar.RepB.nWidth), m_SliderCommon.m_stSliderBar.BarM.nHeight);
+					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.BarM.bmBar_M, m_SliderCommon.m_stSliderBar.RepB.nWidth + m_SliderCommon.m_stSliderBar.RepB.lNowPoint, 21, m_SliderCommon.m_stSliderBar.lSliderWidth - m_SliderCommon.m_stSliderBar.RepB.lNowPoint - m_SliderCommon.m_stSliderBar.RepB.nWidth, m_SliderCommon.m_stSliderBar.BarM.nHeight);
 				}
 				else
 				{
-					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepA.bmRepA_M, (int)m_SliderCommon.m_stSliderBar.RepA.lNowPoint, 14);
-					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepB.bmRepB_M, (int)m_SliderCommon.m_stSliderBar.RepB.lNowPoint, 14);
+					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepA.bmRepA_M, m_SliderCommon.m_stSliderBar.RepA.lNowPoint, 14);
+					e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.RepB.bmRepB_M, m_SliderCommon.m_stSliderBar.RepB.lNowPoint, 14);
 				}
 
-				e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.SeekNob.bmSeekNob, (int)m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint, 12);
+				e.Graphics.DrawImage(m_SliderCommon.m_stSliderBar.SeekNob.bmSeekNob, m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint, 12);
 			}
 		}
 
@@ -287,7 +287,7 @@ namespace IcdAp
 				case 0:
 					// Moves are relative to the last mouse X, and lMouseDown is updated after
 					// every move, so each event applies only the step since the previous one.
-					int nMoveA = e.X - (int)m_SliderCommon.m_stSliderBar.RepA.lMouseDown;
+					int nMoveA = e.X - m_SliderCommon.m_stSliderBar.RepA.lMouseDown;
 					if (nMoveA < 0)
 					{
 						// Dragging A left stops at x=0 and never moves the knob or B.
@@ -342,11 +342,11 @@ namespace IcdAp
 					break;
 
 				case 1:
-					int nMoveB = e.X - (int)m_SliderCommon.m_stSliderBar.RepB.lMouseDown;
+					int nMoveB = e.X - m_SliderCommon.m_stSliderBar.RepB.lMouseDown;
 					if (nMoveB > 0)
 					{
 						// Dragging B right stops once B's right edge reaches lSliderWidth.
-						if ((int)m_SliderCommon.m_stSliderBar.RepB.nWidth + m_SliderCommon.m_stSliderBar.RepB.lNowPoint + nMoveB > m_SliderCommon.m_stSliderBar.lSliderWidth)
+						if (m_SliderCommon.m_stSliderBar.RepB.nWidth + m_SliderCommon.m_stSliderBar.RepB.lNowPoint + nMoveB > m_SliderCommon.m_stSliderBar.lSliderWidth)
 						{
 							m_SliderCommon.SetRepBPoint(m_SliderCommon.m_stSliderBar, m_SliderCommon.m_stSliderBar.lSliderWidth - m_SliderCommon.m_stSliderBar.RepB.nWidth);
 						}
@@ -399,7 +399,7 @@ namespace IcdAp
 				case 3:
 					// lMouseDown is updated before the bound checks, so a clamped step is dropped
 					// and not carried into the next move.
-					int nMove = e.X - (int)m_SliderCommon.m_stSliderBar.SeekNob.lMouseDown;
+					int nMove = e.X - m_SliderCommon.m_stSliderBar.SeekNob.lMouseDown;
 
 					m_SliderCommon.m_stSliderBar.SeekNob.lMouseDown = e.X;
 
@@ -411,7 +411,7 @@ namespace IcdAp
 					}
 					else
 					{
-						if (m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint + nMove < (int)m_SliderCommon.m_stSliderBar.RepA.nWidth + m_SliderCommon.m_stSliderBar.RepA.lNowPoint)
+						if (m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint + nMove < m_SliderCommon.m_stSliderBar.RepA.nWidth + m_SliderCommon.m_stSliderBar.RepA.lNowPoint)
 						{
 							m_SliderCommon.SetSeekNextRepA(m_SliderCommon.m_stSliderBar);
 						}
@@ -473,7 +473,7 @@ namespace IcdAp
 						// a knob width of 10, the target is 95, and the result still stays between
 						// A and B.
 						nDst = e.X - (m_SliderCommon.m_stSliderBar.SeekNob.nWidth / 2);
-						nDelta = nDst - (int)m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint;
+						nDelta = nDst - m_SliderCommon.m_stSliderBar.SeekNob.lNowPoint;
 
 						if (nDelta < 0)
 						{

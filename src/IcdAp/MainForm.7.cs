@@ -43,7 +43,7 @@ namespace IcdAp
 						strReadOnlyFiles.Add( strVcapeFiles[index] );
 						nReadOnlyCnt++;
 					}
-					String strTmp =(string)strVcapeFiles[index];
+					String strTmp = strVcapeFiles[index];
 					// The ANSI copy is unmanaged memory for Module1.dub. It is released only by
 					// the FreeHGlobal at the end of this pass, so an exception from GetFiles in
 					// between leaves it allocated.
@@ -59,13 +59,13 @@ namespace IcdAp
 						string[] files;
 						// Throws if the path is not an existing directory, and any exception
 						// leaves this method with the counters partly filled.
-						files = System.IO.Directory.GetFiles( (string)strVcapeFiles[index], strFilterAll );
+						files = System.IO.Directory.GetFiles( strVcapeFiles[index], strFilterAll );
 						if( 0 < files.Length )
 						{	// フォルダ内にファイルがあれば
 							int i;
 							for(i = 0; i < files.Length; i++ )
 							{
-								string fileTmp = (string)files[i];
+								string fileTmp = files[i];
 								if( IsReadOnlyFile( fileTmp ) != 0 )
 								{	// Readonly属性のファイルを検出
 									strReadOnlyFiles.Add( fileTmp );
@@ -99,7 +99,7 @@ namespace IcdAp
 							int i = 0;
 							for(; i < ddirs.Length; i++ )
 							{
-								dirsTmp = (string)ddirs[i];
+								dirsTmp = ddirs[i];
 								if( IsReadOnlyFile( dirsTmp ) != 0 )
 								{	// Readonly属性のディレクトリを検出
 									// This adds the parent directory from strDirFiles, not the
@@ -108,19 +108,19 @@ namespace IcdAp
 									strReadOnlyFiles.Add( strDirFiles[index] );
 									nReadOnlyCnt++;
 								}
-								String strTmp = (string)ddirs[i];
+								String strTmp = ddirs[i];
 								IntPtr strPointer = Runtime.Marshal.StringToHGlobalAnsi(strTmp);
 
 								if( Module1.dub( cVsc, strPointer ) != 0 )
 								{
 									string[] files;
-									files = System.IO.Directory.GetFiles( (string)ddirs[i], strFilterAll );
+									files = System.IO.Directory.GetFiles( ddirs[i], strFilterAll );
 									int j=0;
 									if( 0 < files.Length )
 									{	// フォルダ内にファイルがあれば
 										for(; j<files.Length; j++ )
 										{
-											string fileTmp = (string)files[j];
+											string fileTmp = files[j];
 											if( IsReadOnlyFile( fileTmp ) != 0 )
 											{	// Readonly属性のファイルを検出
 												strReadOnlyFiles.Add( fileTmp );
@@ -189,7 +189,7 @@ namespace IcdAp
 						nReadOnlyCnt++;
 					}
 					string[] files;
-					files = System.IO.Directory.GetFiles( (string)strVcapeFiles[index], strFilterAll );
+					files = System.IO.Directory.GetFiles( strVcapeFiles[index], strFilterAll );
 					// Directory.GetFiles returns an array, possibly empty, and never null, so this
 					// test always passes.
 					if( null != files )
@@ -197,7 +197,7 @@ namespace IcdAp
 						int i;
 						for(i=0; i<files.Length;i++ )
 						{
-							string fileTmp = (string)files[i];
+							string fileTmp = files[i];
 							if( IsReadOnlyFile( fileTmp ) != 0 )
 							{	// Readonly属性のファイルを検出
 								strReadOnlyFiles.Add( fileTmp );
@@ -278,7 +278,7 @@ namespace IcdAp
 						if( null != m_lblMemoryTime[i] )
 						{
 							this.panel12.Controls.Remove( m_lblMemoryTime[i] );
-							((Component)m_lblMemoryTime[i]).Dispose();
+							m_lblMemoryTime[i].Dispose();
 						}
 					}
 				}

@@ -108,7 +108,7 @@ namespace IcdAp
 				this.m_SliderCommon.SetRepAPoint(this.m_SliderCommon.m_stSliderBar, 0);
 				// B sits flush with the right end: with a 400-wide bar and a 10-wide B marker it
 				// goes to 390.
-				this.m_SliderCommon.SetRepBPoint(this.m_SliderCommon.m_stSliderBar, (int)this.m_SliderCommon.m_stSliderBar.lSliderWidth - this.m_SliderCommon.m_stSliderBar.RepB.nWidth);
+				this.m_SliderCommon.SetRepBPoint(this.m_SliderCommon.m_stSliderBar, this.m_SliderCommon.m_stSliderBar.lSliderWidth - this.m_SliderCommon.m_stSliderBar.RepB.nWidth);
 				this.button17.Enabled = false;
 				this.button18.Enabled = false;
 				this.button17.ImageIndex = 5;
@@ -122,7 +122,7 @@ namespace IcdAp
 		public void InitABRepeatPosition()
 		{
 			this.m_SliderCommon.SetRepAPoint(this.m_SliderCommon.m_stSliderBar, 0);
-			this.m_SliderCommon.SetRepBPoint(this.m_SliderCommon.m_stSliderBar, (int)this.m_SliderCommon.m_stSliderBar.lSliderWidth - this.m_SliderCommon.m_stSliderBar.RepB.nWidth);
+			this.m_SliderCommon.SetRepBPoint(this.m_SliderCommon.m_stSliderBar, this.m_SliderCommon.m_stSliderBar.lSliderWidth - this.m_SliderCommon.m_stSliderBar.RepB.nWidth);
 			// Puts the seek point just past marker A's right edge.
 			this.m_SliderCommon.SetSeekPoint(this.m_SliderCommon.m_stSliderBar, this.m_SliderCommon.m_stSliderBar.RepA.nWidth + this.m_SliderCommon.m_stSliderBar.RepA.lNowPoint);
 			this.SetABRepeat();
