@@ -1058,8 +1058,7 @@ namespace IcdAp
 				// (0,0) relative to listView3 when nothing is selected.
 				if(listView3.SelectedItems.Count != 0)
 				{
-					Point point = m_lstUtil.GetSelectedItemPosition(listView3);
-					pointListView = point;
+					pointListView = m_lstUtil.GetSelectedItemPosition(listView3);
 					ShowContextMenu_DeviceFolder(pointListView);
 				}
 				else
@@ -1109,8 +1108,7 @@ namespace IcdAp
 				if(listView1.SelectedItems.Count != 0)
 				{
 					Point pointListView = new Point();
-					Point point = m_lstUtil.GetSelectedItemPosition(listView1);
-					pointListView = point;
+					pointListView = m_lstUtil.GetSelectedItemPosition(listView1);
 					ShowContextMenu_DeviceFile(pointListView);
 					listView1.ContextMenu.Show(listView1, pointListView);
 				}
@@ -1166,8 +1164,7 @@ namespace IcdAp
 				// commands.
 				if(listView2.SelectedItems.Count != 0)
 				{
-					Point point = m_lstUtil.GetSelectedItemPosition(listView2);
-					pointListView = point;
+					pointListView = m_lstUtil.GetSelectedItemPosition(listView2);
 					ShowContextMenu_PCFile(pointListView);
 				}
 				else
