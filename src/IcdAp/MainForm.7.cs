@@ -623,7 +623,7 @@ namespace IcdAp
 
 		private int AddButton_Click(object sender, EventArgs e)
 		{
-			AddDevice( true, (DEVICE_ADD_TYPE)2, -1 );
+			AddDevice( true, DEVICE_ADD_TYPE.FOLDER_ADD, -1 );
 			return 0;
 		}
 
