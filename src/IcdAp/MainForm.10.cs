@@ -14,7 +14,7 @@ namespace IcdAp
 		/// </summary>
 		private void menuItem15_Click(object sender, System.EventArgs e)
 		{
-			PCFoderMenu_Click(sender, e);
+			PCFolderMenu_Click(sender, e);
 		}
 
 		private void menuItem16_Click(object sender, System.EventArgs e)

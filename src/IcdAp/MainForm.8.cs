@@ -706,14 +706,14 @@ namespace IcdAp
 
 		}	// private int DeviceFileList_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 
-		private int PCFoderMenu_Click(object sender, System.EventArgs e)
+		private int PCFolderMenu_Click(object sender, System.EventArgs e)
 		{
 			// The new folder is created under the folder that was searched, not the one that was
 			// current before.
 			m_strCurrentLocatePath = m_strCurrentSearchPath;		// 探索されたフォルダをカレントに
 			CreatePCNewFolder();
 			return 0;
-		}	// private int PCFoderMenu_Click(object sender, System.EventArgs e)
+		}	// private int PCFolderMenu_Click(object sender, System.EventArgs e)
 
 		/// <summary>
 		/// 使用されているリソースに後処理を実行します。
