@@ -749,12 +749,12 @@ namespace IcdAp
 			m_SliderCommon = new CSliderCommon(pnlSliderBar.Width, 0);
 		}
 
-		public void SetDisplayFileName( string strFileName, bool nFileDelete )
+		public void SetDisplayFileName( string strFileName, bool bFileDelete )
 		{
 			m_InsertMode	= true;				// 音声編集挿入モード
 			m_DivideFlg		= true;				// 分割フラグON
 
-			if( !nFileDelete )
+			if( !bFileDelete )
 			{
 				// The combine index only advances when the file is kept.
 				m_nCombineIndex++;
@@ -762,13 +762,13 @@ namespace IcdAp
 			m_fileNames.Clear();
 			m_fileNames.Add( strFileName ) ;
 		}
-		public bool IsNoPictureBookmark( string pstrFilePaht )
+		public bool IsNoPictureBookmark( string pstrFilePath )
 		{
 			// A file that exists counts as having a picture, even if its path ends in a backslash.
 			// Only after that do an empty path or a trailing backslash count as no picture.
-			if( System.IO.File.Exists( pstrFilePaht ) == true ){ return false; }
-			if( pstrFilePaht.Length <= 0 ){ return true; }
-			if( pstrFilePaht[pstrFilePaht.Length - 1] == '\\' ){ return true; }
+			if( System.IO.File.Exists( pstrFilePath ) == true ){ return false; }
+			if( pstrFilePath.Length <= 0 ){ return true; }
+			if( pstrFilePath[pstrFilePath.Length - 1] == '\\' ){ return true; }
 
 			return false;
 		}
@@ -854,11 +854,11 @@ namespace IcdAp
 						}
 						else
 						{	// 親フォルダが無い場合
-							System.Windows.Forms.TreeNode tmptreeView = treeView2.SelectedNode;
+							System.Windows.Forms.TreeNode tmpSelectedNode = treeView2.SelectedNode;
 
 							// パスが再選択状態になるように一度消してから再度選択させる。
 							treeView2.SelectedNode = null;
-							treeView2.SelectedNode = tmptreeView;
+							treeView2.SelectedNode = tmpSelectedNode;
 
 						}
 					}
