@@ -629,10 +629,10 @@ namespace IcdAp
 
 		/// <summary>
 		/// Starts a drag from list lv (1 device, 2 PC, 3 device folders) using the format named by
-		/// resource str. A right-button drag returns -1, and a PC drag is refused while Copy is
-		/// disabled. Any other lv does nothing but still returns 0.
+		/// resource strFormatKey. A right-button drag returns -1, and a PC drag is refused while Copy
+		/// is disabled. Any other lv does nothing but still returns 0.
 		/// </summary>
-		private int ListView_ItemDrag(object sender, ItemDragEventArgs e, string str, int lv)
+		private int ListView_ItemDrag(object sender, ItemDragEventArgs e, string strFormatKey, int lv)
 		{
 			if( e.Button == System.Windows.Forms.MouseButtons.Right )
 			{
@@ -640,7 +640,7 @@ namespace IcdAp
 			}
 
 			DataObject dragData = new DataObject(
-				DataFormats.GetFormat(GetStringResource(str)).Name, e.Item);
+				DataFormats.GetFormat(GetStringResource(strFormatKey)).Name, e.Item);
 
 			if( lv == 1 )
 			{
@@ -849,25 +849,25 @@ namespace IcdAp
 		/// gives 3600000+120000+3000 = 3723000. An empty string gives 0. Fewer than three parts
 		/// throws an index error, and non-numeric parts throw a format error.
 		/// </summary>
-		private int SetDivideDuration(DivideForm F, string strDuration)
+		private int SetDivideDuration(DivideForm divideForm, string strDuration)
 		{
 			if(strDuration.Equals(string.Empty))
 			{
-				F.SetDivideFileDuration(0);
+				divideForm.SetDivideFileDuration(0);
 			}
 			else
 			{
-				string[] str;
+				string[] strParts;
 				int duration, hour, min;
 
-				char[] param = ConvertTool.GetString("STR_DELIMITER_COLON").ToCharArray();
-				str = strDuration.Split(param);
+				char[] delimiters = ConvertTool.GetString("STR_DELIMITER_COLON").ToCharArray();
+				strParts = strDuration.Split(delimiters);
 				
 				// An int holds values up to about 596 hours here before it overflows.
-				hour = Convert.ToInt32(str[0])*1000*60*60;		// 時間を収録時間に
-				min = Convert.ToInt32(str[1])*1000*60;	// 分を収録時間に
-				duration = Convert.ToInt32(str[2])*1000 + min + hour;	// 秒を加えて収録時間に
-				F.SetDivideFileDuration(duration);
+				hour = Convert.ToInt32(strParts[0])*1000*60*60;		// 時間を収録時間に
+				min = Convert.ToInt32(strParts[1])*1000*60;	// 分を収録時間に
+				duration = Convert.ToInt32(strParts[2])*1000 + min + hour;	// 秒を加えて収録時間に
+				divideForm.SetDivideFileDuration(duration);
 			}
 			return 0;
 		}
@@ -1024,17 +1024,17 @@ namespace IcdAp
 
 			// マイドキュメントを選択した場合にツールバーボタンを消す
 			String mydoc = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-			String strSelectIt;
-			ListViewItem mylvp;	
+			String strItemPath;
+			ListViewItem item;	
 			for( i = 0; i < this.listView2.SelectedItems.Count; ++i )
 			{
-				mylvp = listView2.SelectedItems[i];
-				if( mylvp != null )
+				item = listView2.SelectedItems[i];
+				if( item != null )
 				{
-					strSelectIt = CListUtil.GetPathFromPCFileList( listView2, mylvp.Index);
+					strItemPath = CListUtil.GetPathFromPCFileList( listView2, item.Index);
 					// Delete, mail and recognition are refused for drives and for the personal
 					// documents folder itself.
-					if ( (CUnitFolder.isDrive(strSelectIt) == 0) || (mydoc.Equals( strSelectIt )) )
+					if ( (CUnitFolder.isDrive(strItemPath) == 0) || (mydoc.Equals( strItemPath )) )
 					{
 						m_tbtnMainDelete.Enabled = false;
 						m_tbtnMainMail.Enabled = false;
