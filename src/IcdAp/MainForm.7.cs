@@ -43,7 +43,7 @@ namespace IcdAp
 						strReadOnlyFiles.Add( strVcapeFiles[index] );
 						nReadOnlyCnt++;
 					}
-					String strTmp =(string)strVcapeFiles[index];
+					String strTmp = strVcapeFiles[index];
 					// The ANSI copy is unmanaged memory for Module1.dub. It is released only by
 					// the FreeHGlobal at the end of this pass, so an exception from GetFiles in
 					// between leaves it allocated.
@@ -59,13 +59,13 @@ namespace IcdAp
 						string[] files;
 						// Throws if the path is not an existing directory, and any exception
 						// leaves this method with the counters partly filled.
-						files = System.IO.Directory.GetFiles( (string)strVcapeFiles[index], strFilterAll );
+						files = System.IO.Directory.GetFiles( strVcapeFiles[index], strFilterAll );
 						if( 0 < files.Length )
 						{	// フォルダ内にファイルがあれば
 							int i;
 							for(i = 0; i < files.Length; i++ )
 							{
-								string fileTmp = (string)files[i];
+								string fileTmp = files[i];
 								if( IsReadOnlyFile( fileTmp ) != 0 )
 								{	// Readonly属性のファイルを検出
 									strReadOnlyFiles.Add( fileTmp );
@@ -99,7 +99,7 @@ namespace IcdAp
 							int i = 0;
 							for(; i < ddirs.Length; i++ )
 							{
-								dirsTmp = (string)ddirs[i];
+								dirsTmp = ddirs[i];
 								if( IsReadOnlyFile( dirsTmp ) != 0 )
 								{	// Readonly属性のディレクトリを検出
 									// This adds the parent directory from strDirFiles, not the
@@ -108,19 +108,19 @@ namespace IcdAp
 									strReadOnlyFiles.Add( strDirFiles[index] );
 									nReadOnlyCnt++;
 								}
-								String strTmp = (string)ddirs[i];
+								String strTmp = ddirs[i];
 								IntPtr strPointer = Runtime.Marshal.StringToHGlobalAnsi(strTmp);
 
 								if( Module1.dub( cVsc, strPointer ) != 0 )
 								{
 									string[] files;
-									files = System.IO.Directory.GetFiles( (string)ddirs[i], strFilterAll );
+									files = System.IO.Directory.GetFiles( ddirs[i], strFilterAll );
 									int j=0;
 									if( 0 < files.Length )
 									{	// フォルダ内にファイルがあれば
 										for(; j<files.Length; j++ )
 										{
-											string fileTmp = (string)files[j];
+											string fileTmp = files[j];
 											if( IsReadOnlyFile( fileTmp ) != 0 )
 											{	// Readonly属性のファイルを検出
 												strReadOnlyFiles.Add( fileTmp );
@@ -189,7 +189,7 @@ namespace IcdAp
 						nReadOnlyCnt++;
 					}
 					string[] files;
-					files = System.IO.Directory.GetFiles( (string)strVcapeFiles[index], strFilterAll );
+					files = System.IO.Directory.GetFiles( strVcapeFiles[index], strFilterAll );
 					// Directory.GetFiles returns an array, possibly empty, and never null, so this
 					// test always passes.
 					if( null != files )
@@ -197,7 +197,7 @@ namespace IcdAp
 						int i;
 						for(i=0; i<files.Length;i++ )
 						{
-							string fileTmp = (string)files[i];
+							string fileTmp = files[i];
 							if( IsReadOnlyFile( fileTmp ) != 0 )
 							{	// Readonly属性のファイルを検出
 								strReadOnlyFiles.Add( fileTmp );
@@ -278,7 +278,7 @@ namespace IcdAp
 						if( null != m_lblMemoryTime[i] )
 						{
 							this.panel12.Controls.Remove( m_lblMemoryTime[i] );
-							((Component)m_lblMemoryTime[i]).Dispose();
+							m_lblMemoryTime[i].Dispose();
 						}
 					}
 				}
@@ -623,16 +623,16 @@ namespace IcdAp
 
 		private int AddButton_Click(object sender, EventArgs e)
 		{
-			AddDevice( true, (DEVICE_ADD_TYPE)2, -1 );
+			AddDevice( true, DEVICE_ADD_TYPE.FOLDER_ADD, -1 );
 			return 0;
 		}
 
 		/// <summary>
 		/// Starts a drag from list lv (1 device, 2 PC, 3 device folders) using the format named by
-		/// resource str. A right-button drag returns -1, and a PC drag is refused while Copy is
-		/// disabled. Any other lv does nothing but still returns 0.
+		/// resource strFormatKey. A right-button drag returns -1, and a PC drag is refused while Copy
+		/// is disabled. Any other lv does nothing but still returns 0.
 		/// </summary>
-		private int ListView_ItemDrag(object sender, ItemDragEventArgs e, string str, int lv)
+		private int ListView_ItemDrag(object sender, ItemDragEventArgs e, string strFormatKey, int lv)
 		{
 			if( e.Button == System.Windows.Forms.MouseButtons.Right )
 			{
@@ -640,7 +640,7 @@ namespace IcdAp
 			}
 
 			DataObject dragData = new DataObject(
-				DataFormats.GetFormat(GetStringResource(str)).Name, e.Item);
+				DataFormats.GetFormat(GetStringResource(strFormatKey)).Name, e.Item);
 
 			if( lv == 1 )
 			{
@@ -849,25 +849,25 @@ namespace IcdAp
 		/// gives 3600000+120000+3000 = 3723000. An empty string gives 0. Fewer than three parts
 		/// throws an index error, and non-numeric parts throw a format error.
 		/// </summary>
-		private int SetDivideDuration(DivideForm F, string strDuration)
+		private int SetDivideDuration(DivideForm divideForm, string strDuration)
 		{
 			if(strDuration.Equals(string.Empty))
 			{
-				F.SetDivideFileDuration(0);
+				divideForm.SetDivideFileDuration(0);
 			}
 			else
 			{
-				string[] str;
+				string[] strParts;
 				int duration, hour, min;
 
-				char[] param = ConvertTool.GetString("STR_DELIMITER_COLON").ToCharArray();
-				str = strDuration.Split(param);
+				char[] delimiters = ConvertTool.GetString("STR_DELIMITER_COLON").ToCharArray();
+				strParts = strDuration.Split(delimiters);
 				
 				// An int holds values up to about 596 hours here before it overflows.
-				hour = Convert.ToInt32(str[0])*1000*60*60;		// 時間を収録時間に
-				min = Convert.ToInt32(str[1])*1000*60;	// 分を収録時間に
-				duration = Convert.ToInt32(str[2])*1000 + min + hour;	// 秒を加えて収録時間に
-				F.SetDivideFileDuration(duration);
+				hour = Convert.ToInt32(strParts[0])*1000*60*60;		// 時間を収録時間に
+				min = Convert.ToInt32(strParts[1])*1000*60;	// 分を収録時間に
+				duration = Convert.ToInt32(strParts[2])*1000 + min + hour;	// 秒を加えて収録時間に
+				divideForm.SetDivideFileDuration(duration);
 			}
 			return 0;
 		}
@@ -1024,17 +1024,17 @@ namespace IcdAp
 
 			// マイドキュメントを選択した場合にツールバーボタンを消す
 			String mydoc = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-			String strSelectIt;
-			ListViewItem mylvp;	
+			String strItemPath;
+			ListViewItem item;	
 			for( i = 0; i < this.listView2.SelectedItems.Count; ++i )
 			{
-				mylvp = listView2.SelectedItems[i];
-				if( mylvp != null )
+				item = listView2.SelectedItems[i];
+				if( item != null )
 				{
-					strSelectIt = CListUtil.GetPathFromPCFileList( listView2, mylvp.Index);
+					strItemPath = CListUtil.GetPathFromPCFileList( listView2, item.Index);
 					// Delete, mail and recognition are refused for drives and for the personal
 					// documents folder itself.
-					if ( (CUnitFolder.isDrive(strSelectIt) == 0) || (mydoc.Equals( strSelectIt )) )
+					if ( (CUnitFolder.isDrive(strItemPath) == 0) || (mydoc.Equals( strItemPath )) )
 					{
 						m_tbtnMainDelete.Enabled = false;
 						m_tbtnMainMail.Enabled = false;
