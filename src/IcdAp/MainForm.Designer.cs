@@ -517,12 +517,12 @@ namespace IcdAp
 		{
 			try
 			{
-				bool flag = false;
-				bool flag2 = false;
-				bool flag3 = false;
-				bool flag4 = false;
-				bool flag5 = false;
-				bool flag6 = false;
+				bool bFocusedDeviceFolder = false;
+				bool bSelectedDeviceFolder = false;
+				bool bFocusedDeviceFile = false;
+				bool bSelectedDeviceFile = false;
+				bool bFocusedPCFolder = false;
+				bool bFocusedPCFile = false;
 				if (this.IsSelectedDevice() && this.m_pIadManager.CanCreateNewFolder() == 0)
 				{
 					this.m_miFile_ICDFolder.Enabled = true;
@@ -536,15 +536,15 @@ namespace IcdAp
 				this.m_miFile_ChangeFileName.Enabled = false;
 				this.m_miFile_Mail.Enabled = false;
 				this.m_miFile_VoiceRecognition.Enabled = false;
-				flag = this.IsFocusedDeviceFolderList();
-				flag2 = this.IsSelectedDeviceFolderList();
-				flag3 = this.IsFocusedDeviceFileList();
-				flag4 = this.IsSelectedDeviceFileList();
-				flag5 = this.IsFocusedPCFolderTree();
-				flag6 = this.IsFocusedPCFileList();
-				if (flag)
+				bFocusedDeviceFolder = this.IsFocusedDeviceFolderList();
+				bSelectedDeviceFolder = this.IsSelectedDeviceFolderList();
+				bFocusedDeviceFile = this.IsFocusedDeviceFileList();
+				bSelectedDeviceFile = this.IsSelectedDeviceFileList();
+				bFocusedPCFolder = this.IsFocusedPCFolderTree();
+				bFocusedPCFile = this.IsFocusedPCFileList();
+				if (bFocusedDeviceFolder)
 				{
-					if (flag2)
+					if (bSelectedDeviceFolder)
 					{
 						if (this.m_pIadManager.CanDeleteFolders() == 0)
 						{
@@ -552,9 +552,9 @@ namespace IcdAp
 						}
 					}
 				}
-				else if (flag3)
+				else if (bFocusedDeviceFile)
 				{
-					if (flag4)
+					if (bSelectedDeviceFile)
 					{
 						this.m_miFile_Delete.Enabled = true;
 						if (this.listView1.SelectedItems.Count == 1)
@@ -567,11 +567,11 @@ namespace IcdAp
 						}
 					}
 				}
-				else if (flag5)
+				else if (bFocusedPCFolder)
 				{
 					this.MenuFilePCFolder();
 				}
-				else if (flag6)
+				else if (bFocusedPCFile)
 				{
 					this.MenuFilePCFile();
 				}
@@ -775,30 +775,30 @@ namespace IcdAp
 		private void ShowContextMenu_ICDSort(Point pt)
 		{
 			ContextMenu contextMenu = new ContextMenu();
-			MenuItem menuItem = this.m_miICD_Reversely.CloneMenu();
-			MenuItem menuItem2 = this.m_miICD_UserName.CloneMenu();
-			MenuItem menuItem3 = this.m_miICD_MsgName.CloneMenu();
-			MenuItem menu = this.m_miICD_RecDate.CloneMenu();
-			MenuItem menu2 = this.m_miICD_Length.CloneMenu();
+			MenuItem menuReversely = this.m_miICD_Reversely.CloneMenu();
+			MenuItem menuUserName = this.m_miICD_UserName.CloneMenu();
+			MenuItem menuMsgName = this.m_miICD_MsgName.CloneMenu();
+			MenuItem menuRecDate = this.m_miICD_RecDate.CloneMenu();
+			MenuItem menuLength = this.m_miICD_Length.CloneMenu();
 			MenuItem[] items = new MenuItem[]
 			{
-				menuItem,
-				menuItem2,
-				menuItem3,
-				menu,
-				menu2
+				menuReversely,
+				menuUserName,
+				menuMsgName,
+				menuRecDate,
+				menuLength
 			};
 			contextMenu.MenuItems.AddRange(items);
-			bool flag = false;
+			bool bDevice = false;
 			if (this.IsSelectedDevice())
 			{
-				flag = true;
+				bDevice = true;
 			}
-			menuItem.Enabled = flag;
-			menuItem2.Enabled = flag;
-			menuItem3.Enabled = flag;
-			menu.Enabled = flag;
-			menu2.Enabled = flag;
+			menuReversely.Enabled = bDevice;
+			menuUserName.Enabled = bDevice;
+			menuMsgName.Enabled = bDevice;
+			menuRecDate.Enabled = bDevice;
+			menuLength.Enabled = bDevice;
 			contextMenu.Show(this, pt);
 		}
 
