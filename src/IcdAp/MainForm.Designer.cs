@@ -139,8 +139,7 @@ namespace IcdAp
 		{
 			Point location = this.panel6.Location;
 			Point point = this.button15.Location;
-			Point point2 = this.button15.Location;
-			Point pt = new Point(point2.X, this.button15.Height + point.Y + location.Y);
+			Point pt = new Point(point.X, this.button15.Height + point.Y + location.Y);
 			this.ShowContextMenu_PlaySpeed(pt);
 			return 0;
 		}
@@ -481,8 +480,7 @@ namespace IcdAp
 				this.m_strCurrentLocatePath = this.m_strCurrentSearchPath;
 				this.m_treeCurrent = (this.treeView2.SelectedNode as FolderNode);
 				Rectangle bounds = this.treeView2.SelectedNode.Bounds;
-				Rectangle rectangle = bounds;
-				Point pt = new Point(rectangle.X, rectangle.Y + 8);
+				Point pt = new Point(bounds.X, bounds.Y + 8);
 				this.SetTreeViewContextEnable(pt);
 				this.treeView2.ContextMenu.Show(this.treeView2, pt);
 			}
@@ -751,22 +749,15 @@ namespace IcdAp
 		private void ShowContextMenu_PCArrangeIcons(Point pt)
 		{
 			ContextMenu contextMenu = new ContextMenu();
-			MenuItem menuItem = this.m_miPC_FileName.CloneMenu();
-			MenuItem menuItem2 = this.m_miPC_UserName.CloneMenu();
-			MenuItem menuItem3 = this.m_miPC_MsgName.CloneMenu();
-			MenuItem menuItem4 = this.m_miPC_RecDate.CloneMenu();
-			MenuItem menu = this.m_miPC_Length.CloneMenu();
-			MenuItem menuItem5 = this.m_miPC_Format.CloneMenu();
-			MenuItem menuItem6 = this.m_miPC_Size.CloneMenu();
 			MenuItem[] items = new MenuItem[]
 			{
-				menuItem,
-				menuItem2,
-				menuItem3,
-				menuItem4,
-				menu,
-				menuItem5,
-				menuItem6
+				this.m_miPC_FileName.CloneMenu(),
+				this.m_miPC_UserName.CloneMenu(),
+				this.m_miPC_MsgName.CloneMenu(),
+				this.m_miPC_RecDate.CloneMenu(),
+				this.m_miPC_Length.CloneMenu(),
+				this.m_miPC_Format.CloneMenu(),
+				this.m_miPC_Size.CloneMenu()
 			};
 			contextMenu.MenuItems.AddRange(items);
 			contextMenu.Show(this, pt);
@@ -805,16 +796,12 @@ namespace IcdAp
 		private void ShowContextMenu_PlaySpeed(Point pt)
 		{
 			ContextMenu contextMenu = new ContextMenu();
-			MenuItem menuItem = this.m_miPlayer_Speed1.CloneMenu();
-			MenuItem menuItem2 = this.m_miPlayer_Speed3.CloneMenu();
-			MenuItem menu = this.m_miPlayer_Speed5.CloneMenu();
-			MenuItem menu2 = this.m_miPlayer_Speed7.CloneMenu();
 			MenuItem[] items = new MenuItem[]
 			{
-				menuItem,
-				menuItem2,
-				menu,
-				menu2
+				this.m_miPlayer_Speed1.CloneMenu(),
+				this.m_miPlayer_Speed3.CloneMenu(),
+				this.m_miPlayer_Speed5.CloneMenu(),
+				this.m_miPlayer_Speed7.CloneMenu()
 			};
 			contextMenu.MenuItems.AddRange(items);
 			contextMenu.Show(this, pt);
