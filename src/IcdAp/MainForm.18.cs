@@ -601,7 +601,7 @@ namespace IcdAp
 				return;
 			}
 			DrawInformation(TimeToString(lPos), (short)DRAW_TYPE.DRAW_NOW);
-			if (m_SliderCommon.GetMouseDownFlag() != 4)
+			if (m_SliderCommon.GetMouseDownFlag() != (int)SLIDER_BAR_MOUSE_EVENT.SLIDER_BAR_MOUSE_EVENT_NOTHING)
 			{
 				return;
 			}
