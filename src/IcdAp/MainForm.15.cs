@@ -62,14 +62,14 @@ namespace IcdAp
 		//--------------------------
 		// 録音機の表示の可否
 		//--------------------------
-		private void EnableDeviceView(bool b)
+		private void EnableDeviceView(bool bEnable)
 		{
-			m_bDevViewEnable = b;
-			listView1.Enabled = b;
-			listView3.Enabled = b;
-			m_toolBarDevice.Enabled = b;
+			m_bDevViewEnable = bEnable;
+			listView1.Enabled = bEnable;
+			listView3.Enabled = bEnable;
+			m_toolBarDevice.Enabled = bEnable;
 
-			if (!b)
+			if (!bEnable)
 			{
 				// 初期化中はまだ大アイコンのイメージリストが無いので一覧だけ消す
 				listView3.Items.Clear();
@@ -107,10 +107,10 @@ namespace IcdAp
 		//--------------------------
 		// 接続中の録音機の状態を取り直す
 		//--------------------------
-		private void GetDevicePathNowConnecting(bool b)
+		private void GetDevicePathNowConnecting(bool bRefresh)
 		{
 			m_pIadManager.GetState();
-			if (b)
+			if (bRefresh)
 			{
 				RefreshDeviceView();
 			}
