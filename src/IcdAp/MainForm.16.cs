@@ -81,12 +81,12 @@ namespace IcdAp
 		}
 
 		//--------------------------
-		// 録音機の状態が変わった：PC側を表示し直す (b：ファイルも)
+		// 録音機の状態が変わった：PC側を表示し直す (bRefreshFiles：ファイルも)
 		//--------------------------
-		private void UpdatePCSide(bool b)
+		private void UpdatePCSide(bool bRefreshFiles)
 		{
 			m_PCFolderView.RefreshPCFolderView(true);
-			if (b)
+			if (bRefreshFiles)
 			{
 				RefreshPCFileView();
 			}
