@@ -218,13 +218,13 @@ namespace IcdAp
 		//--------------------------
 		// 録音機の用件ひとつ (一覧の行、PCへ保存するファイル名の部品)
 		//--------------------------
-		private ICD_MESSAGE_INFO_t GetDeviceMessageInfo(short nFolderNo, short i, string strPath)
+		private ICD_MESSAGE_INFO_t GetDeviceMessageInfo(short nFolderNo, short nMessageNo, string strPath)
 		{
 			ICD_MESSAGE_INFO_t info = new ICD_MESSAGE_INFO_t();
 
-			info.nMessageNo = i;
-			info.szUserName = m_pIadManager.GetMessageInfo(nFolderNo, i, ".user");
-			info.szTitle = m_pIadManager.GetMessageInfo(nFolderNo, i, ".title");
+			info.nMessageNo = nMessageNo;
+			info.szUserName = m_pIadManager.GetMessageInfo(nFolderNo, nMessageNo, ".user");
+			info.szTitle = m_pIadManager.GetMessageInfo(nFolderNo, nMessageNo, ".title");
 			info.szRecDate = File.GetLastWriteTime(strPath).ToString();
 			int nRate = 0, nAlign = 0, nSize = 0;
 			bool bWave = ConvertTool.GetWaveFormat(strPath, ref nRate, ref nAlign, ref nSize);
