@@ -62,14 +62,14 @@ namespace IcdAp
 		//--------------------------
 		// 録音機の表示の可否
 		//--------------------------
-		private void EnableDeviceView(bool b)
+		private void EnableDeviceView(bool bEnable)
 		{
-			m_bDevViewEnable = b;
-			listView1.Enabled = b;
-			listView3.Enabled = b;
-			m_toolBarDevice.Enabled = b;
+			m_bDevViewEnable = bEnable;
+			listView1.Enabled = bEnable;
+			listView3.Enabled = bEnable;
+			m_toolBarDevice.Enabled = bEnable;
 
-			if (!b)
+			if (!bEnable)
 			{
 				// 初期化中はまだ大アイコンのイメージリストが無いので一覧だけ消す
 				listView3.Items.Clear();
@@ -107,10 +107,10 @@ namespace IcdAp
 		//--------------------------
 		// 接続中の録音機の状態を取り直す
 		//--------------------------
-		private void GetDevicePathNowConnecting(bool b)
+		private void GetDevicePathNowConnecting(bool bRefresh)
 		{
 			m_pIadManager.GetState();
-			if (b)
+			if (bRefresh)
 			{
 				RefreshDeviceView();
 			}
@@ -218,13 +218,13 @@ namespace IcdAp
 		//--------------------------
 		// 録音機の用件ひとつ (一覧の行、PCへ保存するファイル名の部品)
 		//--------------------------
-		private ICD_MESSAGE_INFO_t GetDeviceMessageInfo(short nFolderNo, short i, string strPath)
+		private ICD_MESSAGE_INFO_t GetDeviceMessageInfo(short nFolderNo, short nMessageNo, string strPath)
 		{
 			ICD_MESSAGE_INFO_t info = new ICD_MESSAGE_INFO_t();
 
-			info.nMessageNo = i;
-			info.szUserName = m_pIadManager.GetMessageInfo(nFolderNo, i, ".user");
-			info.szTitle = m_pIadManager.GetMessageInfo(nFolderNo, i, ".title");
+			info.nMessageNo = nMessageNo;
+			info.szUserName = m_pIadManager.GetMessageInfo(nFolderNo, nMessageNo, ".user");
+			info.szTitle = m_pIadManager.GetMessageInfo(nFolderNo, nMessageNo, ".title");
 			info.szRecDate = File.GetLastWriteTime(strPath).ToString();
 			int nRate = 0, nAlign = 0, nSize = 0;
 			bool bWave = ConvertTool.GetWaveFormat(strPath, ref nRate, ref nAlign, ref nSize);

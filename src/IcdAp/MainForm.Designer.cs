@@ -139,8 +139,7 @@ namespace IcdAp
 		{
 			Point location = this.panel6.Location;
 			Point point = this.button15.Location;
-			Point point2 = this.button15.Location;
-			Point pt = new Point(point2.X, this.button15.Height + point.Y + location.Y);
+			Point pt = new Point(point.X, this.button15.Height + point.Y + location.Y);
 			this.ShowContextMenu_PlaySpeed(pt);
 			return 0;
 		}
@@ -481,8 +480,7 @@ namespace IcdAp
 				this.m_strCurrentLocatePath = this.m_strCurrentSearchPath;
 				this.m_treeCurrent = (this.treeView2.SelectedNode as FolderNode);
 				Rectangle bounds = this.treeView2.SelectedNode.Bounds;
-				Rectangle rectangle = bounds;
-				Point pt = new Point(rectangle.X, rectangle.Y + 8);
+				Point pt = new Point(bounds.X, bounds.Y + 8);
 				this.SetTreeViewContextEnable(pt);
 				this.treeView2.ContextMenu.Show(this.treeView2, pt);
 			}
@@ -517,12 +515,12 @@ namespace IcdAp
 		{
 			try
 			{
-				bool flag = false;
-				bool flag2 = false;
-				bool flag3 = false;
-				bool flag4 = false;
-				bool flag5 = false;
-				bool flag6 = false;
+				bool bFocusedDeviceFolder = false;
+				bool bSelectedDeviceFolder = false;
+				bool bFocusedDeviceFile = false;
+				bool bSelectedDeviceFile = false;
+				bool bFocusedPCFolder = false;
+				bool bFocusedPCFile = false;
 				if (this.IsSelectedDevice() && this.m_pIadManager.CanCreateNewFolder() == 0)
 				{
 					this.m_miFile_ICDFolder.Enabled = true;
@@ -536,15 +534,15 @@ namespace IcdAp
 				this.m_miFile_ChangeFileName.Enabled = false;
 				this.m_miFile_Mail.Enabled = false;
 				this.m_miFile_VoiceRecognition.Enabled = false;
-				flag = this.IsFocusedDeviceFolderList();
-				flag2 = this.IsSelectedDeviceFolderList();
-				flag3 = this.IsFocusedDeviceFileList();
-				flag4 = this.IsSelectedDeviceFileList();
-				flag5 = this.IsFocusedPCFolderTree();
-				flag6 = this.IsFocusedPCFileList();
-				if (flag)
+				bFocusedDeviceFolder = this.IsFocusedDeviceFolderList();
+				bSelectedDeviceFolder = this.IsSelectedDeviceFolderList();
+				bFocusedDeviceFile = this.IsFocusedDeviceFileList();
+				bSelectedDeviceFile = this.IsSelectedDeviceFileList();
+				bFocusedPCFolder = this.IsFocusedPCFolderTree();
+				bFocusedPCFile = this.IsFocusedPCFileList();
+				if (bFocusedDeviceFolder)
 				{
-					if (flag2)
+					if (bSelectedDeviceFolder)
 					{
 						if (this.m_pIadManager.CanDeleteFolders() == 0)
 						{
@@ -552,9 +550,9 @@ namespace IcdAp
 						}
 					}
 				}
-				else if (flag3)
+				else if (bFocusedDeviceFile)
 				{
-					if (flag4)
+					if (bSelectedDeviceFile)
 					{
 						this.m_miFile_Delete.Enabled = true;
 						if (this.listView1.SelectedItems.Count == 1)
@@ -567,11 +565,11 @@ namespace IcdAp
 						}
 					}
 				}
-				else if (flag5)
+				else if (bFocusedPCFolder)
 				{
 					this.MenuFilePCFolder();
 				}
-				else if (flag6)
+				else if (bFocusedPCFile)
 				{
 					this.MenuFilePCFile();
 				}
@@ -751,22 +749,15 @@ namespace IcdAp
 		private void ShowContextMenu_PCArrangeIcons(Point pt)
 		{
 			ContextMenu contextMenu = new ContextMenu();
-			MenuItem menuItem = this.m_miPC_FileName.CloneMenu();
-			MenuItem menuItem2 = this.m_miPC_UserName.CloneMenu();
-			MenuItem menuItem3 = this.m_miPC_MsgName.CloneMenu();
-			MenuItem menuItem4 = this.m_miPC_RecDate.CloneMenu();
-			MenuItem menu = this.m_miPC_Length.CloneMenu();
-			MenuItem menuItem5 = this.m_miPC_Format.CloneMenu();
-			MenuItem menuItem6 = this.m_miPC_Size.CloneMenu();
 			MenuItem[] items = new MenuItem[]
 			{
-				menuItem,
-				menuItem2,
-				menuItem3,
-				menuItem4,
-				menu,
-				menuItem5,
-				menuItem6
+				this.m_miPC_FileName.CloneMenu(),
+				this.m_miPC_UserName.CloneMenu(),
+				this.m_miPC_MsgName.CloneMenu(),
+				this.m_miPC_RecDate.CloneMenu(),
+				this.m_miPC_Length.CloneMenu(),
+				this.m_miPC_Format.CloneMenu(),
+				this.m_miPC_Size.CloneMenu()
 			};
 			contextMenu.MenuItems.AddRange(items);
 			contextMenu.Show(this, pt);
@@ -775,46 +766,42 @@ namespace IcdAp
 		private void ShowContextMenu_ICDSort(Point pt)
 		{
 			ContextMenu contextMenu = new ContextMenu();
-			MenuItem menuItem = this.m_miICD_Reversely.CloneMenu();
-			MenuItem menuItem2 = this.m_miICD_UserName.CloneMenu();
-			MenuItem menuItem3 = this.m_miICD_MsgName.CloneMenu();
-			MenuItem menu = this.m_miICD_RecDate.CloneMenu();
-			MenuItem menu2 = this.m_miICD_Length.CloneMenu();
+			MenuItem menuReversely = this.m_miICD_Reversely.CloneMenu();
+			MenuItem menuUserName = this.m_miICD_UserName.CloneMenu();
+			MenuItem menuMsgName = this.m_miICD_MsgName.CloneMenu();
+			MenuItem menuRecDate = this.m_miICD_RecDate.CloneMenu();
+			MenuItem menuLength = this.m_miICD_Length.CloneMenu();
 			MenuItem[] items = new MenuItem[]
 			{
-				menuItem,
-				menuItem2,
-				menuItem3,
-				menu,
-				menu2
+				menuReversely,
+				menuUserName,
+				menuMsgName,
+				menuRecDate,
+				menuLength
 			};
 			contextMenu.MenuItems.AddRange(items);
-			bool flag = false;
+			bool bDevice = false;
 			if (this.IsSelectedDevice())
 			{
-				flag = true;
+				bDevice = true;
 			}
-			menuItem.Enabled = flag;
-			menuItem2.Enabled = flag;
-			menuItem3.Enabled = flag;
-			menu.Enabled = flag;
-			menu2.Enabled = flag;
+			menuReversely.Enabled = bDevice;
+			menuUserName.Enabled = bDevice;
+			menuMsgName.Enabled = bDevice;
+			menuRecDate.Enabled = bDevice;
+			menuLength.Enabled = bDevice;
 			contextMenu.Show(this, pt);
 		}
 
 		private void ShowContextMenu_PlaySpeed(Point pt)
 		{
 			ContextMenu contextMenu = new ContextMenu();
-			MenuItem menuItem = this.m_miPlayer_Speed1.CloneMenu();
-			MenuItem menuItem2 = this.m_miPlayer_Speed3.CloneMenu();
-			MenuItem menu = this.m_miPlayer_Speed5.CloneMenu();
-			MenuItem menu2 = this.m_miPlayer_Speed7.CloneMenu();
 			MenuItem[] items = new MenuItem[]
 			{
-				menuItem,
-				menuItem2,
-				menu,
-				menu2
+				this.m_miPlayer_Speed1.CloneMenu(),
+				this.m_miPlayer_Speed3.CloneMenu(),
+				this.m_miPlayer_Speed5.CloneMenu(),
+				this.m_miPlayer_Speed7.CloneMenu()
 			};
 			contextMenu.MenuItems.AddRange(items);
 			contextMenu.Show(this, pt);
