@@ -43,22 +43,20 @@ namespace IcdAp
         [return: MarshalAs(UnmanagedType.U1)]
         public bool CancelHotKey(ICDHK_HOTKEY_ID[] nArrID)
         {
-            bool flag = true;
+            bool bCheck = true;
             try
             {
-                bool flag2 = false;
-                ICDHK_HOTKEY_ID[] array = nArrID;
-                for (int i = 0; i < array.Length; i++)
+                bool bFailed = false;
+                for (int i = 0; i < nArrID.Length; i++)
                 {
-                    ICDHK_ERR icdhk_ERR = this.UnregistHotKey(array[i]);
-                    if (icdhk_ERR != ICDHK_ERR.ICDHK_OK)
+                    if (this.UnregistHotKey(nArrID[i]) != ICDHK_ERR.ICDHK_OK)
                     {
-                        flag2 = true;
+                        bFailed = true;
                     }
                 }
-                // flag is always true, so this returns false as soon as any single unregister
+                // bCheck is always true, so this returns false as soon as any single unregister
                 // failed.
-                if (flag == flag2)
+                if (bCheck == bFailed)
                 {
                     return false;
                 }
@@ -79,25 +77,25 @@ namespace IcdAp
         {
             if (null != hWnd)
             {
-                ICDHK_ERR icdhk_ERR = this.CheckId(nId);
-                if (ICDHK_ERR.ICDHK_ID_NG == icdhk_ERR)
+                ICDHK_ERR result = this.CheckId(nId);
+                if (ICDHK_ERR.ICDHK_ID_NG == result)
                 {
                     return ICDHK_ERR.ICDHK_ID_NG;
                 }
-                icdhk_ERR = this.CheckModifiers(nMod);
-                if (ICDHK_ERR.ICDHK_KEY_NG == icdhk_ERR)
+                result = this.CheckModifiers(nMod);
+                if (ICDHK_ERR.ICDHK_KEY_NG == result)
                 {
                     return ICDHK_ERR.ICDHK_KEY_NG;
                 }
                 // A lone key in the 112..123 range arrives in nMod. It is moved into nKey and
                 // registered with no modifier, which is why CheckKey also accepts that range.
-                if (ICDHK_ERR.ICDHK_MOD_NOTIHNG == icdhk_ERR)
+                if (ICDHK_ERR.ICDHK_MOD_NOTIHNG == result)
                 {
                     nKey = nMod;
                     nMod = 0;
                 }
-                icdhk_ERR = this.CheckKey(nKey);
-                if (ICDHK_ERR.ICDHK_KEY_NG == icdhk_ERR)
+                result = this.CheckKey(nKey);
+                if (ICDHK_ERR.ICDHK_KEY_NG == result)
                 {
                     return ICDHK_ERR.ICDHK_KEY_NG;
                 }
@@ -107,7 +105,7 @@ namespace IcdAp
                     Module1.GetLastError();
                     return ICDHK_ERR.ICDHK_REG_NG;
                 }
-                return icdhk_ERR;
+                return result;
             }
             return ICDHK_ERR.ICDHK_REG_NG;
         }
@@ -124,8 +122,8 @@ namespace IcdAp
         {
             if (null != hWnd)
             {
-                ICDHK_ERR icdhk_ERR = this.CheckId(nId);
-                if (ICDHK_ERR.ICDHK_ID_NG == icdhk_ERR)
+                ICDHK_ERR result = this.CheckId(nId);
+                if (ICDHK_ERR.ICDHK_ID_NG == result)
                 {
                     return ICDHK_ERR.ICDHK_ID_NG;
                 }
@@ -134,7 +132,7 @@ namespace IcdAp
                     Module1.GetLastError();
                     return ICDHK_ERR.ICDHK_REG_NG;
                 }
-                return icdhk_ERR;
+                return result;
             }
             return ICDHK_ERR.ICDHK_REG_NG;
         }
