@@ -82,12 +82,12 @@ namespace IcdAp
 		/// </summary>
 		public unsafe uint Open(sbyte* lpszFile, uint dwDesiredAccess, uint dwShareMode)
 		{
-			uint num;
+			uint dwErr;
 			if (this.m_hFile != null)
 			{
 				this.Close();
 			}
-			this.m_hFile = (void*)Module1.CreateFileA(lpszFile, dwDesiredAccess, 3, null, 3, 0, null);
+			this.m_hFile = Module1.CreateFileA(lpszFile, dwDesiredAccess, 3, null, 3, 0, null);
 			if (((int)this.m_hFile != -1))
 			{
 				return 0;
@@ -95,7 +95,7 @@ namespace IcdAp
 			this.m_hFile = (void*)0;
 			// Common Win32 errors map to fixed HRESULT-style codes, and others are returned with
 			// 0x80040000 ORed in.
-			switch (num = Module1.GetLastError())
+			switch (dwErr = Module1.GetLastError())
 			{
 				case 2:
 				{
@@ -114,12 +114,12 @@ namespace IcdAp
 					return 0x800403fe;
 				}
 			}
-			return (num | 0x80040000);
+			return (dwErr | 0x80040000);
 		}
 
 		public unsafe uint Flush()
 		{
-			return (uint)((Module1.FlushFileBuffers(this.m_hFile) == 0) ? 0x80004005 : 0);
+			return ((Module1.FlushFileBuffers(this.m_hFile) == 0) ? 0x80004005 : 0);
 		}
 
 		/// <summary>
@@ -144,25 +144,25 @@ namespace IcdAp
 		/// </summary>
 		public unsafe uint Create(sbyte* lpszIdxFileName)
 		{
-			uint num;
+			uint dwErr;
 			if (this.m_hFile != null)
 			{
 				this.Close();
 			}
-			this.m_hFile = (void*)Module1.CreateFileA(lpszIdxFileName, (uint)0xc0000000, 3, null, 2, 0, null);
+			this.m_hFile = Module1.CreateFileA(lpszIdxFileName, 0xc0000000, 3, null, 2, 0, null);
 			if (((int)this.m_hFile != -1))
 			{
 				return 0;
 			}
 			// Unlike Open, a failed create keeps the invalid handle value in m_hFile.
-			switch (num = Module1.GetLastError())
+			switch (dwErr = Module1.GetLastError())
 			{
 				case 3:
 				{
 					return 0x800403ec;
 				}
 			}
-			return (num | 0x80040000);
+			return (dwErr | 0x80040000);
 		}
 
 		public string GetVersionLight(string str)
