@@ -580,7 +580,7 @@ namespace IcdAp
         /// </summary>
         private void Form6_KeyDown( object sender, KeyEventArgs e )
         {
-            const int WM_KEYDOWN = 0xb203;
+            const int WM_PICWND_KEYDOWN = 0xb203;
 
             // ALT + ENTER で全画面表示を行うキーコンビネーションを親に投げる
             if ( e.Alt == true && e.KeyCode == Keys.Enter && this.Owner != null )
@@ -590,7 +590,7 @@ namespace IcdAp
                 IntPtr hWnd = this.Owner.Handle;
                 unsafe
                 {
-                    Module1.PostMessageA( ( HWND__* )hWnd.ToPointer(), ( uint )WM_KEYDOWN, 0, 0 );
+                    Module1.PostMessageA( ( HWND__* )hWnd.ToPointer(), ( uint )WM_PICWND_KEYDOWN, 0, 0 );
                 }
             }
             // 全画面表示時にESCキーで通常の表示に戻す
@@ -604,7 +604,7 @@ namespace IcdAp
                     IntPtr hWnd = this.Owner.Handle;
                     unsafe
                     {
-                        Module1.PostMessageA( ( HWND__* )hWnd.ToPointer(), ( uint )WM_KEYDOWN, 0, 0 );
+                        Module1.PostMessageA( ( HWND__* )hWnd.ToPointer(), ( uint )WM_PICWND_KEYDOWN, 0, 0 );
                     }
                 }
             }
