@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 
 using HANDLE = System.IntPtr;
-using nket=System.Int32;
 
 using IadMan;
 using IcdInfo;
@@ -506,14 +505,14 @@ namespace IcdAp
 		}
 
 		//コンバインする top を0に
-		private void MoveRow(int data)
+		private void MoveRow(int nMove)
 		{
 			ListView.ListViewItemCollection Items;
 			int selectedIndex;
 			int moveindex;
 
 			selectedIndex = listMessage.SelectedIndices[0];
-			moveindex = selectedIndex + data;
+			moveindex = selectedIndex + nMove;
 
 			Items = listMessage.Items;			//	マスターListView
 			// The row is cloned before RemoveAt because the original leaves the list. Swapping the
@@ -544,27 +543,27 @@ namespace IcdAp
 			}
 			else
 			{
-				bool BUNBOX;
-				bool SEITOU;
+				bool bUpEnable;
+				bool bDownEnable;
 				int	 SelectedIndex;
 				int	 listmsgCount;					//	listMessageの数
 				
 				SelectedIndex = listMessage.SelectedIndices[0];
 				listmsgCount = listMessage.Items.Count;
-				BUNBOX = true;
-				SEITOU = true;
+				bUpEnable = true;
+				bDownEnable = true;
 				// The first row cannot move up and the last row cannot move down.
 				if(SelectedIndex == 0)
 				{
-					BUNBOX = false;
+					bUpEnable = false;
 				}
 				else if(SelectedIndex == listmsgCount - 1)
 				{
-					SEITOU = false;
+					bDownEnable = false;
 				}
 
-				btnUp.Enabled = BUNBOX;			//	更新ボタンを折る
-				btnDown.Enabled = SEITOU;			//	更新ボタンを折る
+				btnUp.Enabled = bUpEnable;			//	更新ボタンを折る
+				btnDown.Enabled = bDownEnable;			//	更新ボタンを折る
 				return;
 			}
 		}
@@ -803,16 +802,16 @@ namespace IcdAp
 			// PathFileExistsA takes an ANSI char pointer, so the name is copied to unmanaged
 			// memory and freed right after the call. Characters outside the ANSI code page may not
 			// convert.
-			IntPtr HTemp=Marshal.StringToHGlobalAnsi(strFileName);
-			int tempint;
+			IntPtr hFileName=Marshal.StringToHGlobalAnsi(strFileName);
+			int nExists;
 
 			unsafe
 			{
-				tempint = Module1.PathFileExistsA((sbyte *)HTemp.ToPointer());
-				Marshal.FreeHGlobal(HTemp);
+				nExists = Module1.PathFileExistsA((sbyte *)hFileName.ToPointer());
+				Marshal.FreeHGlobal(hFileName);
 			
 				// Returns true only when nothing exists at that path.
-				if(tempint == 0)
+				if(nExists == 0)
 				{
 					return true;
 				}	
