@@ -134,7 +134,7 @@ namespace IcdAp
 		public int FileExists( string strFileName )
 		{
 			int			idx			= 0;
-			IntPtr		buff, bp;
+			IntPtr		buff;
 
 			// PathFileExistsA takes an ANSI string, so the name is copied into unmanaged memory.
 			// The buffer is freed on both return paths because the garbage collector never
@@ -145,10 +145,10 @@ namespace IcdAp
 				sbyte* sp1 = (sbyte*)(void*)buff;
 				if (Module1.PathFileExistsA(sp1) != 0)
 				{
-					bp = new IntPtr((void*)sp1); Marshal.FreeHGlobal(bp);
+					Marshal.FreeHGlobal(new IntPtr((void*)sp1));
 					return 1;
 				}
-				bp = new IntPtr((void*)sp1); Marshal.FreeHGlobal(bp);
+				Marshal.FreeHGlobal(new IntPtr((void*)sp1));
 
 				// A name already produced in this run also counts as existing, compared
 				// case-insensitively as Windows file names are. m_outFileNames must be non-null
@@ -831,8 +831,8 @@ namespace IcdAp
 		/// <summary>
 		/// リスト項目を上下移動。
 		/// </summary>
-		/// <param name="data">-1:上に移動させる/+1:下に移動させる</param>
-		private void MoveRow(int data)
+		/// <param name="nMove">-1:上に移動させる/+1:下に移動させる</param>
+		private void MoveRow(int nMove)
 		{
 			int selectIdx;
 			int insIndex;
@@ -845,7 +845,7 @@ namespace IcdAp
 			selectIdx = listNameMsgNo.SelectedIndices[0];
 			
 			// 要素交換を行うポイントを計算
-			insIndex = selectIdx + data;
+			insIndex = selectIdx + nMove;
 
 			// リストビューの項目を参照
 			ListView.ListViewItemCollection src  = listNameMsgNo.Items;
