@@ -381,8 +381,8 @@ namespace IcdAp
 			bool m_bABRepeat = true;
 
 			//주인 찾기...
-			IntPtr Handle = new IntPtr(m_hAppWnd);
-			MainForm myForm = (MainForm)MainForm.FromHandle(Handle);
+			IntPtr hAppWnd = new IntPtr(m_hAppWnd);
+			MainForm myForm = (MainForm)MainForm.FromHandle(hAppWnd);
 
 			// If the main window had A-B repeat on, the saved A and B points are put back.
 			// Otherwise A-B repeat is switched off.
@@ -403,8 +403,8 @@ namespace IcdAp
 		unsafe private void StopABRepeat()
 		{
 			//주인 찾기...
-			IntPtr Handle = new IntPtr(m_hAppWnd);
-			MainForm myForm = (MainForm)MainForm.FromHandle(Handle);
+			IntPtr hAppWnd = new IntPtr(m_hAppWnd);
+			MainForm myForm = (MainForm)MainForm.FromHandle(hAppWnd);
 
 			//중단하기 연결
 			myForm.EnableABRepeat(false);
@@ -417,16 +417,16 @@ namespace IcdAp
 
 		unsafe private bool CheckOutFileName(string strFileName)
 		{
-			bool nResult = false;
+			bool bResult = false;
 			IntPtr hFileName = Marshal.StringToHGlobalAnsi(strFileName);
 			
 			//다른 파일이름 확인
 			if(Module1.PathFileExistsA((sbyte*)hFileName) == 0)
-				nResult = true;
+				bResult = true;
 			else
-				nResult = false;
+				bResult = false;
 
-			return nResult;
+			return bResult;
 		}
 
 		private void DisplayHelp()
@@ -569,7 +569,7 @@ namespace IcdAp
 				// The click is mapped around the track's middle, with 20 pixels taken off the
 				// width and 8 off the cursor. For example, width 220 gives nMid 100, and a click
 				// at X 158 gives (150-100)/100 = 0.5, which is half of Maximum.
-				int nMid = (tbarRect.Width - (int)20)/2;
+				int nMid = (tbarRect.Width - 20)/2;
 				int xPos = (e.X-8);
 				int nNewValue;
 				if(e.X > nMid)
@@ -598,8 +598,8 @@ namespace IcdAp
 		unsafe private void DivideForm_Load(object sender, System.EventArgs e)
 		{
 			//주인 찾기...
-			IntPtr Handle = new IntPtr(m_hAppWnd);
-			MainForm myForm = (MainForm)MainForm.FromHandle(Handle);
+			IntPtr hAppWnd = new IntPtr(m_hAppWnd);
+			MainForm myForm = (MainForm)MainForm.FromHandle(hAppWnd);
 
 			// 취소할 때 복귀할 AB Repeat 값과 Slider 값
 			myForm.GetRepeatPosition(ref this.m_lRepeatTimeA, ref this.m_lRepeatTimeB);
@@ -670,8 +670,8 @@ namespace IcdAp
 		// 나누기 위치 앞뒤 2초를 AB Repeat 로 재생
 		unsafe private void ChangeABRepeat()
 		{
-			IntPtr Handle = new IntPtr(m_hAppWnd);
-			MainForm myForm = (MainForm)MainForm.FromHandle(Handle);
+			IntPtr hAppWnd = new IntPtr(m_hAppWnd);
+			MainForm myForm = (MainForm)MainForm.FromHandle(hAppWnd);
 			int lPosition = GetCurrentDividePosition();
 
 			myForm.SetRepeatPosition(Math.Max(lPosition-2000, 0), Math.Min(lPosition+2000, this.m_lFileDuration));
@@ -703,8 +703,7 @@ namespace IcdAp
 		private double GetDivideAdjustSec()
 		{
 			// Value equal to Maximum gives 5. For example, Value 25 with Maximum 50 gives 2.5.
-			double rAdjustPosition = (double)this.tbarDivideLoc.Value*5/this.tbarDivideLoc.Maximum;
-			return rAdjustPosition;
+			return (double)this.tbarDivideLoc.Value*5/this.tbarDivideLoc.Maximum;
 			
 		}
 
