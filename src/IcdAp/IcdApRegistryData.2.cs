@@ -31,7 +31,7 @@ namespace IcdAp
             nDevicePos = GetRegistryValueByInt32(strKey, "REG_VAL_DEVICE_POS", "DEF_DEVICE_POS");
             nPcPos = GetRegistryValueByInt32(strKey, "REG_VAL_PC_POS", "DEF_PC_POS");
             nCenterPos = GetRegistryValueByInt32(strKey, "REG_VAL_CENTER_POS", "DEF_CENTER_POS");
-            nFolderName = GetRegistryValueByString(strKey, "REG_VAL_FOLDER_NAME", "DEF_FOLDER_NAME");
+            strFolderName = GetRegistryValueByString(strKey, "REG_VAL_FOLDER_NAME", "DEF_FOLDER_NAME");
             nPlayerState = GetRegistryValueByInt32(strKey, "REG_VAL_PLAYER_STATE", "DEF_PLAYER_STATE");
             nPlayerData = GetRegistryValueByInt32Arg(strKey, "REG_VAL_PLAYER_DATA", "DEF_PLAYER_DATA");
             nSimpleLocation = GetRegistryValueByInt32Arg(strKey, "REG_VAL_SIMPLE_LOCATION", "DEF_SIMPLE_LOCATION");
@@ -56,7 +56,7 @@ namespace IcdAp
             SetRegistryValueByInt32(strKey, "REG_VAL_DEVICE_POS", nDevicePos);
             SetRegistryValueByInt32(strKey, "REG_VAL_PC_POS", nPcPos);
             SetRegistryValueByInt32(strKey, "REG_VAL_CENTER_POS", nCenterPos);
-            SetRegistryValueByString(strKey, "REG_VAL_FOLDER_NAME", nFolderName);
+            SetRegistryValueByString(strKey, "REG_VAL_FOLDER_NAME", strFolderName);
             SetRegistryValueByInt32(strKey, "REG_VAL_PLAYER_STATE", nPlayerState);
             SetRegistryValueByInt32Arg(strKey, "REG_VAL_PLAYER_DATA", nPlayerData);
             SetRegistryValueByInt32Arg(strKey, "REG_VAL_SIMPLE_LOCATION", nSimpleLocation);

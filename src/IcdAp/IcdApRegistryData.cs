@@ -26,7 +26,7 @@ namespace IcdAp
         private int nDevicePos;
         private int nPcPos;
         private int nCenterPos;
-        private string nFolderName;
+        private string strFolderName;
         private int nPlayerState;
         private int[] nPlayerData;
         private int[] nSimpleLocation;
@@ -517,15 +517,15 @@ namespace IcdAp
         /// <summary>
         /// 取得関数
         /// </summary>
-        /// <returns>nFolderName</returns>
+        /// <returns>strFolderName</returns>
         public string GetFolderName()
         {
-            return nFolderName;
+            return strFolderName;
         }
 
-        public void SetFolderName(string nVal)
+        public void SetFolderName(string strVal)
         {
-            this.nFolderName = nVal;
+            this.strFolderName = strVal;
         }
 
         /// <summary>
