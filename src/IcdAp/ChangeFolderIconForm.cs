@@ -297,17 +297,17 @@ namespace IcdAp
 		{
 			try
 			{
-				int nTpos = 0 ;
+				int nListIdx = 0 ;
 				// ConvFolderIconIdToListIndex maps the icon ID to a list row, and the bounds check
 				// below skips the selection when the row is outside the 39 items (0 to 38).
-				ConvertTool.ConvFolderIconIdToListIndex( m_wBfFldIconId, ref nTpos );
-				if ( 0 <= nTpos && m_lstIcon.Items.Count > nTpos )
+				ConvertTool.ConvFolderIconIdToListIndex( m_wBfFldIconId, ref nListIdx );
+				if ( 0 <= nListIdx && m_lstIcon.Items.Count > nListIdx )
 				{
 					// EnsureVisible comes first so the selected row is scrolled into view before
 					// it gets the focus.
-					m_lstIcon.EnsureVisible(nTpos);
-					m_lstIcon.Items[nTpos].Selected = true;
-					m_lstIcon.Items[nTpos].Focused = true;
+					m_lstIcon.EnsureVisible(nListIdx);
+					m_lstIcon.Items[nListIdx].Selected = true;
+					m_lstIcon.Items[nListIdx].Focused = true;
 				}
 			}
 			catch ( Exception exc )
