@@ -154,10 +154,10 @@ namespace IcdAp
 					// Moves the entry at the current row count to the insert position, so
 					// both index lists need at least one more entry than there are rows;
 					// otherwise it throws and the rest of the batch is not inserted.
-					object		o = m_arrLargeListIndex[m_ListView.Items.Count];
+					object		oLrg = m_arrLargeListIndex[m_ListView.Items.Count];
 					object		oSml = m_arrSmallListIndex[m_ListView.Items.Count];
 					m_arrLargeListIndex.RemoveAt(m_ListView.Items.Count);
-					m_arrLargeListIndex.Insert(nInsertNo, o);
+					m_arrLargeListIndex.Insert(nInsertNo, oLrg);
 					m_arrSmallListIndex.RemoveAt(m_ListView.Items.Count);
 					m_arrSmallListIndex.Insert(nInsertNo, oSml);
 
