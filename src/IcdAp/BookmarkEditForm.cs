@@ -457,13 +457,13 @@ namespace IcdAp
 			try
 			{
 				int nPos;
-				int nTmp;
+				int nValue;
 
 				nPos = 0;
-				nTmp = 0;
+				nValue = 0;
 
-				nTmp = ConvMSecToValue(stBMImageInfo.m_nMSec);
-				nPos = ConvValueToBMIconPos(nTmp);
+				nValue = ConvMSecToValue(stBMImageInfo.m_nMSec);
+				nPos = ConvValueToBMIconPos(nValue);
 				stBMImageInfo.m_pBMLocation = new Point(nPos, 0);
 			}
 			catch(Exception e)
@@ -480,13 +480,13 @@ namespace IcdAp
 			try
 			{
 				int nPos;
-				int nTmp;
+				int nValue;
 
 				nPos = 0;
-				nTmp = 0;
+				nValue = 0;
 
-				nTmp = ConvMSecToValue(stBMImageInfo.m_nMSec);
-				nPos = ConvValueToThumbnailPos(nTmp);
+				nValue = ConvMSecToValue(stBMImageInfo.m_nMSec);
+				nPos = ConvValueToThumbnailPos(nValue);
 				// The marker sits at y 62 below the thumbnail at y 2 and shares its x. It is
 				// brought forward so thumbnails do not cover it.
 				stBMImageInfo.m_pnlThumbnailPos.Location = new Point(nPos, 95-33);
@@ -2545,10 +2545,10 @@ namespace IcdAp
 
 			try
 			{
-				int nMsecTmp, nTmp, nCurMSec;
+				int nCurSec, nSec, nCurMSec;
 				double dMaxVal = 0d;
 
-				nTmp = 0;
+				nSec = 0;
 				dMaxVal = m_trkThumbnail.Maximum;
 				// Requires m_nRecTime above zero. A zero length divides in double arithmetic and
 				// does not throw, so the catch below does not cover it.
@@ -2560,13 +2560,13 @@ namespace IcdAp
 				// becomes 6.
 				nCurMSec = ConvValueToMSec(nVal);
 
-				nMsecTmp = nCurMSec / 1000;
-				nTmp = nMSec / 1000;
-				if(nMsecTmp < nTmp)
+				nCurSec = nCurMSec / 1000;
+				nSec = nMSec / 1000;
+				if(nCurSec < nSec)
 				{
 					nVal += 1;
 				}
-				else if(nMsecTmp > nTmp)
+				else if(nCurSec > nSec)
 				{
 					nVal -= 1;
 				}
