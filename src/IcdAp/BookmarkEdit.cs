@@ -186,7 +186,7 @@ namespace IcdAp{
             }
             return true;
         }
-        //ブックマーク追加 ver3.12:No0138対応 画像有りの場所ではない場所に「画像なし」を追加できないことへの対応
+        //ブックマーク追加 画像有りの場所ではない場所に「画像なし」を追加できないことへの対応
         public bool AddNoPicLeadBookmark(int nAddIdx) {
             try {
                 //ブックマーク情報の配列領域を1つ拡張
@@ -937,8 +937,7 @@ namespace IcdAp{
             // The converter takes seconds, so milliseconds are scaled by 0.001 before the call.
             int nOffset = ConvertTool.CnvTimeToOffset(cDvfPath, nMSec * 0.001);
 
-            IntPtr pointer = new IntPtr(cDvfPath);
-            Marshal.FreeHGlobal(pointer);
+            Marshal.FreeHGlobal(new IntPtr(cDvfPath));
             return nOffset;
         }
         //ブックマーク情報からPictureEntryを生成する
@@ -949,7 +948,7 @@ namespace IcdAp{
         unsafe private bool CreatePictureEntry(CPictureEntry* cPicEntry, stBookmarkFileInfo stBMFileInfo, byte bPid) {
             bool ret = false;
             CPictureEntry* cEnt = null;
-            CPictureEntry* ptr = (CPictureEntry*)new_(40);
+            CPictureEntry* ptr = (CPictureEntry*)new_(PICTURE_ENTRY_SIZE);
             try {
                 if (ptr != null) {
                     // A null allocation still sets ret to true, so nothing is freed, and the null
