@@ -1641,7 +1641,7 @@ namespace IcdAp
 					// delimiter inserts just above it, which appends.
 					if(!rt.Contains(p)){
 						e.Effect = DragDropEffects.None;
-					}else if(lstbCurrentCmd.IndexFromPoint(p) == -1){
+					}else if(lstbCurrentCmd.IndexFromPoint(p) == ListBox.NoMatches){
 						e.Effect = DragDropEffects.None;
 					}else{
 						e.Effect = DragDropEffects.Move;
@@ -2293,7 +2293,7 @@ namespace IcdAp
 				// マウスの下に表示されている一覧表示ボックスのアイテムのインデックスが返る、カーソルの下に何もない場合は ListBox.NoMatches が返る
 				nDragItemIdx = lstbCtrl.IndexFromPoint(e.X, e.Y);
 
-				if(nDragItemIdx != -1){
+				if(nDragItemIdx != ListBox.NoMatches){
 					rectNoMove = lstbCtrl.GetItemRectangle(nDragItemIdx);
 
 					// ドラッグ禁止領域を少し小さくする
