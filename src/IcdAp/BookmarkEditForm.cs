@@ -121,7 +121,7 @@ namespace IcdAp
 			//
 			// Undo情報初期化
 			//
-			m_nUndoOp = 0;
+			m_nUndoOp = (int)BM_OPERATION.NONE;
 			m_stArrUndoBM = new stBookmarkImageInfo[0];
 			m_nUndoIdx = -1;
 			m_nUndoSelectedBMIdx = -1;
@@ -154,7 +154,7 @@ namespace IcdAp
 			//
 			m_pPlayer = null;
 			m_nPlayPos = 0;
-			m_nPlayerStatus = 1;
+			m_nPlayerStatus = (int)PLAYER_STATUS.STOP;
 			m_strSoundFilePath = string.Empty;
 			m_bIsEndOfTrack = false;
 
@@ -1522,13 +1522,12 @@ namespace IcdAp
 			{
 				stBookmarkImageInfo stBMImageInfo;
 				int nRet;
-				int nTmpMSec, nMSec, nBMIdx;
+				int nMSec, nBMIdx;
 				bool bRet;
 				bool bIsImage;
 				int nOffset=0;
 
 				nMSec = 0;
-				nTmpMSec = 0;
 				bRet = false;
 				nRet = 0;
 				bIsImage = false;
@@ -1556,8 +1555,7 @@ namespace IcdAp
 				//
 				// 挿入インデックスを取得する
 				//
-				nTmpMSec = nMSec;
-				nBMIdx = GetBMIndex(nTmpMSec);
+				nBMIdx = GetBMIndex(nMSec);
 
 				//
 				// Undo用にブックマーク情報を退避
@@ -2888,7 +2886,7 @@ namespace IcdAp
 			try
 			{
 				// Returns an empty string when the lookup throws.
-				strRet =(string)m_rmStr.GetString(strResName);
+				strRet =m_rmStr.GetString(strResName);
 			}
 			catch(Exception e)
 			{
