@@ -121,7 +121,7 @@ namespace IcdAp
 			//
 			// Undo情報初期化
 			//
-			m_nUndoOp = 0;
+			m_nUndoOp = (int)BM_OPERATION.NONE;
 			m_stArrUndoBM = new stBookmarkImageInfo[0];
 			m_nUndoIdx = -1;
 			m_nUndoSelectedBMIdx = -1;
@@ -154,7 +154,7 @@ namespace IcdAp
 			//
 			m_pPlayer = null;
 			m_nPlayPos = 0;
-			m_nPlayerStatus = 1;
+			m_nPlayerStatus = (int)PLAYER_STATUS.STOP;
 			m_strSoundFilePath = string.Empty;
 			m_bIsEndOfTrack = false;
 
@@ -457,13 +457,13 @@ namespace IcdAp
 			try
 			{
 				int nPos;
-				int nTmp;
+				int nValue;
 
 				nPos = 0;
-				nTmp = 0;
+				nValue = 0;
 
-				nTmp = ConvMSecToValue(stBMImageInfo.m_nMSec);
-				nPos = ConvValueToBMIconPos(nTmp);
+				nValue = ConvMSecToValue(stBMImageInfo.m_nMSec);
+				nPos = ConvValueToBMIconPos(nValue);
 				stBMImageInfo.m_pBMLocation = new Point(nPos, 0);
 			}
 			catch(Exception e)
@@ -480,13 +480,13 @@ namespace IcdAp
 			try
 			{
 				int nPos;
-				int nTmp;
+				int nValue;
 
 				nPos = 0;
-				nTmp = 0;
+				nValue = 0;
 
-				nTmp = ConvMSecToValue(stBMImageInfo.m_nMSec);
-				nPos = ConvValueToThumbnailPos(nTmp);
+				nValue = ConvMSecToValue(stBMImageInfo.m_nMSec);
+				nPos = ConvValueToThumbnailPos(nValue);
 				// The marker sits at y 62 below the thumbnail at y 2 and shares its x. It is
 				// brought forward so thumbnails do not cover it.
 				stBMImageInfo.m_pnlThumbnailPos.Location = new Point(nPos, 95-33);
@@ -1522,13 +1522,12 @@ namespace IcdAp
 			{
 				stBookmarkImageInfo stBMImageInfo;
 				int nRet;
-				int nTmpMSec, nMSec, nBMIdx;
+				int nMSec, nBMIdx;
 				bool bRet;
 				bool bIsImage;
 				int nOffset=0;
 
 				nMSec = 0;
-				nTmpMSec = 0;
 				bRet = false;
 				nRet = 0;
 				bIsImage = false;
@@ -1556,8 +1555,7 @@ namespace IcdAp
 				//
 				// 挿入インデックスを取得する
 				//
-				nTmpMSec = nMSec;
-				nBMIdx = GetBMIndex(nTmpMSec);
+				nBMIdx = GetBMIndex(nMSec);
 
 				//
 				// Undo用にブックマーク情報を退避
@@ -2545,10 +2543,10 @@ namespace IcdAp
 
 			try
 			{
-				int nMsecTmp, nTmp, nCurMSec;
+				int nCurSec, nSec, nCurMSec;
 				double dMaxVal = 0d;
 
-				nTmp = 0;
+				nSec = 0;
 				dMaxVal = m_trkThumbnail.Maximum;
 				// Requires m_nRecTime above zero. A zero length divides in double arithmetic and
 				// does not throw, so the catch below does not cover it.
@@ -2560,13 +2558,13 @@ namespace IcdAp
 				// becomes 6.
 				nCurMSec = ConvValueToMSec(nVal);
 
-				nMsecTmp = nCurMSec / 1000;
-				nTmp = nMSec / 1000;
-				if(nMsecTmp < nTmp)
+				nCurSec = nCurMSec / 1000;
+				nSec = nMSec / 1000;
+				if(nCurSec < nSec)
 				{
 					nVal += 1;
 				}
-				else if(nMsecTmp > nTmp)
+				else if(nCurSec > nSec)
 				{
 					nVal -= 1;
 				}
@@ -2888,7 +2886,7 @@ namespace IcdAp
 			try
 			{
 				// Returns an empty string when the lookup throws.
-				strRet =(string)m_rmStr.GetString(strResName);
+				strRet =m_rmStr.GetString(strResName);
 			}
 			catch(Exception e)
 			{
