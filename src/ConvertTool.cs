@@ -120,12 +120,10 @@ internal partial class ConvertTool
 	/// </summary>
 	public unsafe static int FileLength(string strPath)
 	{
-		IntPtr intPtr = default(IntPtr);
-		IntPtr value = Marshal.StringToHGlobalAnsi(strPath);
-		sbyte* ptr = (sbyte*)(void*)value;
-		int result = ConvertTool.FileLength(ptr);
-		intPtr = new IntPtr((void*)ptr);
-		Marshal.FreeHGlobal(intPtr);
+		IntPtr pPath = Marshal.StringToHGlobalAnsi(strPath);
+		sbyte* szPath = (sbyte*)(void*)pPath;
+		int result = ConvertTool.FileLength(szPath);
+		Marshal.FreeHGlobal(pPath);
 		return result;
 	}
 
@@ -134,23 +132,19 @@ internal partial class ConvertTool
 	/// </summary>
 	public unsafe static bool ChkFileLength(string strPath, ref int iLen, ref int iSize)
 	{
-		IntPtr intPtr = default(IntPtr);
-		IntPtr value = Marshal.StringToHGlobalAnsi(strPath);
-		sbyte* ptr = (sbyte*)(void*)value;
-		bool result = ConvertTool.ChkFileLength(ptr, ref iLen, ref iSize);
-		intPtr = new IntPtr((void*)ptr);
-		Marshal.FreeHGlobal(intPtr);
+		IntPtr pPath = Marshal.StringToHGlobalAnsi(strPath);
+		sbyte* szPath = (sbyte*)(void*)pPath;
+		bool result = ConvertTool.ChkFileLength(szPath, ref iLen, ref iSize);
+		Marshal.FreeHGlobal(pPath);
 		return result;
 	}
 
 	public unsafe static bool ChkFileLength(string strPath)
 	{
-		IntPtr intPtr = default(IntPtr);
-		IntPtr value = Marshal.StringToHGlobalAnsi(strPath);
-		sbyte* ptr = (sbyte*)(void*)value;
-		bool result = ConvertTool.ChkFileLength(ptr);
-		intPtr = new IntPtr((void*)ptr);
-		Marshal.FreeHGlobal(intPtr);
+		IntPtr pPath = Marshal.StringToHGlobalAnsi(strPath);
+		sbyte* szPath = (sbyte*)(void*)pPath;
+		bool result = ConvertTool.ChkFileLength(szPath);
+		Marshal.FreeHGlobal(pPath);
 		return result;
 	}
 
@@ -511,12 +505,10 @@ internal partial class ConvertTool
 	/// </summary>
 	public unsafe static bool ChkFileLengthForAdd(string strPath)
 	{
-		IntPtr intPtr = default(IntPtr);
-		IntPtr value = Marshal.StringToHGlobalAnsi(strPath);
-		sbyte* ptr = (sbyte*)(void*)value;
-		bool result = ConvertTool.ChkFileLengthForAdd(ptr);
-		intPtr = new IntPtr((void*)ptr);
-		Marshal.FreeHGlobal(intPtr);
+		IntPtr pPath = Marshal.StringToHGlobalAnsi(strPath);
+		sbyte* szPath = (sbyte*)(void*)pPath;
+		bool result = ConvertTool.ChkFileLengthForAdd(szPath);
+		Marshal.FreeHGlobal(pPath);
 		return result;
 	}
 }
