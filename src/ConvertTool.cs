@@ -150,37 +150,37 @@ internal partial class ConvertTool
 
 	/// <summary>
 	/// Copies szSrc into szDst including the terminator, then cuts szDst just after its last
-	/// backslash (92). For example, "C:\a\b.wav" becomes "C:\a\". With no backslash, ptr2 stays at
+	/// backslash (92). For example, "C:\a\b.wav" becomes "C:\a\". With no backslash, pName stays at
 	/// szDst and the result is an empty string. szDst must hold the whole of szSrc. The result is
 	/// always 1.
 	/// </summary>
 	public unsafe static int GetPath(sbyte* szSrc, sbyte* szDst)
 	{
-		sbyte* ptr = szSrc;
-		sbyte b;
+		sbyte* pSrc = szSrc;
+		sbyte ch;
 		do
 		{
-			b = ptr[0];
+			ch = pSrc[0];
 			// Writes at the same offset in szDst, so the copy is byte for byte and stops after the
 			// terminator.
-			ptr[(long)szDst - (long)szSrc] = b;
-			ptr++;
+			pSrc[(long)szDst - (long)szSrc] = ch;
+			pSrc++;
 		}
-		while (b != 0);
-		sbyte* ptr2 = szDst;
+		while (ch != 0);
+		sbyte* pName = szDst;
 		if (szDst != null)
 		{
 			while (true)
 			{
-				sbyte* ptr3 = (sbyte*)Module1._mbschr((byte*)ptr2, 92u);
-				if (ptr3 == null)
+				sbyte* pFound = (sbyte*)Module1._mbschr((byte*)pName, 92u);
+				if (pFound == null)
 				{
 					break;
 				}
-				ptr2 = ptr3 + 1;
+				pName = pFound + 1;
 			}
 		}
-		ptr2[0] = 0;
+		pName[0] = 0;
 		return 1;
 	}
 
@@ -191,33 +191,33 @@ internal partial class ConvertTool
 	/// </summary>
 	public unsafe static int FindRight(sbyte* pSrc, sbyte* pDst, sbyte c)
 	{
-		sbyte* ptr = pSrc;
+		sbyte* pName = pSrc;
 		if (pSrc != null)
 		{
 			while (true)
 			{
-				sbyte* ptr2 = (sbyte*)Module1._mbschr((byte*)ptr, (uint)c);
-				if (ptr2 == null)
+				sbyte* pFound = (sbyte*)Module1._mbschr((byte*)pName, (uint)c);
+				if (pFound == null)
 				{
 					break;
 				}
-				ptr = ptr2 + 1;
+				pName = pFound + 1;
 			}
 		}
-		sbyte* ptr3 = ptr;
-		sbyte* ptr4 = pDst;
-		sbyte b;
+		sbyte* pFrom = pName;
+		sbyte* pTo = pDst;
+		sbyte ch;
 		do
 		{
-			b = ptr3[0];
-			ptr4[0] = b;
-			ptr3++;
-			ptr4++;
+			ch = pFrom[0];
+			pTo[0] = ch;
+			pFrom++;
+			pTo++;
 		}
-		while (b != 0);
+		while (ch != 0);
 		int result;
-		// ptr moves off pSrc only when c was found, so a nonzero result means the text was split.
-		if (ptr != pSrc)
+		// pName moves off pSrc only when c was found, so a nonzero result means the text was split.
+		if (pName != pSrc)
 		{
 			result = 1;
 		}
