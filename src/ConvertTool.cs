@@ -21,8 +21,8 @@ internal partial class ConvertTool
 		{
 			size = 16;
 		}
-		Icon obj = (Icon)new ResourceManager("IcdAp.Icon", Assembly.GetExecutingAssembly()).GetObject(strResName);
-		return new Icon(obj, (int)size, (int)size);
+		Icon icon = (Icon)new ResourceManager("IcdAp.Icon", Assembly.GetExecutingAssembly()).GetObject(strResName);
+		return new Icon(icon, (int)size, (int)size);
 	}
 
 	public static string GetString(string strResName)
@@ -234,15 +234,15 @@ internal partial class ConvertTool
 	/// </summary>
 	public static void ConvFolderIconIdToListIndex(ushort wFldIconId, ref int p_nListIdx)
 	{
-		int num = (int)wFldIconId;
-		if (num <= 1024)
+		int nIconId = (int)wFldIconId;
+		if (nIconId <= 1024)
 		{
-			if (num == 1024)
+			if (nIconId == 1024)
 			{
 				p_nListIdx = 25;
 				return;
 			}
-			switch (num)
+			switch (nIconId)
 			{
 			case 2:
 				p_nListIdx = 0;
@@ -320,7 +320,7 @@ internal partial class ConvertTool
 		}
 		else
 		{
-			switch (num)
+			switch (nIconId)
 			{
 			case 1025:
 				p_nListIdx = 26;
