@@ -17,7 +17,7 @@ using System.Collections;
 		/// </summary>
 		public int CheckCanDivide(string strSourceFileName)
 		{
-			int l_int;
+			int nResult;
 
 			unsafe
 			{
@@ -26,10 +26,10 @@ using System.Collections;
 				IntPtr	TempIntPtr = Marshal.StringToHGlobalAnsi(strSourceFileName);
 				sbyte*	cSourceFileName =  (sbyte*)(void*)TempIntPtr;
 				// All bits set is passed as the second argument.
-				l_int = Module1.convCheckCanConvertFileToFileType( cSourceFileName , 0xffffffff ); 
+				nResult = Module1.convCheckCanConvertFileToFileType( cSourceFileName , 0xffffffff ); 
 				Marshal.FreeHGlobal(TempIntPtr);
 			}
-			return l_int;
+			return nResult;
 		}
 
 		/// <summary>
@@ -37,7 +37,7 @@ using System.Collections;
 		/// </summary>
 		public int CheckDivideSourceAccessible(String strSourceFileName)
 		{
-			bool isError = true;
+			bool isReadable = true;
 
             try
             {
@@ -46,7 +46,7 @@ using System.Collections;
                 FileStream	atTestSampleFile
                         = File.Open(strSourceFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
-                if (atTestSampleFile.CanRead == isError)
+                if (atTestSampleFile.CanRead == isReadable)
                 {
 					atTestSampleFile.Close();
 					return (1);
@@ -56,9 +56,9 @@ using System.Collections;
 					return (0);
 				}
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-				Debug.WriteLine(f.Message);
+				Debug.WriteLine(ex.Message);
                 // Any failure to open gives the same result as an unreadable file.
                 return (0);
             }
@@ -85,20 +85,20 @@ using System.Collections;
 				Directory.CreateDirectory(strDstDirs[n]);
 				strDstSounds[n] = Path.Combine(strDstDirs[n], Path.GetFileName(strSound));
 			}
-			int l_int;
+			int nResult;
 			unsafe
 			{
 				IntPtr	pSrc = Marshal.StringToHGlobalAnsi(strSound);
 				IntPtr	pDst1 = Marshal.StringToHGlobalAnsi(strDstSounds[0]);
 				IntPtr	pDst2 = Marshal.StringToHGlobalAnsi(strDstSounds[1]);
-				l_int = Module1.convFileDivide((sbyte*)pSrc, (sbyte*)pDst1, (sbyte*)pDst2, (uint)nOffset, nLanguage);
+				nResult = Module1.convFileDivide((sbyte*)pSrc, (sbyte*)pDst1, (sbyte*)pDst2, (uint)nOffset, nLanguage);
 				Marshal.FreeHGlobal(pSrc);
 				Marshal.FreeHGlobal(pDst1);
 				Marshal.FreeHGlobal(pDst2);
 			}
 			for (int n = 0; n < 2; n++)
 			{
-				if (l_int != 0 || !File.Exists(strDstSounds[n]))
+				if (nResult != 0 || !File.Exists(strDstSounds[n]))
 				{
 					Directory.Delete(strDstDirs[n], true);
 					continue;
@@ -126,9 +126,9 @@ using System.Collections;
 						}
 					}
 				}
-				l_int = Module1.VoiscapeSave(Path.Combine(strDstDirs[n], Module1.VOISCAPE_PICTURE_INDEX), arrPic)
+				nResult = Module1.VoiscapeSave(Path.Combine(strDstDirs[n], Module1.VOISCAPE_PICTURE_INDEX), arrPic)
 					| Module1.VoiscapeSave(Path.Combine(strDstDirs[n], Module1.VOISCAPE_THUMB_INDEX), arrThumb);
 			}
-			return l_int;
+			return nResult;
 		}
 	}
