@@ -23,9 +23,7 @@ using IadMan;
             isReadOnlyAttributes = FileAttributes.ReadOnly;
 
             //	関数コール
-            bool result = IsReadOnlyFileReg(strFilePath, isReadOnlyAttributes);
-
-            return (result);
+            return IsReadOnlyFileReg(strFilePath, isReadOnlyAttributes);
         }
 
         /// <summary>
