@@ -522,10 +522,10 @@ static partial class Module1
     public unsafe static void dgw(CIcdApFileList* c, Int32 Size)
     {
         Int32 AlocSize;
-        ab* pFileList;
+        IcdApFilePtrArray* pFileList;
         UInt64* ppArray;
 
-        pFileList = (ab*)(unchecked((IntPtr)c + 4));
+        pFileList = (IcdApFilePtrArray*)(unchecked((IntPtr)c + 4));
         ppArray = (UInt64*)(unchecked((IntPtr)pFileList + 16));
         // The old pointer array is freed and cleared before the new allocation, so existing
         // entries are dropped rather than kept.
@@ -544,17 +544,17 @@ static partial class Module1
 
     public unsafe static void dha(CIcdApFileList* c, CIcdApFile* obj)
     {
-        dho((ab*)(unchecked((IntPtr)c + 4)), obj);
+        dho((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), obj);
     }
 
     public unsafe static void dhb(CIcdApFileList* c, Int32 Index, CIcdApFile* obj)
     {
-        dhp((ab*)(unchecked((IntPtr)c + 4)), Index, obj);
+        dhp((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), Index, obj);
     }
 
     public unsafe static void dhc(CIcdApFileList* c, Int32 Index)
     {
-        dhq((ab*)(unchecked((IntPtr)c + 4)), Index);
+        dhq((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), Index);
     }
 
     public unsafe static void dhe(CIcdApFileList* c)
@@ -584,14 +584,14 @@ static partial class Module1
         {
             do
             {
-                dho((ab*)(unchecked((IntPtr)c + 4)), ptr[n]);
+                dho((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), ptr[n]);
                 n++;
             }
             while (n < (Int32)Size);
         }
     }
 
-    public unsafe static Int32 dhh(ab* c)
+    public unsafe static Int32 dhh(IcdApFilePtrArray* c)
     {
         return *(Int32*)(unchecked((IntPtr)c + 8));
     }
@@ -603,7 +603,7 @@ static partial class Module1
     /// </summary>
     /// <param name="c">FileList</param>
     /// <param name="Size">サイズ</param>
-    public unsafe static void dhl(ab* c, Int32 Size)
+    public unsafe static void dhl(IcdApFilePtrArray* c, Int32 Size)
     {
         Int32 AlocSize;
         UInt64* ppArray;
@@ -620,7 +620,7 @@ static partial class Module1
         dhv(c, (CIcdApFile***)ppArray, (UInt32)AlocSize);
     }
 
-    public unsafe static void dhr(ab* c)
+    public unsafe static void dhr(IcdApFilePtrArray* c)
     {
         UInt64* ppArray = (UInt64*)(unchecked((IntPtr)c + 16));
         if (*ppArray != 0)
@@ -632,12 +632,12 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + 12)) = 0;
     }
 
-    public unsafe static void dhs(ab* c)
+    public unsafe static void dhs(IcdApFilePtrArray* c)
     {
         *(Int32*)(unchecked((IntPtr)c + 8)) = 0;
     }
 
-    public unsafe static void dhw(ab* c, CIcdApFile*** ptr, UInt32 Size)
+    public unsafe static void dhw(IcdApFilePtrArray* c, CIcdApFile*** ptr, UInt32 Size)
     {
         // Only the array is freed here; Size is not used and the count fields are left unchanged.
         if (*ptr != null)
@@ -1220,26 +1220,26 @@ static partial class Module1
 
     public unsafe static void djq(CVariableArray* c)
     {
-        dkf((ac*)(unchecked((IntPtr)c + 4)));
+        dkf((VariantValueArray*)(unchecked((IntPtr)c + 4)));
     }
 
     public unsafe static void djs(CVariableArray* c, Int32 Size)
     {
-        dkb((ac*)(unchecked((IntPtr)c + 4)), Size);
+        dkb((VariantValueArray*)(unchecked((IntPtr)c + 4)), Size);
     }
 
     public unsafe static void dju(CVariableArray* c, Int32 Index)
     {
-        dke((ac*)(unchecked((IntPtr)c + 4)), Index);
+        dke((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index);
     }
 
     public unsafe static void djw(CVariableArray *c, CVariable *refVariable)
     {
-        dkc((ac*)(unchecked((IntPtr)c + 4)), refVariable);
+        dkc((VariantValueArray*)(unchecked((IntPtr)c + 4)), refVariable);
     }
 
     public unsafe static void djx(CVariableArray* c, Int32 Index, CVariable* refVariable)
     {
-        dkd((ac*)(unchecked((IntPtr)c + 4)), Index, refVariable);
+        dkd((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index, refVariable);
     }
 }

@@ -54,7 +54,7 @@ internal partial class Module1
 	/// first nonzero result is returned unchanged, so a picture failure leaves the thumbnails
 	/// untouched.
 	/// </summary>
-	public unsafe static int dul(CVoiscapeFormat* c, i* PEntryList, l* Thumbnails)
+	public unsafe static int dul(CVoiscapeFormat* c, PictureEntryList* PEntryList, ThumbnailList* Thumbnails)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
@@ -123,7 +123,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int dup(CVoiscapeFormat* c, i* PEntryList, l* Thumbnails)
+	public unsafe static int dup(CVoiscapeFormat* c, PictureEntryList* PEntryList, ThumbnailList* Thumbnails)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 static partial class Module1
 {
-    // The CArray types ab and ac: count at 8, capacity at 12 and the array at 16, where a 64-bit
+    // The CArray types IcdApFilePtrArray and VariantValueArray: count at 8, capacity at 12 and the array at 16, where a 64-bit
     // pointer fits.
     const Int32 offsetof_m_nSize = 8;
     const Int32 offsetof_m_nMaxSize = 12;
@@ -68,12 +68,12 @@ static partial class Module1
         System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
     }
 
-    public unsafe static void dhv(ab* c, CIcdApFile*** ptr, UInt32 Size)
+    public unsafe static void dhv(IcdApFilePtrArray* c, CIcdApFile*** ptr, UInt32 Size)
     {
         *ptr = (CIcdApFile**)@new(Size * (UInt32)sizeof(CIcdApFile*));
     }
 
-    public unsafe static void dho(ab* c, CIcdApFile* obj)
+    public unsafe static void dho(IcdApFilePtrArray* c, CIcdApFile* obj)
     {
         Int32 nSize = *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
         CIcdApFile*** ppArray = (CIcdApFile***)(unchecked((IntPtr)c + offsetof_m_pData));
@@ -93,12 +93,12 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize)) = nSize + 1;
     }
 
-    public unsafe static void dhp(ab* c, Int32 Index, CIcdApFile* obj)
+    public unsafe static void dhp(IcdApFilePtrArray* c, Int32 Index, CIcdApFile* obj)
     {
         (*(CIcdApFile***)(unchecked((IntPtr)c + offsetof_m_pData)))[Index] = obj;
     }
 
-    public unsafe static void dhq(ab* c, Int32 Index)
+    public unsafe static void dhq(IcdApFilePtrArray* c, Int32 Index)
     {
         CIcdApFile** pArray = *(CIcdApFile***)(unchecked((IntPtr)c + offsetof_m_pData));
         Int32 nSize = --*(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
@@ -186,7 +186,7 @@ static partial class Module1
         }
     }
 
-    unsafe static CVariable* ElementAt(ac* c, Int32 Index)
+    unsafe static CVariable* ElementAt(VariantValueArray* c, Int32 Index)
     {
         return *(CVariable**)(unchecked((IntPtr)c + offsetof_m_pData)) + Index;
     }
@@ -194,7 +194,7 @@ static partial class Module1
     /// <summary>
     /// SetSize: new elements start empty, and elements past the new size are released.
     /// </summary>
-    public unsafe static void dkb(ac* c, Int32 Size)
+    public unsafe static void dkb(VariantValueArray* c, Int32 Size)
     {
         Int32 nSize = *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
         CVariable** ppData = (CVariable**)(unchecked((IntPtr)c + offsetof_m_pData));
@@ -220,26 +220,26 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize)) = Size;
     }
 
-    public unsafe static void dkc(ac* c, CVariable* refVariable)
+    public unsafe static void dkc(VariantValueArray* c, CVariable* refVariable)
     {
         Int32 nSize = *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
         dkb(c, nSize + 1);
         dif(ElementAt(c, nSize), refVariable);
     }
 
-    public unsafe static void dkd(ac* c, Int32 Index, CVariable* refVariable)
+    public unsafe static void dkd(VariantValueArray* c, Int32 Index, CVariable* refVariable)
     {
         dif(ElementAt(c, Index), refVariable);
     }
 
-    public unsafe static void dke(ac* c, Int32 Index)
+    public unsafe static void dke(VariantValueArray* c, Int32 Index)
     {
         djd(ElementAt(c, Index));
         Int32 nSize = --*(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
         Buffer.MemoryCopy(ElementAt(c, Index + 1), ElementAt(c, Index), (nSize - Index) * sizeof(CVariable), (nSize - Index) * sizeof(CVariable));
     }
 
-    public unsafe static void dkf(ac* c)
+    public unsafe static void dkf(VariantValueArray* c)
     {
         dkb(c, 0);
         CVariable** ppData = (CVariable**)(unchecked((IntPtr)c + offsetof_m_pData));
@@ -253,7 +253,7 @@ static partial class Module1
 
     public unsafe static CVariable* djt(CVariableArray* c, Int32 Index)
     {
-        return ElementAt((ac*)(unchecked((IntPtr)c + 4)), Index);
+        return ElementAt((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index);
     }
 
     public unsafe static IntPtr djt(IntPtr c, Int32 Index)

@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 // a picture and its thumbnail go by the same name. The files of the folder named like the picture
 // with any extension (P1.jpg, and a thumbnail P1.s.jpg) belong to that picture.
 // A CPictureIndexFormat or CThumbnailFormat holds at 0 the ANSI path of its index file. The lists
-// `i` and `l` are CArrays of records: count at 8, capacity at 12, the records at 16.
+// PictureEntryList and ThumbnailList are CArrays of records: count at 8, capacity at 12, the records at 16.
 // The functions return 0, 2 when the index, index number or name is not there, or 1 when the index
 // can't be written.
 internal partial class Module1
@@ -238,7 +238,7 @@ internal partial class Module1
 		return VoiscapeSave(VoiscapeIndex(c), arrRec);
 	}
 
-	public unsafe static int dnr(CPictureIndexFormat* c, i* PEntryList)
+	public unsafe static int dnr(CPictureIndexFormat* c, PictureEntryList* PEntryList)
 	{
 		return VoiscapeReadAll(c, PEntryList);
 	}
@@ -253,7 +253,7 @@ internal partial class Module1
 		return VoiscapeGet(c, -1, pName, PEntry);
 	}
 
-	public unsafe static int dnu(CPictureIndexFormat* c, i* PEntryList)
+	public unsafe static int dnu(CPictureIndexFormat* c, PictureEntryList* PEntryList)
 	{
 		return VoiscapeWriteAll(c, PEntryList);
 	}
@@ -288,7 +288,7 @@ internal partial class Module1
 		return VoiscapeChange(c, -1, pName, null, 2);
 	}
 
-	public unsafe static int dqr(CThumbnailFormat* c, l* Thumbnails)
+	public unsafe static int dqr(CThumbnailFormat* c, ThumbnailList* Thumbnails)
 	{
 		return VoiscapeReadAll(c, Thumbnails);
 	}
@@ -303,7 +303,7 @@ internal partial class Module1
 		return VoiscapeGet(c, -1, pName, Thumbnail);
 	}
 
-	public unsafe static int dqx(CThumbnailFormat* c, l* Thumbnails)
+	public unsafe static int dqx(CThumbnailFormat* c, ThumbnailList* Thumbnails)
 	{
 		return VoiscapeWriteAll(c, Thumbnails);
 	}

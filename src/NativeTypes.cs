@@ -58,17 +58,17 @@ public struct CVariable {}
 // Array of CVariable by value (CArray): +8 count, +12 capacity, +16 element pointer (8 bytes;
 // the 4-byte slot at +4 cannot hold a 64-bit pointer).
 [StructLayout(LayoutKind.Explicit, Size = 24)]
-public struct ac {}
+public struct VariantValueArray {}
 
-// Holds its `ac` at +4, so the count is at +12 (djp).
+// Holds its `VariantValueArray` at +4, so the count is at +12 (djp).
 [StructLayout(LayoutKind.Explicit, Size = 28)]
 public struct CVariableArray {}
 
-// Array of CIcdApFile* (CArray): +8 count, +12 capacity, +16 pointer array, as for ac.
+// Array of CIcdApFile* (CArray): +8 count, +12 capacity, +16 pointer array, as for VariantValueArray.
 [StructLayout(LayoutKind.Explicit, Size = 24)]
-public struct ab {}
+public struct IcdApFilePtrArray {}
 
-// Holds its `ab` at +4, so the count is at +12 (dgs).
+// Holds its `IcdApFilePtrArray` at +4, so the count is at +12 (dgs).
 [StructLayout(LayoutKind.Explicit, Size = 28)]
 public struct CIcdApFileList {}
 
@@ -78,8 +78,8 @@ public struct Cvfa {}
 
 public struct CThumbnailData {}
 // Picture entry list (count at +8) and thumbnail list.
-public struct i {}
-public struct l {}
+public struct PictureEntryList {}
+public struct ThumbnailList {}
 
 public struct CVoicsapeBase {}
 public struct CPictureIndexFormat {}

@@ -9,7 +9,7 @@ namespace IcdAp{
     // A recording's bookmarks are kept in its picture folder (m_strVoiscapePath): the pictures and
     // the picture index m_strPinPath, one CPictureEntry per picture (pid, reservePlay, offset into
     // the sound data, file name). pid 0 is the title picture, the bookmarks follow from 1. A list
-    // of entries is the CArray `i` (count at 8, capacity at 12, the entries at 16).
+    // of entries is the CArray PictureEntryList (count at 8, capacity at 12, the entries at 16).
     public partial class BookmarkEdit{
         private const int PICTURE_ENTRY_SIZE = 40;
         private const int PICTURE_NAME_POS = 8;
@@ -294,9 +294,9 @@ namespace IcdAp{
             IntPtr pinPath = Marshal.StringToHGlobalAnsi(strPinPath);
             int nRet;
             if (bWrite) {
-                nRet = Module1.dnu((CPictureIndexFormat*)&pinPath, (i*)cPicEntry);
+                nRet = Module1.dnu((CPictureIndexFormat*)&pinPath, (PictureEntryList*)cPicEntry);
             } else {
-                nRet = Module1.dnr((CPictureIndexFormat*)&pinPath, (i*)cPicEntry);
+                nRet = Module1.dnr((CPictureIndexFormat*)&pinPath, (PictureEntryList*)cPicEntry);
             }
             Marshal.FreeHGlobal(pinPath);
             return nRet;
