@@ -59,26 +59,26 @@ unsafe internal static class CIcdCommon
 	public static bool IcdAPFileCommandGet(CIcdApFile* pIaf, int nCommand, CVariableArray* pIn, CVariableArray* pOut)
 	{
 		string strPath = new string((sbyte*)pIaf);
-		if (*(int*)((byte*)pOut + 12) < 1)		// count (djp)
-			Module1.djs(pOut, 1);
+		if (*(int*)((byte*)pOut + 12) < 1)		// count (VariantArrayResetCount)
+			Module1.VariantArraySetSize(pOut, 1);
 		switch (nCommand)
 		{
 		case 1:
 			IntPtr hName = Marshal.StringToHGlobalAnsi(Path.GetFileName(strPath));
-			Module1.djc(Module1.djt(pOut, 0), (sbyte*)hName);
+			Module1.VariantSetString(Module1.VariantArrayElementAt(pOut, 0), (sbyte*)hName);
 			Marshal.FreeHGlobal(hName);
 			return true;
 		case 3:
-			int nType = (Module1.dub(null, (sbyte*)pIaf) != 0) ? 6 : (GetWaveFormatTag(strPath) < 0) ? -1 : 3;
+			int nType = (Module1.VoiscapeIsVoiscapeFolder(null, (sbyte*)pIaf) != 0) ? 6 : (GetWaveFormatTag(strPath) < 0) ? -1 : 3;
 			if (nType < 0)
 				return false;
-			Module1.dvy(Module1.djt(pOut, 0), nType);
+			Module1.VariantSetInt(Module1.VariantArrayElementAt(pOut, 0), nType);
 			return true;
 		case 21:
 			int nFormatTag = GetWaveFormatTag(strPath);
 			if (nFormatTag < 0)
 				return false;
-			Module1.dvy(Module1.djt(pOut, 0), nFormatTag);
+			Module1.VariantSetInt(Module1.VariantArrayElementAt(pOut, 0), nFormatTag);
 			return true;
 		}
 		return false;

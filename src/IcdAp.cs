@@ -460,11 +460,11 @@ public partial class LabelEdit : TextBox
 	// Max 값 이상의 글자가 입력되는 걸 막음
 	private void TextChangedEdit(Object sender, EventArgs e)
 	{
-		// When the length from ctm is over m_MaxSize, the text is cut with ctn and the caret moved
+		// When the length from GetAnsiLength is over m_MaxSize, the text is cut with CutToAnsiLength and the caret moved
 		// to the end, so typing continues after the kept part.
-		if (Module1.ctm(Text) > m_MaxSize)
+		if (Module1.GetAnsiLength(Text) > m_MaxSize)
 		{
-			Text = Module1.ctn(Text, m_MaxSize);
+			Text = Module1.CutToAnsiLength(Text, m_MaxSize);
 			this.SelectionStart = Text.Length;
 			this.SelectionLength = 0;
 		}

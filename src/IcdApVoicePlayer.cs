@@ -13,7 +13,7 @@ public unsafe struct IcdApVoicePlayer
 	// 1: a seek to the end of the recording ends it at once; 0 while the slider knob is held.
 	[FieldOffset(3028)] public int bSeekEndAlways;
 	[FieldOffset(3032)] public VoiceFileInfo* pFileInfo;
-	// Where the next opened file starts, in ms (dej).
+	// Where the next opened file starts, in ms (SetPlayerStartTime).
 	[FieldOffset(3040)] public int lStartTime;
 
 	/// <summary>Opens the current file again.</summary>
@@ -21,7 +21,7 @@ public unsafe struct IcdApVoicePlayer
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			Module1.del(c);
+			Module1.LoadPlayerFile(c);
 		}
 	}
 
@@ -29,7 +29,7 @@ public unsafe struct IcdApVoicePlayer
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			Module1.des(c);
+			Module1.StopPlayback(c);
 		}
 	}
 
@@ -38,7 +38,7 @@ public unsafe struct IcdApVoicePlayer
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			Module1.dex(c);
+			Module1.ResetPlayer(c);
 		}
 	}
 
@@ -46,7 +46,7 @@ public unsafe struct IcdApVoicePlayer
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			return Module1.deq(c);
+			return Module1.GetPlayerStatus(c);
 		}
 	}
 
@@ -54,7 +54,7 @@ public unsafe struct IcdApVoicePlayer
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			return Module1.dga(c);
+			return Module1.GetPlayerMute(c);
 		}
 	}
 
@@ -62,7 +62,7 @@ public unsafe struct IcdApVoicePlayer
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			Module1.dgb(c, bMute);
+			Module1.SetPlayerMute(c, bMute);
 		}
 	}
 
@@ -80,20 +80,20 @@ public unsafe struct IcdApVoicePlayer
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			Module1.dgl(c);
+			Module1.RefreshPlayerWaveView(c);
 		}
 	}
 
-	/// <summary>Turns voice up on or off (the flag dfz reads).</summary>
+	/// <summary>Turns voice up on or off (the flag GetPlayerVoiceUp reads).</summary>
 	public void SetDisplayArrow()
 	{
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			*(Int16*)((byte*)c + 2976) = (Int16)(Module1.dfz(c) ? 0 : 1);
+			*(Int16*)((byte*)c + 2976) = (Int16)(Module1.GetPlayerVoiceUp(c) ? 0 : 1);
 		}
 	}
 
-	/// <summary>A-B repeat on or off between lRepeatTimeA and lRepeatTimeB (ms), as dfk reads it.</summary>
+	/// <summary>A-B repeat on or off between lRepeatTimeA and lRepeatTimeB (ms), as GetPlayerABRepeat reads it.</summary>
 	public void SetABRepeat(bool bRepeat, int lRepeatTimeA, int lRepeatTimeB)
 	{
 		fixed (IcdApVoicePlayer* c = &this)
@@ -110,7 +110,7 @@ public unsafe struct IcdApVoicePlayer
 		fixed (IcdApVoicePlayer* c = &this)
 		{
 			*((sbyte*)c + 2936) = (sbyte)nPreset;
-			Module1.dew(c, lDelayTime);
+			Module1.SetPlayerTimer(c, lDelayTime);
 		}
 	}
 
@@ -163,11 +163,11 @@ public unsafe struct IcdApVoicePlayer
 			if (*((sbyte*)c + 2936) != 0)
 			{
 				*((sbyte*)c + 2936) = 0;
-				Module1.dew(c, Module1.PLAYER_TICK);
+				Module1.SetPlayerTimer(c, Module1.PLAYER_TICK);
 			}
 			VoicePlayerEngine engine = VoicePlayerEngine.Of((IntPtr)c);
 			int lPos = engine.Feed();
-			if (*((byte*)c + 2925) != 0 && Module1.deq(c) == 3 && lPos >= *(Int32*)((byte*)c + 2932))
+			if (*((byte*)c + 2925) != 0 && Module1.GetPlayerStatus(c) == 3 && lPos >= *(Int32*)((byte*)c + 2932))
 			{
 				engine.Position = *(Int32*)((byte*)c + 2928);
 			}
@@ -185,7 +185,7 @@ public unsafe struct IcdApVoicePlayer
 		Module1.PostMessageA((HWND__*)*(Int32*)((byte*)c + 4), Module1.WM_GRAPHNOTIFY, Module1.EC_COMPLETE, 0);
 	}
 
-	/// <summary>A graph event: at the end of the recording it stops at the start and asks the window (dgp).</summary>
+	/// <summary>A graph event: at the end of the recording it stops at the start and asks the window (NotifyPlayerEndOfFile).</summary>
 	public void GraphNotify(int lEventCode)
 	{
 		if (lEventCode != Module1.EC_COMPLETE)
@@ -194,9 +194,9 @@ public unsafe struct IcdApVoicePlayer
 		}
 		fixed (IcdApVoicePlayer* c = &this)
 		{
-			Module1.des(c);
+			Module1.StopPlayback(c);
 			VoicePlayerEngine.Of((IntPtr)c).Position = 0;
-			Module1.dgp(c);
+			Module1.NotifyPlayerEndOfFile(c);
 		}
 	}
 }

@@ -34,7 +34,7 @@ static partial class Module1
     const Int32 VariableTypeUCharString = 4101;
     const Int32 VariableTypeWideString = 4103;
 
-    public static unsafe Int16 dcl(Cvfa* c)
+    public static unsafe Int16 GetCodecMode(Cvfa* c)
     {
         // The format code at 64 selects the result; codes that are not listed, and code 38, give
         // -1.
@@ -83,7 +83,7 @@ static partial class Module1
         return -1;
     }
 
-    public static unsafe Int16 ddg(Cvfa* c)
+    public static unsafe Int16 CheckFrameTable(Cvfa* c)
     {
         Cvfa* pcCframe;
         Int32 lCddcds_no, lI, lT_cddcds_no;
@@ -111,7 +111,7 @@ static partial class Module1
         return 0;
     }
 
-    public static unsafe UInt32 ddu(Cvfa* c, UInt32 p_dwOffset)
+    public static unsafe UInt32 OffsetToLSN(Cvfa* c, UInt32 p_dwOffset)
     {
         UInt32 dwLSN;
         switch (*(UInt16*)(unchecked((IntPtr)c + 64)))
@@ -187,32 +187,32 @@ static partial class Module1
         return dwLSN;
     }
 
-    public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.ah* ddv(ATL._ATL_SAFE_ALLOCA_IMPL.ah* c)
+    public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.ah* InitSafeAlloca(ATL._ATL_SAFE_ALLOCA_IMPL.ah* c)
     {
         *(Int32*)c = 0;
         return c;
     }
 
-    public unsafe static void ddx(CComBSTR* c)
+    public unsafe static void FreeComBSTR(CComBSTR* c)
     {
         // The pointer is not cleared after it is freed, so calling this twice frees it twice.
         SysFreeString(*(UInt16**)c);
     }
 
-    public unsafe static UInt16* ddy(CComBSTR* c)
+    public unsafe static UInt16* GetComBSTR(CComBSTR* c)
     {
         return *(UInt16**)c;
     }
 
-    public unsafe static CComBSTR* csc(CComBSTR* c, SByte* pSrc)
+    public unsafe static CComBSTR* InitComBSTRFromAnsi(CComBSTR* c, SByte* pSrc)
     {
         if (pSrc != null)
         {
-            // A failed conversion from a non-null source is reported to cru with the out-of-memory
+            // A failed conversion from a non-null source is reported to ThrowHResult with the out-of-memory
             // HRESULT; a null source leaves the BSTR null.
             if ((*(UInt16**)c = A2WBSTR(pSrc, -1)) == null)
             {
-                cru(-2147024882);
+                ThrowHResult(-2147024882);
             }
         }
         else
@@ -222,15 +222,15 @@ static partial class Module1
         return c;
     }
 
-    public static unsafe void def(IcdApVoicePlayer* c)
+    public static unsafe void InitPlayerMixer(IcdApVoicePlayer* c)
     {
         CMVCtrl* pVolumeCtrl = (CMVCtrl*)(unchecked((IntPtr)c + 2984));
-        dbh(pVolumeCtrl);
+        MixerReset(pVolumeCtrl);
         // The volume control is bound to the window handle at 4 with the value 100.
-        dbg(pVolumeCtrl, (UInt32)(*(Int32*)(unchecked((IntPtr)c + 4))), 100);
+        MixerOpen(pVolumeCtrl, (UInt32)(*(Int32*)(unchecked((IntPtr)c + 4))), 100);
     }
 
-    public unsafe static Int32 deh(IcdApVoicePlayer* c, SByte* tcPlayFileName, Int16 nFolderNo, Int16 nMessageNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean bVOISCPAE)
+    public unsafe static Int32 OpenPlayerFile(IcdApVoicePlayer* c, SByte* tcPlayFileName, Int16 nFolderNo, Int16 nMessageNo, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean bVOISCPAE)
     {
         SByte* pc;
         SByte* pcFileName;
@@ -262,9 +262,9 @@ static partial class Module1
             return 0;
         }
 
-        // den runs before the new name is copied over the buffer at 2376, so it still sees the
+        // ReleasePlayerFile runs before the new name is copied over the buffer at 2376, so it still sees the
         // previously loaded file.
-        den(c);
+        ReleasePlayerFile(c);
 
         pc = tcPlayFileName;
         pcFileName = (SByte*)(unchecked((IntPtr)c + 2376));
@@ -282,16 +282,16 @@ static partial class Module1
         *(Boolean*)(unchecked((IntPtr)c + 273)) = bVOISCPAE;
         *(SByte*)(unchecked((IntPtr)c + 2640)) = 1;
 
-        dgk(c, 0, 0);
+        SetPlayerStatus(c, 0, 0);
         return 1;
     }
 
-    public unsafe static Int32 dei(IcdApVoicePlayer* c, SByte* tcPlayFileName, ICD_TIME_t* stTime)
+    public unsafe static Int32 OpenPlayerFileAt(IcdApVoicePlayer* c, SByte* tcPlayFileName, ICD_TIME_t* stTime)
     {
         SByte* pc;
         SByte* pcFileName;
 
-        // Unlike deh, this has no null check and no same-file shortcut, so it always reloads.
+        // Unlike OpenPlayerFile, this has no null check and no same-file shortcut, so it always reloads.
         if ((GetFileAttributesA(tcPlayFileName) & 0x00000010) != 0)
         {
             return 0;
@@ -302,7 +302,7 @@ static partial class Module1
             return 0;
         }
 
-        den(c);
+        ReleasePlayerFile(c);
 
         pc = tcPlayFileName;
         pcFileName = (SByte*)(unchecked((IntPtr)c + 2376));
@@ -315,23 +315,23 @@ static partial class Module1
 
         *(SByte*)(unchecked((IntPtr)c + 2640)) = 1;
 
-        // dej receives the time before dgk runs, following the same order as deh.
-        dej(c, stTime);
-        dgk(c, 0, 0);
+        // SetPlayerStartTime receives the time before SetPlayerStatus runs, following the same order as OpenPlayerFile.
+        SetPlayerStartTime(c, stTime);
+        SetPlayerStatus(c, 0, 0);
         return 1;
     }
 
-    public unsafe static Int32 del(IcdApVoicePlayer* c)
+    public unsafe static Int32 LoadPlayerFile(IcdApVoicePlayer* c)
     {
-        return del(c, (SByte*)(unchecked((IntPtr)c + 2376)));
+        return LoadPlayerFile(c, (SByte*)(unchecked((IntPtr)c + 2376)));
     }
 
-    public unsafe static void deo(IcdApVoicePlayer* c, Int32* plDulation)
+    public unsafe static void GetPlayerDuration(IcdApVoicePlayer* c, Int32* plDulation)
     {
         *plDulation = *(Int32*)(unchecked((IntPtr)c + 284));
     }
 
-    public unsafe static void dew(IcdApVoicePlayer* c, Int32 lDelayTime)
+    public unsafe static void SetPlayerTimer(IcdApVoicePlayer* c, Int32 lDelayTime)
     {
         // Killing the timer first restarts timer 102 with the new delay instead of leaving an
         // earlier countdown running.
@@ -339,46 +339,46 @@ static partial class Module1
         SetTimer((HWND__*)*(Int32*)(unchecked((IntPtr)c + 4)), 102, (UInt32)lDelayTime, null);
     }
 
-    public unsafe static void dfc(IcdApVoicePlayer* c)
+    public unsafe static void TogglePlayerPause(IcdApVoicePlayer* c)
     {
-        // The playback state at 2912 picks the handler; any other state passes 2 to dgk.
+        // The playback state at 2912 picks the handler; any other state passes 2 to SetPlayerStatus.
         switch (*(Int16*)(unchecked((IntPtr)c + 2912)))
         {
             case 2:
-                der(c);
+                StartPlayback(c);
                 break;
             case 5:
-                dfe(c);
+                EndPlayerCue(c);
                 break;
             case 6:
-                dfd(c);
+                EndPlayerReview(c);
                 break;
             default:
-                dgk(c, 2, 0);
+                SetPlayerStatus(c, 2, 0);
                 break;
         }
     }
 
-    public unsafe static void dfh(IcdApVoicePlayer* c, Int32* plEasyF, Int32* plEasyB)
+    public unsafe static void GetPlayerEasySearch(IcdApVoicePlayer* c, Int32* plEasyF, Int32* plEasyB)
     {
         *plEasyF = *(Int32*)(unchecked((IntPtr)c + 2916)) / 1000;
         *plEasyB = *(Int32*)(unchecked((IntPtr)c + 2920)) / 1000;
     }
 
-    public unsafe static void dfi(IcdApVoicePlayer* c, Int32 lEasyF, Int32 lEasyB)
+    public unsafe static void SetPlayerEasySearch(IcdApVoicePlayer* c, Int32 lEasyF, Int32 lEasyB)
     {
         *(Int32*)(unchecked((IntPtr)c + 2916)) = lEasyF * 1000;
         *(Int32*)(unchecked((IntPtr)c + 2920)) = lEasyB * 1000;
     }
 
-    public unsafe static void dfk(IcdApVoicePlayer* c, Boolean* pbRepeat, Int32* plAPosition, Int32* plBPosition)
+    public unsafe static void GetPlayerABRepeat(IcdApVoicePlayer* c, Boolean* pbRepeat, Int32* plAPosition, Int32* plBPosition)
     {
         *(Byte*)pbRepeat = *(Byte*)(unchecked((IntPtr)c + 2925));
         *plAPosition = *(Int32*)(unchecked((IntPtr)c + 2928));
         *plBPosition = *(Int32*)(unchecked((IntPtr)c + 2932));
     }
 
-    public unsafe static Int32 dfo(IcdApVoicePlayer* c, Double SpeedRate)
+    public unsafe static Int32 GetSpeedLevelFromRate(IcdApVoicePlayer* c, Double SpeedRate)
     {
         Int32 lSpeedLevel;
         if (SpeedRate < 1.0)
@@ -400,71 +400,71 @@ static partial class Module1
         return lSpeedLevel;
     }
 
-    public unsafe static Double dfp(IcdApVoicePlayer* c, Int32 SpeedLevel)
+    public unsafe static Double GetSpeedRateFromLevel(IcdApVoicePlayer* c, Int32 SpeedLevel)
     {
         Double dSpeedRate;
         if (SpeedLevel < 0)
         {
             Double f = *(Double*)(unchecked((IntPtr)c + 2968));
             Double S = *(Int32*)(unchecked((IntPtr)c + 2948));
-            // This is the inverse of the slow branch of dfo: level S maps to rate f and level 0
+            // This is the inverse of the slow branch of GetSpeedLevelFromRate: level S maps to rate f and level 0
             // maps to rate 1.0.
             dSpeedRate = (SpeedLevel - S) / -S * (1.0 - f) + f;
         }
         else
         {
-            // This is the inverse of the fast branch of dfo: level 0 gives 1.0 and the level at
+            // This is the inverse of the fast branch of GetSpeedLevelFromRate: level 0 gives 1.0 and the level at
             // 2944 gives the rate stored at 2960.
             dSpeedRate = ((Double)SpeedLevel / *(Int32*)(unchecked((IntPtr)c + 2944))) * (*(Double*)(unchecked((IntPtr)c + 2960)) - 1.0) + 1.0;
         }
         return dSpeedRate;
     }
 
-    public unsafe static Double dfq(IcdApVoicePlayer* c, Double x1, Double y1, Double x2, Double y2, Double x)
+    public unsafe static Double InterpolateLinear(IcdApVoicePlayer* c, Double x1, Double y1, Double x2, Double y2, Double x)
     {
         // Linear interpolation through (x1,y1) and (x2,y2); x1 equal to x2 divides by zero and
         // yields an infinity or NaN rather than an exception.
         return ((x - x1) / (x2 - x1)) * (y2 - y1) + y1;
     }
 
-    public unsafe static Int32 dfs(IcdApVoicePlayer* c)
+    public unsafe static Int32 GetPlayerSpeedLevel(IcdApVoicePlayer* c)
     {
         return *(Int32*)(unchecked((IntPtr)c + 2940));
     }
 
-    public unsafe static Double dft(IcdApVoicePlayer* c)
+    public unsafe static Double GetPlayerSpeedRate(IcdApVoicePlayer* c)
     {
-        return dfp(c, *(Int32*)(unchecked((IntPtr)c + 2940)));
+        return GetSpeedRateFromLevel(c, *(Int32*)(unchecked((IntPtr)c + 2940)));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public unsafe static Boolean dfz(IcdApVoicePlayer* c)
+    public unsafe static Boolean GetPlayerVoiceUp(IcdApVoicePlayer* c)
     {
         return *(Int16*)(unchecked((IntPtr)c + 2976)) != 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public unsafe static Boolean dga(IcdApVoicePlayer* c)
+    public unsafe static Boolean GetPlayerMute(IcdApVoicePlayer* c)
     {
-        return dbl((CMVCtrl*)(unchecked((IntPtr)c + 2984))) != 0;
+        return MixerGetMute((CMVCtrl*)(unchecked((IntPtr)c + 2984))) != 0;
     }
 
-    public unsafe static void dgb(IcdApVoicePlayer* c, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean bMute)
+    public unsafe static void SetPlayerMute(IcdApVoicePlayer* c, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean bMute)
     {
-        dbk((CMVCtrl*)(unchecked((IntPtr)c + 2984)), bMute ? 1 : 0);
+        MixerSetMute((CMVCtrl*)(unchecked((IntPtr)c + 2984)), bMute ? 1 : 0);
     }
 
-    public unsafe static Int32 dgc(IcdApVoicePlayer* c)
+    public unsafe static Int32 GetPlayerVolume(IcdApVoicePlayer* c)
     {
-        return dbj((CMVCtrl*)(unchecked((IntPtr)c + 2984)));
+        return MixerGetVolume((CMVCtrl*)(unchecked((IntPtr)c + 2984)));
     }
 
-    public unsafe static void dgd(IcdApVoicePlayer* c, Int32 lVolume)
+    public unsafe static void SetPlayerVolume(IcdApVoicePlayer* c, Int32 lVolume)
     {
-        dbi((CMVCtrl*)(unchecked((IntPtr)c + 2984)), lVolume);
+        MixerSetVolume((CMVCtrl*)(unchecked((IntPtr)c + 2984)), lVolume);
     }
 
-    public unsafe static void dgi(IcdApVoicePlayer* c, UInt32 dwDuration)
+    public unsafe static void CompletePlayerOpen(IcdApVoicePlayer* c, UInt32 dwDuration)
     {
         // The flag at 272 makes this run once; a second call is ignored until something clears the
         // flag.
@@ -497,29 +497,29 @@ static partial class Module1
 
         *(Int32*)(unchecked((IntPtr)c + 284)) = (Int32)dwDuration;
         *(Int32*)(unchecked((IntPtr)c + 2932)) = (Int32)dwDuration;
-        dem(c);
-        dgm(c);
-        dgk(c, 2, 0);
-        dgq(c);
+        InitPlayerOpenedFile(c);
+        ResetPlayerRepeatA(c);
+        SetPlayerStatus(c, 2, 0);
+        StartPlayerTimer(c);
 
-        // The byte at 3024 decides whether der runs straight after setup.
+        // The byte at 3024 decides whether StartPlayback runs straight after setup.
         if (*(Byte*)(unchecked((IntPtr)c + 3024)) != 0)
         {
-            der(c);
+            StartPlayback(c);
         }
     }
 
-    public unsafe static void dgp(IcdApVoicePlayer* c)
+    public unsafe static void NotifyPlayerEndOfFile(IcdApVoicePlayer* c)
     {
         PostMessageA((HWND__*)*(Int32*)(unchecked((IntPtr)c + 4)), 37379, 26, 0);
     }
 
-    public unsafe static Int32 dgs(CIcdApFileList* c)
+    public unsafe static Int32 FileListGetCount(CIcdApFileList* c)
     {
         return *(Int32*)(unchecked((IntPtr)c + 12));
     }
 
-    public unsafe static void dgw(CIcdApFileList* c, Int32 Size)
+    public unsafe static void FileListSetSize(CIcdApFileList* c, Int32 Size)
     {
         Int32 AlocSize;
         IcdApFilePtrArray* pFileList;
@@ -539,25 +539,25 @@ static partial class Module1
         AlocSize = Size + 5;
         *(Int32*)(unchecked((IntPtr)pFileList + 12)) = AlocSize;
         *(Int32*)(unchecked((IntPtr)pFileList + 8)) = Size;
-        dhv(pFileList, (CIcdApFile***)ppArray, (UInt32)AlocSize);
+        FilePtrArrayAllocData(pFileList, (CIcdApFile***)ppArray, (UInt32)AlocSize);
     }
 
-    public unsafe static void dha(CIcdApFileList* c, CIcdApFile* obj)
+    public unsafe static void FileListAdd(CIcdApFileList* c, CIcdApFile* obj)
     {
-        dho((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), obj);
+        FilePtrArrayAdd((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), obj);
     }
 
-    public unsafe static void dhb(CIcdApFileList* c, Int32 Index, CIcdApFile* obj)
+    public unsafe static void FileListSetAt(CIcdApFileList* c, Int32 Index, CIcdApFile* obj)
     {
-        dhp((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), Index, obj);
+        FilePtrArraySetAt((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), Index, obj);
     }
 
-    public unsafe static void dhc(CIcdApFileList* c, Int32 Index)
+    public unsafe static void FileListRemoveAt(CIcdApFileList* c, Int32 Index)
     {
-        dhq((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), Index);
+        FilePtrArrayRemoveAt((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), Index);
     }
 
-    public unsafe static void dhe(CIcdApFileList* c)
+    public unsafe static void FileListRemoveAll(CIcdApFileList* c)
     {
         UInt64* ppArray = (UInt64*)(unchecked((IntPtr)c + 4 + 16));
         if (*ppArray != 0)
@@ -569,12 +569,12 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + 4 + 12)) = 0;
     }
 
-    public unsafe static void dhf(CIcdApFileList* c)
+    public unsafe static void FileListResetCount(CIcdApFileList* c)
     {
         *(Int32*)(unchecked((IntPtr)c + 12)) = 0;
     }
 
-    public unsafe static void dhg(CIcdApFileList* c, CIcdApFile** ptr, UInt32 Size)
+    public unsafe static void FileListSetFromArray(CIcdApFileList* c, CIcdApFile** ptr, UInt32 Size)
     {
         Int32 n;
 
@@ -584,26 +584,26 @@ static partial class Module1
         {
             do
             {
-                dho((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), ptr[n]);
+                FilePtrArrayAdd((IcdApFilePtrArray*)(unchecked((IntPtr)c + 4)), ptr[n]);
                 n++;
             }
             while (n < (Int32)Size);
         }
     }
 
-    public unsafe static Int32 dhh(IcdApFilePtrArray* c)
+    public unsafe static Int32 FilePtrArrayGetCount(IcdApFilePtrArray* c)
     {
         return *(Int32*)(unchecked((IntPtr)c + 8));
     }
 
     /// <summary>
-    /// dgw()と同じ実装
+    /// FileListSetSize()と同じ実装
     /// 
     /// ポインタ配列pArrayを解放し、サイズSize+5で確保し直す。
     /// </summary>
     /// <param name="c">FileList</param>
     /// <param name="Size">サイズ</param>
-    public unsafe static void dhl(IcdApFilePtrArray* c, Int32 Size)
+    public unsafe static void FilePtrArraySetSize(IcdApFilePtrArray* c, Int32 Size)
     {
         Int32 AlocSize;
         UInt64* ppArray;
@@ -617,10 +617,10 @@ static partial class Module1
         AlocSize = Size + 5;
         *(Int32*)(unchecked((IntPtr)c + 12)) = AlocSize;
         *(Int32*)(unchecked((IntPtr)c + 8)) = Size;
-        dhv(c, (CIcdApFile***)ppArray, (UInt32)AlocSize);
+        FilePtrArrayAllocData(c, (CIcdApFile***)ppArray, (UInt32)AlocSize);
     }
 
-    public unsafe static void dhr(IcdApFilePtrArray* c)
+    public unsafe static void FilePtrArrayRemoveAll(IcdApFilePtrArray* c)
     {
         UInt64* ppArray = (UInt64*)(unchecked((IntPtr)c + 16));
         if (*ppArray != 0)
@@ -632,12 +632,12 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + 12)) = 0;
     }
 
-    public unsafe static void dhs(IcdApFilePtrArray* c)
+    public unsafe static void FilePtrArrayResetCount(IcdApFilePtrArray* c)
     {
         *(Int32*)(unchecked((IntPtr)c + 8)) = 0;
     }
 
-    public unsafe static void dhw(IcdApFilePtrArray* c, CIcdApFile*** ptr, UInt32 Size)
+    public unsafe static void FilePtrArrayFreeData(IcdApFilePtrArray* c, CIcdApFile*** ptr, UInt32 Size)
     {
         // Only the array is freed here; Size is not used and the count fields are left unchanged.
         if (*ptr != null)
@@ -648,17 +648,17 @@ static partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public unsafe static Boolean dib(CVariable *c)
+    public unsafe static Boolean VariantIsEmpty(CVariable *c)
     {
         return *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) == VariableTypeEmpty;
     }
 
-    public unsafe static Int32 dic(CVariable *c)
+    public unsafe static Int32 VariantGetLength(CVariable *c)
     {
         return *(Int32*)(unchecked((IntPtr)c + offsetof_vLength));
     }
 
-    public unsafe static Int32 did(CVariable *c)
+    public unsafe static Int32 VariantGetStringLength(CVariable *c)
     {
         // Only the three string types report a length; every other type, including empty, gives 0.
         switch (*(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)))
@@ -681,11 +681,11 @@ static partial class Module1
     /// </summary>
     /// <param name="c"></param>
     /// <param name="v_bool"></param>
-    public unsafe static void die(CVariable *c, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean v_bool)
+    public unsafe static void VariantSet(CVariable *c, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean v_bool)
     {
-        // djd runs before the new type is written, so whatever the old type held is released
+        // VariantClear runs before the new type is written, so whatever the old type held is released
         // first.
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeBool;
         *(Boolean*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_bool;
     }
@@ -695,344 +695,344 @@ static partial class Module1
     /// </summary>
     /// <param name="c"></param>
     /// <param name="v_char"></param>
-    public unsafe static void die(CVariable *c, SByte v_char)
+    public unsafe static void VariantSet(CVariable *c, SByte v_char)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeChar;
         *(SByte*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_char;
     }
 
-    public unsafe static void die(CVariable *c, SByte* p_char)
+    public unsafe static void VariantSet(CVariable *c, SByte* p_char)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeCharPtr;
         *(SByte**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_char;
     }
 
-    public unsafe static void die(CVariable *c, Byte v_uchar)
+    public unsafe static void VariantSet(CVariable *c, Byte v_uchar)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUChar;
         *(Byte*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_uchar;
     }
 
-    public unsafe static void die(CVariable *c, Byte* p_uchar)
+    public unsafe static void VariantSet(CVariable *c, Byte* p_uchar)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUCharPtr;
         *(Byte**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_uchar;
     }
 
-    public unsafe static void die(CVariable *c, Int16 v_short)
+    public unsafe static void VariantSet(CVariable *c, Int16 v_short)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeShort;
         *(Int16*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_short;
     }
 
-    public unsafe static void die(CVariable *c, Int16* p_short)
+    public unsafe static void VariantSet(CVariable *c, Int16* p_short)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeShortPtr;
         *(Int16**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_short;
     }
 
-    public unsafe static void die(CVariable *c, UInt16 v_ushort)
+    public unsafe static void VariantSet(CVariable *c, UInt16 v_ushort)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUShort;
         *(UInt16*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_ushort;
     }
 
-    public unsafe static void die(CVariable *c, UInt16* p_ushort)
+    public unsafe static void VariantSet(CVariable *c, UInt16* p_ushort)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUShortPtr;
         *(UInt16**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_ushort;
     }
 
-    public unsafe static void die(CVariable *c, Int32 v_long)
+    public unsafe static void VariantSet(CVariable *c, Int32 v_long)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeLong;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_long;
     }
 
-    public unsafe static void die(CVariable *c, Int32* p_long)
+    public unsafe static void VariantSet(CVariable *c, Int32* p_long)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeLongPtr;
         *(Int32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_long;
     }
 
-    public unsafe static void die(CVariable *c, UInt32 v_ulong)
+    public unsafe static void VariantSet(CVariable *c, UInt32 v_ulong)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeULong;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = (Int32)v_ulong;
     }
 
-    public unsafe static void die(CVariable *c, UInt32* p_ulong)
+    public unsafe static void VariantSet(CVariable *c, UInt32* p_ulong)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeULongPtr;
         *(UInt32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_ulong;
     }
 
-    public unsafe static void dvy(CVariable* c, Int32 v_int)
+    public unsafe static void VariantSetInt(CVariable* c, Int32 v_int)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeInt;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_int;
     }
 
-    public unsafe static void dvz(CVariable* c, Int32* p_int)
+    public unsafe static void VariantSetIntPtr(CVariable* c, Int32* p_int)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeIntPtr;
         *(Int32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_int;
     }
 
-    public unsafe static void dwa(CVariable* c, UInt32 v_uint)
+    public unsafe static void VariantSetUInt(CVariable* c, UInt32 v_uint)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUInt;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = (Int32)v_uint;
     }
 
-    public unsafe static void dwb(CVariable* c, UInt32* p_uint)
+    public unsafe static void VariantSetUIntPtr(CVariable* c, UInt32* p_uint)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUIntPtr;
         *(UInt32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_uint;
     }
 
-    public unsafe static void die(CVariable *c, Single v_float)
+    public unsafe static void VariantSet(CVariable *c, Single v_float)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeFloat;
         *(Single*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_float;
     }
 
-    public unsafe static void die(CVariable *c, Double v_double)
+    public unsafe static void VariantSet(CVariable *c, Double v_double)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeDouble;
         *(Double*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_double;
     }
 
-    public unsafe static void die(CVariable *c, void* p_void)
+    public unsafe static void VariantSet(CVariable *c, void* p_void)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeVoidPtr;
         *(void**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_void;
     }
 
-    public unsafe static void die(CVariable *c, Int64 v_uint64)
+    public unsafe static void VariantSet(CVariable *c, Int64 v_uint64)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeInt64;
         *(Int64*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_uint64;
     }
 
-    public unsafe static void die(CVariable *c, UInt64 v_uint64)
+    public unsafe static void VariantSet(CVariable *c, UInt64 v_uint64)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUInt64;
         *(Int64*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = (Int64)v_uint64;
     }
 
     ///////////////////////////////////////////////////////////////
 
-    public unsafe static CVariable* dif(CVariable *c, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean v_bool)
+    public unsafe static CVariable* VariantAssign(CVariable *c, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] Boolean v_bool)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeBool;
         *(Boolean*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_bool;
 
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, SByte v_char)
+    public unsafe static CVariable *VariantAssign(CVariable *c, SByte v_char)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeChar;
         *(SByte*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_char;
 
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, SByte* p_char)
+    public unsafe static CVariable *VariantAssign(CVariable *c, SByte* p_char)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeCharPtr;
         *(SByte**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_char;
 
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, Byte v_uchar)
+    public unsafe static CVariable *VariantAssign(CVariable *c, Byte v_uchar)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUChar;
         *(Byte*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_uchar;
 
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, Byte* p_uchar)
+    public unsafe static CVariable *VariantAssign(CVariable *c, Byte* p_uchar)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUCharPtr;
         *(Byte**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_uchar;
 
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, Int16 v_short)
+    public unsafe static CVariable *VariantAssign(CVariable *c, Int16 v_short)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeShort;
         *(Int16*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_short;
 
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, Int16* p_short)
+    public unsafe static CVariable *VariantAssign(CVariable *c, Int16* p_short)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeShortPtr;
         *(Int16**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_short;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, UInt16 v_ushort)
+    public unsafe static CVariable* VariantAssign(CVariable *c, UInt16 v_ushort)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUShort;
         *(UInt16*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_ushort;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, UInt16* p_ushort)
+    public unsafe static CVariable* VariantAssign(CVariable *c, UInt16* p_ushort)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUShortPtr;
         *(UInt16**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_ushort;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, Int32 v_long)
+    public unsafe static CVariable* VariantAssign(CVariable *c, Int32 v_long)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeLong;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_long;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, Int32* p_long)
+    public unsafe static CVariable* VariantAssign(CVariable *c, Int32* p_long)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeLongPtr;
         *(Int32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_long;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, UInt32 v_ulong)
+    public unsafe static CVariable* VariantAssign(CVariable *c, UInt32 v_ulong)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeULong;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = (Int32)v_ulong;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, UInt32* p_ulong)
+    public unsafe static CVariable* VariantAssign(CVariable *c, UInt32* p_ulong)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeULongPtr;
         *(UInt32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_ulong;
         return c;
     }
 
-    public unsafe static CVariable* dwc(CVariable *c, Int32 v_int)
+    public unsafe static CVariable* VariantAssignInt(CVariable *c, Int32 v_int)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeInt;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_int;
         return c;
     }
 
-    public unsafe static CVariable* dwd(CVariable* c, Int32 *p_int)
+    public unsafe static CVariable* VariantAssignIntPtr(CVariable* c, Int32 *p_int)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeIntPtr;
         *(Int32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_int;
         return c;
     }
 
-    public unsafe static CVariable* dwe(CVariable *c, UInt32 v_uint)
+    public unsafe static CVariable* VariantAssignUInt(CVariable *c, UInt32 v_uint)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUInt;
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = (Int32)v_uint;
         return c;
     }
 
-    public unsafe static CVariable* dwf(CVariable* c, UInt32 *p_uint)
+    public unsafe static CVariable* VariantAssignUIntPtr(CVariable* c, UInt32 *p_uint)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUIntPtr;
         *(UInt32**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_uint;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, Single v_float)
+    public unsafe static CVariable* VariantAssign(CVariable *c, Single v_float)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeFloat;
         *(Single*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_float;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, Double v_double)
+    public unsafe static CVariable* VariantAssign(CVariable *c, Double v_double)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeDouble;
         *(Double*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_double;
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, void *p_void)
+    public unsafe static CVariable *VariantAssign(CVariable *c, void *p_void)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeVoidPtr;
         *(void**)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = p_void;
         return c;
     }
 
-    public unsafe static CVariable* dif(CVariable *c, Int64 v_int64)
+    public unsafe static CVariable* VariantAssign(CVariable *c, Int64 v_int64)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeInt64;
         *(Int64*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_int64;
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable *c, UInt64 v_uint64)
+    public unsafe static CVariable *VariantAssign(CVariable *c, UInt64 v_uint64)
     {
-        djd(c);
+        VariantClear(c);
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUInt64;
         *(UInt64*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = v_uint64;
         return c;
     }
 
-    public unsafe static CVariable *dif(CVariable* c, CVariable *@ref)
+    public unsafe static CVariable *VariantAssign(CVariable* c, CVariable *@ref)
     {
-        // Assigning a variable to itself is skipped, so dhz never sees the same source and
+        // Assigning a variable to itself is skipped, so VariantCopyFrom never sees the same source and
         // destination.
         if (@ref != c)
         {
-            dhz(c, @ref);
+            VariantCopyFrom(c, @ref);
         }
 
         return c;
@@ -1041,168 +1041,168 @@ static partial class Module1
     /////////////////////////////////////////////////////////////
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public unsafe static Boolean dig(CVariable* c)
+    public unsafe static Boolean VariantGetBool(CVariable* c)
     {
         // The result is only meaningful when the type is Bool; every getter reads the data slot
         // whatever the stored type is.
         return *(Byte*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) != 0;
     }
 
-    public unsafe static SByte dih(CVariable *c)
+    public unsafe static SByte VariantGetChar(CVariable *c)
     {
         return *(SByte*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static SByte* dii(CVariable *c)
+    public unsafe static SByte* VariantGetCharPtr(CVariable *c)
     {
         return *(SByte**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Byte dij(CVariable *c)
+    public unsafe static Byte VariantGetUChar(CVariable *c)
     {
         return *(Byte*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Byte* dik(CVariable *c)
+    public unsafe static Byte* VariantGetUCharPtr(CVariable *c)
     {
         return *(Byte**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Int16 dil(CVariable *c)
+    public unsafe static Int16 VariantGetShort(CVariable *c)
     {
         return *(Int16*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Int16* dim(CVariable *c)
+    public unsafe static Int16* VariantGetShortPtr(CVariable *c)
     {
         return *(Int16**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static UInt16 din(CVariable *c)
+    public unsafe static UInt16 VariantGetUShort(CVariable *c)
     {
         return *(UInt16*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static UInt16* dio(CVariable *c)
+    public unsafe static UInt16* VariantGetUShortPtr(CVariable *c)
     {
         return *(UInt16**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Int32 dip(CVariable *c)
+    public unsafe static Int32 VariantGetLong(CVariable *c)
     {
         return *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Int32* diq(CVariable *c)
+    public unsafe static Int32* VariantGetLongPtr(CVariable *c)
     {
         return *(Int32**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static UInt32 dir(CVariable *c)
+    public unsafe static UInt32 VariantGetULong(CVariable *c)
     {
         return *(UInt32*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static UInt32* dis(CVariable *c)
+    public unsafe static UInt32* VariantGetULongPtr(CVariable *c)
     {
         return *(UInt32**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Int32 dit(CVariable *c)
+    public unsafe static Int32 VariantGetInt(CVariable *c)
     {
         return *(Int32*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Int32* diu(CVariable *c)
+    public unsafe static Int32* VariantGetIntPtr(CVariable *c)
     {
         return *(Int32**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static UInt32 div(CVariable *c)
+    public unsafe static UInt32 VariantGetUInt(CVariable *c)
     {
         return *(UInt32*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static UInt32* diw(CVariable *c)
+    public unsafe static UInt32* VariantGetUIntPtr(CVariable *c)
     {
         return *(UInt32**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Single dix(CVariable *c)
+    public unsafe static Single VariantGetFloat(CVariable *c)
     {
         return *(Single*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Double diy(CVariable *c)
+    public unsafe static Double VariantGetDouble(CVariable *c)
     {
         return *(Double*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static void *diz(CVariable *c)
+    public unsafe static void *VariantGetVoidPtr(CVariable *c)
     {
         return *(void**)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static Int64 dja(CVariable* c)
+    public unsafe static Int64 VariantGetInt64(CVariable* c)
     {
         return *(Int64*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static UInt64 djb(CVariable *c)
+    public unsafe static UInt64 VariantGetUInt64(CVariable *c)
     {
         return *(UInt64*)(unchecked((IntPtr)c + offsetof_m_pAnyData));
     }
 
-    public unsafe static void djc(CVariable *c, SByte* pStr)
+    public unsafe static void VariantSetString(CVariable *c, SByte* pStr)
     {
-        // An existing string of the same kind goes through dje and any other content through djd
+        // An existing string of the same kind goes through VariantFreeString and any other content through VariantClear
         // before the type is switched to a string.
         if (*(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) != VariableTypeCharString)
         {
-            djd(c);
+            VariantClear(c);
         }
         else
         {
-            dje(c);
+            VariantFreeString(c);
         }
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeCharString;
-        djh(c, pStr);
+        VariantCopyCharString(c, pStr);
     }
 
-    public unsafe static void djc(CVariable *c, Byte* pStr)
+    public unsafe static void VariantSetString(CVariable *c, Byte* pStr)
     {
         if (*(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) != VariableTypeUCharString)
         {
-            djd(c);
+            VariantClear(c);
         }
         else
         {
-            dje(c);
+            VariantFreeString(c);
         }
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeUCharString;
-        dji(c, pStr);
+        VariantCopyUCharString(c, pStr);
     }
 
-    public unsafe static void djc(CVariable *c, UInt16* pStr)
+    public unsafe static void VariantSetString(CVariable *c, UInt16* pStr)
     {
         if (*(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) != VariableTypeWideString)
         {
-            djd(c);
+            VariantClear(c);
         }
         else
         {
-            dje(c);
+            VariantFreeString(c);
         }
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeWideString;
-        djj(c, pStr);
+        VariantCopyWideString(c, pStr);
     }
 
-    public unsafe static Int32 djg(CVariable *c)
+    public unsafe static Int32 VariantGetType(CVariable *c)
     {
         return *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType));
     }
 
-    public unsafe static void djl(CVariable *c, void **pValue)
+    public unsafe static void VariantFreeBuffer(CVariable *c, void **pValue)
     {
         // The length at vLength is reset only when a buffer was actually freed.
         if (*pValue != null)
@@ -1213,33 +1213,33 @@ static partial class Module1
         }
     }
 
-    public unsafe static void djp(CVariableArray* c)
+    public unsafe static void VariantArrayResetCount(CVariableArray* c)
     {
         *(Int32*)(unchecked((IntPtr)c + 12)) = 0;
     }
 
-    public unsafe static void djq(CVariableArray* c)
+    public unsafe static void VariantArrayRemoveAll(CVariableArray* c)
     {
-        dkf((VariantValueArray*)(unchecked((IntPtr)c + 4)));
+        VariantValueArrayRemoveAll((VariantValueArray*)(unchecked((IntPtr)c + 4)));
     }
 
-    public unsafe static void djs(CVariableArray* c, Int32 Size)
+    public unsafe static void VariantArraySetSize(CVariableArray* c, Int32 Size)
     {
-        dkb((VariantValueArray*)(unchecked((IntPtr)c + 4)), Size);
+        VariantValueArraySetSize((VariantValueArray*)(unchecked((IntPtr)c + 4)), Size);
     }
 
-    public unsafe static void dju(CVariableArray* c, Int32 Index)
+    public unsafe static void VariantArrayRemoveAt(CVariableArray* c, Int32 Index)
     {
-        dke((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index);
+        VariantValueArrayRemoveAt((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index);
     }
 
-    public unsafe static void djw(CVariableArray *c, CVariable *refVariable)
+    public unsafe static void VariantArrayAdd(CVariableArray *c, CVariable *refVariable)
     {
-        dkc((VariantValueArray*)(unchecked((IntPtr)c + 4)), refVariable);
+        VariantValueArrayAdd((VariantValueArray*)(unchecked((IntPtr)c + 4)), refVariable);
     }
 
-    public unsafe static void djx(CVariableArray* c, Int32 Index, CVariable* refVariable)
+    public unsafe static void VariantArraySetAt(CVariableArray* c, Int32 Index, CVariable* refVariable)
     {
-        dkd((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index, refVariable);
+        VariantValueArraySetAt((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index, refVariable);
     }
 }

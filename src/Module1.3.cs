@@ -13,14 +13,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Passes the three handles at offsets 3264, 3272 and 3268 to dtq in that order, then clears
-	/// the flag word at 3276, so due, duf and dug all report 0 afterwards.
+	/// Passes the three handles at offsets 3264, 3272 and 3268 to VoiscapeBaseCloseHandle in that order, then clears
+	/// the flag word at 3276, so due, VoiscapeGetPictureFlag and VoiscapeGetThumbnailFlag all report 0 afterwards.
 	/// </summary>
-	public unsafe static void dua(CVoiscapeFormat* c)
+	public unsafe static void VoiscapeClose(CVoiscapeFormat* c)
 	{
-		Module1.dtq((CVoicsapeBase*)c, *(int*)((byte*)c + 3264));
-		Module1.dtq((CVoicsapeBase*)c, *(int*)((byte*)c + 3272));
-		Module1.dtq((CVoicsapeBase*)c, *(int*)((byte*)c + 3268));
+		Module1.VoiscapeBaseCloseHandle((CVoicsapeBase*)c, *(int*)((byte*)c + 3264));
+		Module1.VoiscapeBaseCloseHandle((CVoicsapeBase*)c, *(int*)((byte*)c + 3272));
+		Module1.VoiscapeBaseCloseHandle((CVoicsapeBase*)c, *(int*)((byte*)c + 3268));
 		*(int*)((byte*)c + 3276) = 0;
 	}
 
@@ -35,7 +35,7 @@ internal partial class Module1
 	/// <summary>
 	/// Bit 1 of the flag word. Every picture call below returns 9 while this bit is clear.
 	/// </summary>
-	public unsafe static int duf(CVoiscapeFormat* c)
+	public unsafe static int VoiscapeGetPictureFlag(CVoiscapeFormat* c)
 	{
 		return *(int*)((byte*)c + 3276) >> 1 & 1;
 	}
@@ -43,7 +43,7 @@ internal partial class Module1
 	/// <summary>
 	/// Bit 2 of the flag word. While it is clear, the picture calls below skip the thumbnail step.
 	/// </summary>
-	public unsafe static int dug(CVoiscapeFormat* c)
+	public unsafe static int VoiscapeGetThumbnailFlag(CVoiscapeFormat* c)
 	{
 		return *(int*)((byte*)c + 3276) >> 2 & 1;
 	}
@@ -54,23 +54,23 @@ internal partial class Module1
 	/// first nonzero result is returned unchanged, so a picture failure leaves the thumbnails
 	/// untouched.
 	/// </summary>
-	public unsafe static int dul(CVoiscapeFormat* c, PictureEntryList* PEntryList, ThumbnailList* Thumbnails)
+	public unsafe static int VoiscapeReadAllPictures(CVoiscapeFormat* c, PictureEntryList* PEntryList, ThumbnailList* Thumbnails)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
 		*(int*)((byte*)PEntryList + 8) = 0;
-		// The picture index comes first. A later thumbnail failure does not undo what dnr has
+		// The picture index comes first. A later thumbnail failure does not undo what PictureIndexReadAll has
 		// already written.
-		int result = Module1.dnr((CPictureIndexFormat*)((byte*)c + 4), PEntryList);
+		int result = Module1.PictureIndexReadAll((CPictureIndexFormat*)((byte*)c + 4), PEntryList);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.dqr((CThumbnailFormat*)((byte*)c + 12), Thumbnails);
+			result = Module1.ThumbnailReadAll((CThumbnailFormat*)((byte*)c + 12), Thumbnails);
 			if (result != 0)
 			{
 				return result;
@@ -79,20 +79,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int dum(CVoiscapeFormat* c, int Index, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
+	public unsafe static int VoiscapeGetPictureByIndex(CVoiscapeFormat* c, int Index, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dns((CPictureIndexFormat*)((byte*)c + 4), Index, PEntry);
+		int result = Module1.PictureIndexGetByIndex((CPictureIndexFormat*)((byte*)c + 4), Index, PEntry);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.dqs((CThumbnailFormat*)((byte*)c + 12), Index, Thumbnail);
+			result = Module1.ThumbnailGetByIndex((CThumbnailFormat*)((byte*)c + 12), Index, Thumbnail);
 			if (result != 0)
 			{
 				return result;
@@ -101,20 +101,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int dun(CVoiscapeFormat* c, sbyte* pName, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
+	public unsafe static int VoiscapeGetPictureByName(CVoiscapeFormat* c, sbyte* pName, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dnt((CPictureIndexFormat*)((byte*)c + 4), pName, PEntry);
+		int result = Module1.PictureIndexGetByName((CPictureIndexFormat*)((byte*)c + 4), pName, PEntry);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.dqt((CThumbnailFormat*)((byte*)c + 12), pName, Thumbnail);
+			result = Module1.ThumbnailGetByName((CThumbnailFormat*)((byte*)c + 12), pName, Thumbnail);
 			if (result != 0)
 			{
 				return result;
@@ -123,20 +123,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int dup(CVoiscapeFormat* c, PictureEntryList* PEntryList, ThumbnailList* Thumbnails)
+	public unsafe static int VoiscapeWriteAllPictures(CVoiscapeFormat* c, PictureEntryList* PEntryList, ThumbnailList* Thumbnails)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dnu((CPictureIndexFormat*)((byte*)c + 4), PEntryList);
+		int result = Module1.PictureIndexWriteAll((CPictureIndexFormat*)((byte*)c + 4), PEntryList);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.dqx((CThumbnailFormat*)((byte*)c + 12), Thumbnails);
+			result = Module1.ThumbnailWriteAll((CThumbnailFormat*)((byte*)c + 12), Thumbnails);
 			if (result != 0)
 			{
 				return result;
@@ -145,20 +145,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int duq(CVoiscapeFormat* c, int Index, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
+	public unsafe static int VoiscapeSetPictureByIndex(CVoiscapeFormat* c, int Index, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dnv((CPictureIndexFormat*)((byte*)c + 4), Index, PEntry);
+		int result = Module1.PictureIndexSetByIndex((CPictureIndexFormat*)((byte*)c + 4), Index, PEntry);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.dqy((CThumbnailFormat*)((byte*)c + 12), Index, Thumbnail);
+			result = Module1.ThumbnailSetByIndex((CThumbnailFormat*)((byte*)c + 12), Index, Thumbnail);
 			if (result != 0)
 			{
 				return result;
@@ -167,20 +167,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int dur(CVoiscapeFormat* c, sbyte* pName, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
+	public unsafe static int VoiscapeSetPictureByName(CVoiscapeFormat* c, sbyte* pName, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dnw((CPictureIndexFormat*)((byte*)c + 4), pName, PEntry);
+		int result = Module1.PictureIndexSetByName((CPictureIndexFormat*)((byte*)c + 4), pName, PEntry);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.dqz((CThumbnailFormat*)((byte*)c + 12), pName, Thumbnail);
+			result = Module1.ThumbnailSetByName((CThumbnailFormat*)((byte*)c + 12), pName, Thumbnail);
 			if (result != 0)
 			{
 				return result;
@@ -189,20 +189,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int dus(CVoiscapeFormat* c, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
+	public unsafe static int VoiscapeAddPicture(CVoiscapeFormat* c, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dnx((CPictureIndexFormat*)((byte*)c + 4), PEntry);
+		int result = Module1.PictureIndexAdd((CPictureIndexFormat*)((byte*)c + 4), PEntry);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.dra((CThumbnailFormat*)((byte*)c + 12), Thumbnail);
+			result = Module1.ThumbnailAdd((CThumbnailFormat*)((byte*)c + 12), Thumbnail);
 			if (result != 0)
 			{
 				return result;
@@ -211,20 +211,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int dut(CVoiscapeFormat* c, int Index, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
+	public unsafe static int VoiscapeInsertPictureAtIndex(CVoiscapeFormat* c, int Index, CPictureEntry* PEntry, CThumbnailData* Thumbnail)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dny((CPictureIndexFormat*)((byte*)c + 4), Index, PEntry);
+		int result = Module1.PictureIndexInsertAtIndex((CPictureIndexFormat*)((byte*)c + 4), Index, PEntry);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.drb((CThumbnailFormat*)((byte*)c + 12), Index, Thumbnail);
+			result = Module1.ThumbnailInsertAtIndex((CThumbnailFormat*)((byte*)c + 12), Index, Thumbnail);
 			if (result != 0)
 			{
 				return result;
@@ -233,20 +233,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int duu(CVoiscapeFormat* c, int Index)
+	public unsafe static int VoiscapeDeletePictureByIndex(CVoiscapeFormat* c, int Index)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.dnz((CPictureIndexFormat*)((byte*)c + 4), Index);
+		int result = Module1.PictureIndexDeleteByIndex((CPictureIndexFormat*)((byte*)c + 4), Index);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.drc((CThumbnailFormat*)((byte*)c + 12), Index);
+			result = Module1.ThumbnailDeleteByIndex((CThumbnailFormat*)((byte*)c + 12), Index);
 			if (result != 0)
 			{
 				return result;
@@ -255,20 +255,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	public unsafe static int duv(CVoiscapeFormat* c, sbyte* pName)
+	public unsafe static int VoiscapeDeletePictureByName(CVoiscapeFormat* c, sbyte* pName)
 	{
 		if ((*(int*)((byte*)c + 3276) & 2) == 0)
 		{
 			return 9;
 		}
-		int result = Module1.doa((CPictureIndexFormat*)((byte*)c + 4), pName);
+		int result = Module1.PictureIndexDeleteByName((CPictureIndexFormat*)((byte*)c + 4), pName);
 		if (result != 0)
 		{
 			return result;
 		}
 		if ((*(int*)((byte*)c + 3276) & 4) != 0)
 		{
-			result = Module1.drd((CThumbnailFormat*)((byte*)c + 12), pName);
+			result = Module1.ThumbnailDeleteByName((CThumbnailFormat*)((byte*)c + 12), pName);
 			if (result != 0)
 			{
 				return result;

@@ -9,7 +9,7 @@ static partial class Module1
     const Int32 offsetof_m_nMaxSize = 12;
     const Int32 offsetof_m_pData = 16;
 
-    public static unsafe HHOOK__* ccb;
+    public static unsafe HHOOK__* m_hKeyHook;
     public static Int32 m_nProcessMode;
 
     public const UInt32 LVM_GETHEADER = 0x101F;
@@ -20,7 +20,7 @@ static partial class Module1
     /// Length of strText in bytes of the ANSI code page, so a double-byte character counts more
     /// than one.
     /// </summary>
-    public static Int32 ctm(String strText)
+    public static Int32 GetAnsiLength(String strText)
     {
         return ConvertTool.FileLength(strText);
     }
@@ -28,29 +28,29 @@ static partial class Module1
     /// <summary>
     /// strText cut to at most nLength ANSI bytes, never inside a character.
     /// </summary>
-    public static String ctn(String strText, Int32 nLength)
+    public static String CutToAnsiLength(String strText, Int32 nLength)
     {
         Int32 n = strText.Length;
-        while (n > 0 && (ctm(strText.Substring(0, n)) > nLength || Char.IsHighSurrogate(strText[n - 1])))
+        while (n > 0 && (GetAnsiLength(strText.Substring(0, n)) > nLength || Char.IsHighSurrogate(strText[n - 1])))
         {
             n--;
         }
         return strText.Substring(0, n);
     }
 
-    public static DialogResult cuj(IWin32Window pWnd, String pText, String pCaption, MessageBoxButtons Mbb, MessageBoxIcon Mbi)
+    public static DialogResult ShowToolMessageBox(IWin32Window pWnd, String pText, String pCaption, MessageBoxButtons Mbb, MessageBoxIcon Mbi)
     {
         return MessageBoxTool.CMesseageBoxTool.Show(pWnd, pText, pCaption, Mbb, Mbi);
     }
 
-    public static DialogResult cya(IWin32Window pWnd, String pText, String pCaption, MessageBoxButtons Mbb, MessageBoxIcon Mbi)
+    public static DialogResult ShowFormMessageBox(IWin32Window pWnd, String pText, String pCaption, MessageBoxButtons Mbb, MessageBoxIcon Mbi)
     {
-        return cuj(pWnd, pText, pCaption, Mbb, Mbi);
+        return ShowToolMessageBox(pWnd, pText, pCaption, Mbb, Mbi);
     }
 
     public static DialogResult ShowOwnedMessageBox(IWin32Window pWnd, String pText, String pCaption, MessageBoxButtons Mbb, MessageBoxIcon Mbi)
     {
-        return cuj(pWnd, pText, pCaption, Mbb, Mbi);
+        return ShowToolMessageBox(pWnd, pText, pCaption, Mbb, Mbi);
     }
 
     public static DialogResult ShowMessageBox(String pText, String pCaption, MessageBoxButtons Mbb, MessageBoxIcon Mbi, MessageBoxDefaultButton Mbdb)
@@ -63,26 +63,26 @@ static partial class Module1
         return (UInt16*)System.Runtime.InteropServices.Marshal.StringToBSTR(nLen < 0 ? new String(lp) : new String(lp, 0, nLen));
     }
 
-    public static void cru(Int32 hr)
+    public static void ThrowHResult(Int32 hr)
     {
         System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
     }
 
-    public unsafe static void dhv(IcdApFilePtrArray* c, CIcdApFile*** ptr, UInt32 Size)
+    public unsafe static void FilePtrArrayAllocData(IcdApFilePtrArray* c, CIcdApFile*** ptr, UInt32 Size)
     {
         *ptr = (CIcdApFile**)@new(Size * (UInt32)sizeof(CIcdApFile*));
     }
 
-    public unsafe static void dho(IcdApFilePtrArray* c, CIcdApFile* obj)
+    public unsafe static void FilePtrArrayAdd(IcdApFilePtrArray* c, CIcdApFile* obj)
     {
         Int32 nSize = *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
         CIcdApFile*** ppArray = (CIcdApFile***)(unchecked((IntPtr)c + offsetof_m_pData));
         if (nSize >= *(Int32*)(unchecked((IntPtr)c + offsetof_m_nMaxSize)))
         {
-            // The array grows with five spare slots, as in dgw and dhl.
+            // The array grows with five spare slots, as in FileListSetSize and FilePtrArraySetSize.
             CIcdApFile** pOld = *ppArray;
             *(Int32*)(unchecked((IntPtr)c + offsetof_m_nMaxSize)) = nSize + 5;
-            dhv(c, ppArray, (UInt32)(nSize + 5));
+            FilePtrArrayAllocData(c, ppArray, (UInt32)(nSize + 5));
             if (pOld != null)
             {
                 Buffer.MemoryCopy(pOld, *ppArray, nSize * sizeof(CIcdApFile*), nSize * sizeof(CIcdApFile*));
@@ -93,12 +93,12 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize)) = nSize + 1;
     }
 
-    public unsafe static void dhp(IcdApFilePtrArray* c, Int32 Index, CIcdApFile* obj)
+    public unsafe static void FilePtrArraySetAt(IcdApFilePtrArray* c, Int32 Index, CIcdApFile* obj)
     {
         (*(CIcdApFile***)(unchecked((IntPtr)c + offsetof_m_pData)))[Index] = obj;
     }
 
-    public unsafe static void dhq(IcdApFilePtrArray* c, Int32 Index)
+    public unsafe static void FilePtrArrayRemoveAt(IcdApFilePtrArray* c, Int32 Index)
     {
         CIcdApFile** pArray = *(CIcdApFile***)(unchecked((IntPtr)c + offsetof_m_pData));
         Int32 nSize = --*(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
@@ -108,36 +108,36 @@ static partial class Module1
     /// <summary>
     /// Releases the string the variable owns and leaves it empty.
     /// </summary>
-    public unsafe static void djd(CVariable* c)
+    public unsafe static void VariantClear(CVariable* c)
     {
         switch (*(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)))
         {
             case VariableTypeCharString:
             case VariableTypeUCharString:
             case VariableTypeWideString:
-                dje(c);
+                VariantFreeString(c);
                 break;
         }
         *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariableTypeEmpty;
         *(Int64*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = 0;
     }
 
-    public unsafe static void dje(CVariable* c)
+    public unsafe static void VariantFreeString(CVariable* c)
     {
-        djl(c, (void**)(unchecked((IntPtr)c + offsetof_m_pAnyData)));
+        VariantFreeBuffer(c, (void**)(unchecked((IntPtr)c + offsetof_m_pAnyData)));
     }
 
-    public unsafe static void djh(CVariable* c, SByte* pStr)
+    public unsafe static void VariantCopyCharString(CVariable* c, SByte* pStr)
     {
         CopyString(c, pStr, (Int32)strlen(pStr), 1);
     }
 
-    public unsafe static void dji(CVariable* c, Byte* pStr)
+    public unsafe static void VariantCopyUCharString(CVariable* c, Byte* pStr)
     {
         CopyString(c, pStr, (Int32)strlen((SByte*)pStr), 1);
     }
 
-    public unsafe static void djj(CVariable* c, UInt16* pStr)
+    public unsafe static void VariantCopyWideString(CVariable* c, UInt16* pStr)
     {
         // wcslen counts 4-byte characters on Linux, so the UTF-16 units are counted here.
         Int32 nLength = 0;
@@ -164,24 +164,24 @@ static partial class Module1
     /// <summary>
     /// Assignment: a string is copied into a buffer of its own, any other value as it is.
     /// </summary>
-    public unsafe static void dhz(CVariable* c, CVariable* @ref)
+    public unsafe static void VariantCopyFrom(CVariable* c, CVariable* @ref)
     {
-        switch (djg(@ref))
+        switch (VariantGetType(@ref))
         {
             case VariableTypeCharString:
-                djc(c, dii(@ref));
+                VariantSetString(c, VariantGetCharPtr(@ref));
                 break;
             case VariableTypeUCharString:
-                djc(c, dik(@ref));
+                VariantSetString(c, VariantGetUCharPtr(@ref));
                 break;
             case VariableTypeWideString:
-                djc(c, dio(@ref));
+                VariantSetString(c, VariantGetUShortPtr(@ref));
                 break;
             default:
-                djd(c);
-                *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = djg(@ref);
-                *(Int64*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = dja(@ref);
-                *(Int32*)(unchecked((IntPtr)c + offsetof_vLength)) = dic(@ref);
+                VariantClear(c);
+                *(Int32*)(unchecked((IntPtr)c + offsetof_VariableType)) = VariantGetType(@ref);
+                *(Int64*)(unchecked((IntPtr)c + offsetof_m_pAnyData)) = VariantGetInt64(@ref);
+                *(Int32*)(unchecked((IntPtr)c + offsetof_vLength)) = VariantGetLength(@ref);
                 break;
         }
     }
@@ -194,7 +194,7 @@ static partial class Module1
     /// <summary>
     /// SetSize: new elements start empty, and elements past the new size are released.
     /// </summary>
-    public unsafe static void dkb(VariantValueArray* c, Int32 Size)
+    public unsafe static void VariantValueArraySetSize(VariantValueArray* c, Int32 Size)
     {
         Int32 nSize = *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
         CVariable** ppData = (CVariable**)(unchecked((IntPtr)c + offsetof_m_pData));
@@ -215,33 +215,33 @@ static partial class Module1
         }
         for (Int32 n = Size; n < nSize; n++)
         {
-            djd(*ppData + n);
+            VariantClear(*ppData + n);
         }
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize)) = Size;
     }
 
-    public unsafe static void dkc(VariantValueArray* c, CVariable* refVariable)
+    public unsafe static void VariantValueArrayAdd(VariantValueArray* c, CVariable* refVariable)
     {
         Int32 nSize = *(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
-        dkb(c, nSize + 1);
-        dif(ElementAt(c, nSize), refVariable);
+        VariantValueArraySetSize(c, nSize + 1);
+        VariantAssign(ElementAt(c, nSize), refVariable);
     }
 
-    public unsafe static void dkd(VariantValueArray* c, Int32 Index, CVariable* refVariable)
+    public unsafe static void VariantValueArraySetAt(VariantValueArray* c, Int32 Index, CVariable* refVariable)
     {
-        dif(ElementAt(c, Index), refVariable);
+        VariantAssign(ElementAt(c, Index), refVariable);
     }
 
-    public unsafe static void dke(VariantValueArray* c, Int32 Index)
+    public unsafe static void VariantValueArrayRemoveAt(VariantValueArray* c, Int32 Index)
     {
-        djd(ElementAt(c, Index));
+        VariantClear(ElementAt(c, Index));
         Int32 nSize = --*(Int32*)(unchecked((IntPtr)c + offsetof_m_nSize));
         Buffer.MemoryCopy(ElementAt(c, Index + 1), ElementAt(c, Index), (nSize - Index) * sizeof(CVariable), (nSize - Index) * sizeof(CVariable));
     }
 
-    public unsafe static void dkf(VariantValueArray* c)
+    public unsafe static void VariantValueArrayRemoveAll(VariantValueArray* c)
     {
-        dkb(c, 0);
+        VariantValueArraySetSize(c, 0);
         CVariable** ppData = (CVariable**)(unchecked((IntPtr)c + offsetof_m_pData));
         if (*ppData != null)
         {
@@ -251,45 +251,45 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + offsetof_m_nMaxSize)) = 0;
     }
 
-    public unsafe static CVariable* djt(CVariableArray* c, Int32 Index)
+    public unsafe static CVariable* VariantArrayElementAt(CVariableArray* c, Int32 Index)
     {
         return ElementAt((VariantValueArray*)(unchecked((IntPtr)c + 4)), Index);
     }
 
-    public unsafe static IntPtr djt(IntPtr c, Int32 Index)
+    public unsafe static IntPtr VariantArrayElementAt(IntPtr c, Int32 Index)
     {
-        return (IntPtr)djt((CVariableArray*)c, Index);
+        return (IntPtr)VariantArrayElementAt((CVariableArray*)c, Index);
     }
 
-    public unsafe static Int32 dit(IntPtr c)
+    public unsafe static Int32 VariantGetInt(IntPtr c)
     {
-        return dit((CVariable*)c);
+        return VariantGetInt((CVariable*)c);
     }
 
-    public unsafe static IntPtr diz(IntPtr c)
+    public unsafe static IntPtr VariantGetVoidPtr(IntPtr c)
     {
-        return (IntPtr)diz((CVariable*)c);
+        return (IntPtr)VariantGetVoidPtr((CVariable*)c);
     }
 
     public unsafe static void CVAL_KillVal(CVariableArray* c, Int32 bFree)
     {
         if (bFree != 0)
         {
-            djq(c);
+            VariantArrayRemoveAll(c);
         }
         else
         {
-            djp(c);
+            VariantArrayResetCount(c);
         }
     }
 
     public unsafe static CVariable* CVAL_Element(CVariableArray* c, Int32 Index)
     {
-        return djt(c, Index);
+        return VariantArrayElementAt(c, Index);
     }
 
     public unsafe static Int32 CVAL_IntVal(CVariable* c)
     {
-        return dit(c);
+        return VariantGetInt(c);
     }
 }

@@ -31,7 +31,7 @@ static partial class Module1
         *(Double*)(unchecked((IntPtr)c + 2968)) = 0.5;
         c->pFileInfo = pInfo;
         c->bSeekEndAlways = 1;
-        def(c);
+        InitPlayerMixer(c);
         return c;
     }
 
@@ -42,26 +42,26 @@ static partial class Module1
 
     public unsafe static void StopPlayer(IcdApVoicePlayer* p)
     {
-        des(p);
+        StopPlayback(p);
     }
 
     public unsafe static void ClosePlayer(IcdApVoicePlayer* p)
     {
-        dex(p);
+        ResetPlayer(p);
     }
 
     /// <summary>Stops and lets the file go for a while; ReopenPlayer opens it again.</summary>
     public unsafe static void SuspendPlayer(IcdApVoicePlayer* p)
     {
-        des(p);
-        den(p);
+        StopPlayback(p);
+        ReleasePlayerFile(p);
     }
 
     public unsafe static void ReopenPlayer(IcdApVoicePlayer* p, VoiceFileInfo* pInfo)
     {
         if (*(SByte*)pInfo != 0)
         {
-            del(p, (SByte*)pInfo);
+            LoadPlayerFile(p, (SByte*)pInfo);
         }
     }
 
@@ -71,22 +71,22 @@ static partial class Module1
         if (p != null)
         {
             *(SByte*)(unchecked((IntPtr)p + 12)) = 0;
-            dgl(p);
+            RefreshPlayerWaveView(p);
         }
     }
 
-    /// <summary>Sets the speed level (dfp turns it into the rate) and plays on at the new rate.</summary>
+    /// <summary>Sets the speed level (GetSpeedRateFromLevel turns it into the rate) and plays on at the new rate.</summary>
     public unsafe static void SetPlayerSpeed(IcdApVoicePlayer* p, Int32 lSpeedLevel)
     {
         *(Int32*)(unchecked((IntPtr)p + 2940)) = lSpeedLevel;
-        if (deq(p) == 3)
+        if (GetPlayerStatus(p) == 3)
         {
-            dgk(p, 3, 0);
+            SetPlayerStatus(p, 3, 0);
         }
     }
 
-    /// <summary>Closes the file that is open and stops its clock; its name stays for del(c).</summary>
-    public unsafe static void den(IcdApVoicePlayer* c)
+    /// <summary>Closes the file that is open and stops its clock; its name stays for LoadPlayerFile(c).</summary>
+    public unsafe static void ReleasePlayerFile(IcdApVoicePlayer* c)
     {
         KillTimer((HWND__*)*(Int32*)(unchecked((IntPtr)c + 4)), 102);
         VoicePlayerEngine.Of((IntPtr)c).Close();
@@ -94,8 +94,8 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + 284)) = 0;
     }
 
-    /// <summary>Open-complete: the file-info block gets the name, play starts at the dej time.</summary>
-    public unsafe static void dem(IcdApVoicePlayer* c)
+    /// <summary>Open-complete: the file-info block gets the name, play starts at the SetPlayerStartTime time.</summary>
+    public unsafe static void InitPlayerOpenedFile(IcdApVoicePlayer* c)
     {
         SByte* pcName = (SByte*)(unchecked((IntPtr)c + 12));
         SByte* pcInfo = (SByte*)c->pFileInfo;
@@ -111,16 +111,16 @@ static partial class Module1
     }
 
     /// <summary>The position the next opened file starts at.</summary>
-    public unsafe static void dej(IcdApVoicePlayer* c, ICD_TIME_t* stTime)
+    public unsafe static void SetPlayerStartTime(IcdApVoicePlayer* c, ICD_TIME_t* stTime)
     {
         c->lStartTime = ((stTime->hour * 60 + stTime->min) * 60 + stTime->sec) * 1000 + stTime->msec;
     }
 
     /// <summary>Opens tcPlayFileName (again); 1 when it could be read.</summary>
-    public unsafe static Int32 del(IcdApVoicePlayer* c, SByte* tcPlayFileName)
+    public unsafe static Int32 LoadPlayerFile(IcdApVoicePlayer* c, SByte* tcPlayFileName)
     {
         SByte* pcFileName = (SByte*)(unchecked((IntPtr)c + 2376));
-        den(c);
+        ReleasePlayerFile(c);
         if (tcPlayFileName != pcFileName)
         {
             while ((*pcFileName++ = *tcPlayFileName++) != 0)
@@ -128,37 +128,37 @@ static partial class Module1
             }
         }
         *(SByte*)(unchecked((IntPtr)c + 2640)) = 1;
-        dgk(c, 0, 0);
+        SetPlayerStatus(c, 0, 0);
         return *(Byte*)(unchecked((IntPtr)c + 272));
     }
 
-    public unsafe static Int16 deq(IcdApVoicePlayer* c)
+    public unsafe static Int16 GetPlayerStatus(IcdApVoicePlayer* c)
     {
         return *(Int16*)(unchecked((IntPtr)c + 2912));
     }
 
     /// <summary>Plays from the position, once a file is open.</summary>
-    public unsafe static void der(IcdApVoicePlayer* c)
+    public unsafe static void StartPlayback(IcdApVoicePlayer* c)
     {
         if (*(Byte*)(unchecked((IntPtr)c + 272)) != 0)
         {
-            dgk(c, 3, 0);
+            SetPlayerStatus(c, 3, 0);
         }
     }
 
     /// <summary>Stops where it is.</summary>
-    public unsafe static void des(IcdApVoicePlayer* c)
+    public unsafe static void StopPlayback(IcdApVoicePlayer* c)
     {
         if (*(Byte*)(unchecked((IntPtr)c + 272)) != 0)
         {
-            dgk(c, 2, 0);
+            SetPlayerStatus(c, 2, 0);
         }
     }
 
     /// <summary>Stops and lets the file go, forgetting it, so it can be changed or deleted.</summary>
-    public unsafe static void dex(IcdApVoicePlayer* c)
+    public unsafe static void ResetPlayer(IcdApVoicePlayer* c)
     {
-        den(c);
+        ReleasePlayerFile(c);
         *(SByte*)(unchecked((IntPtr)c + 2640)) = 0;
         *(Int16*)(unchecked((IntPtr)c + 2912)) = 0;
         if (c->pFileInfo != null)
@@ -168,22 +168,22 @@ static partial class Module1
     }
 
     /// <summary>Review (state 6) ends: normal play goes on from there.</summary>
-    public unsafe static void dfd(IcdApVoicePlayer* c)
+    public unsafe static void EndPlayerReview(IcdApVoicePlayer* c)
     {
-        dgk(c, 3, 0);
+        SetPlayerStatus(c, 3, 0);
     }
 
     /// <summary>Cue (state 5) ends: normal play goes on from there.</summary>
-    public unsafe static void dfe(IcdApVoicePlayer* c)
+    public unsafe static void EndPlayerCue(IcdApVoicePlayer* c)
     {
-        dfd(c);
+        EndPlayerReview(c);
     }
 
     /// <summary>
     /// Moves to state nStatus: 0 opens the file named at 2376 (open-complete follows when it can be
     /// read), 3 plays at the speed rate, 5 cues and 6 reviews at four times, 2 and the rest hold.
     /// </summary>
-    public unsafe static void dgk(IcdApVoicePlayer* c, Int32 nStatus, Int32 lParam)
+    public unsafe static void SetPlayerStatus(IcdApVoicePlayer* c, Int32 nStatus, Int32 lParam)
     {
         VoicePlayerEngine engine = VoicePlayerEngine.Of((IntPtr)c);
         *(Int16*)(unchecked((IntPtr)c + 2912)) = (Int16)nStatus;
@@ -193,11 +193,11 @@ static partial class Module1
                 Int32 lDuration = engine.Open(Marshal.PtrToStringAnsi(unchecked((IntPtr)c + 2376)));
                 if (lDuration >= 0)
                 {
-                    dgi(c, (UInt32)lDuration);
+                    CompletePlayerOpen(c, (UInt32)lDuration);
                 }
                 break;
             case 3:
-                engine.Play(dft(c));
+                engine.Play(GetPlayerSpeedRate(c));
                 break;
             case 5:
                 engine.Play(4.0);
@@ -212,35 +212,35 @@ static partial class Module1
     }
 
     /// <summary>Brings the player up to its clock now (what a timer tick does).</summary>
-    public unsafe static void dgl(IcdApVoicePlayer* c)
+    public unsafe static void RefreshPlayerWaveView(IcdApVoicePlayer* c)
     {
         c->TimerEvent(102);
     }
 
-    /// <summary>Open-complete: A goes back to the start (dgi put B at the end).</summary>
-    public unsafe static void dgm(IcdApVoicePlayer* c)
+    /// <summary>Open-complete: A goes back to the start (CompletePlayerOpen put B at the end).</summary>
+    public unsafe static void ResetPlayerRepeatA(IcdApVoicePlayer* c)
     {
         *(Int32*)(unchecked((IntPtr)c + 2928)) = 0;
         *(SByte*)(unchecked((IntPtr)c + 2936)) = 0;
     }
 
     /// <summary>Open-complete: the clock ticks to the window every PLAYER_TICK ms.</summary>
-    public unsafe static void dgq(IcdApVoicePlayer* c)
+    public unsafe static void StartPlayerTimer(IcdApVoicePlayer* c)
     {
-        dew(c, PLAYER_TICK);
+        SetPlayerTimer(c, PLAYER_TICK);
     }
 
     // The volume control CMVCtrl: +0 window, +4 range, +8 volume, +12 mute. The machine's mixer is
     // a device it lacks, so the control keeps the values and tells the window as a mixer would.
 
-    public unsafe static void dbg(CMVCtrl* c, UInt32 hWnd, Int32 nRange)
+    public unsafe static void MixerOpen(CMVCtrl* c, UInt32 hWnd, Int32 nRange)
     {
         *(Int32*)c = (Int32)hWnd;
         *(Int32*)(unchecked((IntPtr)c + 4)) = nRange;
         *(Int32*)(unchecked((IntPtr)c + 8)) = nRange;
     }
 
-    public unsafe static void dbh(CMVCtrl* c)
+    public unsafe static void MixerReset(CMVCtrl* c)
     {
         *(Int32*)c = 0;
         *(Int32*)(unchecked((IntPtr)c + 4)) = 0;
@@ -248,24 +248,24 @@ static partial class Module1
         *(Int32*)(unchecked((IntPtr)c + 12)) = 0;
     }
 
-    public unsafe static void dbi(CMVCtrl* c, Int32 lVolume)
+    public unsafe static void MixerSetVolume(CMVCtrl* c, Int32 lVolume)
     {
         *(Int32*)(unchecked((IntPtr)c + 8)) = Math.Max(0, Math.Min(*(Int32*)(unchecked((IntPtr)c + 4)), lVolume));
         PostMessageA((HWND__*)*(Int32*)c, MM_MIXM_CONTROL_CHANGE, 0, 0);
     }
 
-    public unsafe static Int32 dbj(CMVCtrl* c)
+    public unsafe static Int32 MixerGetVolume(CMVCtrl* c)
     {
         return *(Int32*)(unchecked((IntPtr)c + 8));
     }
 
-    public unsafe static void dbk(CMVCtrl* c, Int32 nMute)
+    public unsafe static void MixerSetMute(CMVCtrl* c, Int32 nMute)
     {
         *(Int32*)(unchecked((IntPtr)c + 12)) = nMute;
         PostMessageA((HWND__*)*(Int32*)c, MM_MIXM_CONTROL_CHANGE, 0, 0);
     }
 
-    public unsafe static Int32 dbl(CMVCtrl* c)
+    public unsafe static Int32 MixerGetMute(CMVCtrl* c)
     {
         return *(Int32*)(unchecked((IntPtr)c + 12));
     }

@@ -21,7 +21,7 @@ internal partial class Module1
 	const int VOISCAPE_RECORD = 40;
 	const int VOISCAPE_NAME = 8;
 
-	public unsafe static void dtq(CVoicsapeBase* c, int hHandle)
+	public unsafe static void VoiscapeBaseCloseHandle(CVoicsapeBase* c, int hHandle)
 	{
 		if (hHandle != 0 && hHandle != -1)
 		{
@@ -32,15 +32,15 @@ internal partial class Module1
 	/// <summary>
 	/// Nonzero when pPath is a voiscape: a folder that holds a picture index.
 	/// </summary>
-	public unsafe static int dub(CVoiscapeFormat* c, sbyte* pPath)
+	public unsafe static int VoiscapeIsVoiscapeFolder(CVoiscapeFormat* c, sbyte* pPath)
 	{
 		string strPath = new string(pPath);
 		return (Directory.Exists(strPath) && File.Exists(Path.Combine(strPath, VOISCAPE_PICTURE_INDEX))) ? 1 : 0;
 	}
 
-	public unsafe static int dub(IntPtr cVsc, IntPtr strPointer)
+	public unsafe static int VoiscapeIsVoiscapeFolder(IntPtr cVsc, IntPtr strPointer)
 	{
-		return dub((CVoiscapeFormat*)cVsc, (sbyte*)strPointer);
+		return VoiscapeIsVoiscapeFolder((CVoiscapeFormat*)cVsc, (sbyte*)strPointer);
 	}
 
 	/// <summary>
@@ -238,102 +238,102 @@ internal partial class Module1
 		return VoiscapeSave(VoiscapeIndex(c), arrRec);
 	}
 
-	public unsafe static int dnr(CPictureIndexFormat* c, PictureEntryList* PEntryList)
+	public unsafe static int PictureIndexReadAll(CPictureIndexFormat* c, PictureEntryList* PEntryList)
 	{
 		return VoiscapeReadAll(c, PEntryList);
 	}
 
-	public unsafe static int dns(CPictureIndexFormat* c, int Index, CPictureEntry* PEntry)
+	public unsafe static int PictureIndexGetByIndex(CPictureIndexFormat* c, int Index, CPictureEntry* PEntry)
 	{
 		return VoiscapeGet(c, Index, null, PEntry);
 	}
 
-	public unsafe static int dnt(CPictureIndexFormat* c, sbyte* pName, CPictureEntry* PEntry)
+	public unsafe static int PictureIndexGetByName(CPictureIndexFormat* c, sbyte* pName, CPictureEntry* PEntry)
 	{
 		return VoiscapeGet(c, -1, pName, PEntry);
 	}
 
-	public unsafe static int dnu(CPictureIndexFormat* c, PictureEntryList* PEntryList)
+	public unsafe static int PictureIndexWriteAll(CPictureIndexFormat* c, PictureEntryList* PEntryList)
 	{
 		return VoiscapeWriteAll(c, PEntryList);
 	}
 
-	public unsafe static int dnv(CPictureIndexFormat* c, int Index, CPictureEntry* PEntry)
+	public unsafe static int PictureIndexSetByIndex(CPictureIndexFormat* c, int Index, CPictureEntry* PEntry)
 	{
 		return VoiscapeChange(c, Index, null, PEntry, 0);
 	}
 
-	public unsafe static int dnw(CPictureIndexFormat* c, sbyte* pName, CPictureEntry* PEntry)
+	public unsafe static int PictureIndexSetByName(CPictureIndexFormat* c, sbyte* pName, CPictureEntry* PEntry)
 	{
 		return VoiscapeChange(c, -1, pName, PEntry, 0);
 	}
 
-	public unsafe static int dnx(CPictureIndexFormat* c, CPictureEntry* PEntry)
+	public unsafe static int PictureIndexAdd(CPictureIndexFormat* c, CPictureEntry* PEntry)
 	{
 		return VoiscapeChange(c, VoiscapeLoad(VoiscapeIndex(c)).Count, null, PEntry, 1);
 	}
 
-	public unsafe static int dny(CPictureIndexFormat* c, int Index, CPictureEntry* PEntry)
+	public unsafe static int PictureIndexInsertAtIndex(CPictureIndexFormat* c, int Index, CPictureEntry* PEntry)
 	{
 		return VoiscapeChange(c, Index, null, PEntry, 1);
 	}
 
-	public unsafe static int dnz(CPictureIndexFormat* c, int Index)
+	public unsafe static int PictureIndexDeleteByIndex(CPictureIndexFormat* c, int Index)
 	{
 		return VoiscapeChange(c, Index, null, null, 2);
 	}
 
-	public unsafe static int doa(CPictureIndexFormat* c, sbyte* pName)
+	public unsafe static int PictureIndexDeleteByName(CPictureIndexFormat* c, sbyte* pName)
 	{
 		return VoiscapeChange(c, -1, pName, null, 2);
 	}
 
-	public unsafe static int dqr(CThumbnailFormat* c, ThumbnailList* Thumbnails)
+	public unsafe static int ThumbnailReadAll(CThumbnailFormat* c, ThumbnailList* Thumbnails)
 	{
 		return VoiscapeReadAll(c, Thumbnails);
 	}
 
-	public unsafe static int dqs(CThumbnailFormat* c, int Index, CThumbnailData* Thumbnail)
+	public unsafe static int ThumbnailGetByIndex(CThumbnailFormat* c, int Index, CThumbnailData* Thumbnail)
 	{
 		return VoiscapeGet(c, Index, null, Thumbnail);
 	}
 
-	public unsafe static int dqt(CThumbnailFormat* c, sbyte* pName, CThumbnailData* Thumbnail)
+	public unsafe static int ThumbnailGetByName(CThumbnailFormat* c, sbyte* pName, CThumbnailData* Thumbnail)
 	{
 		return VoiscapeGet(c, -1, pName, Thumbnail);
 	}
 
-	public unsafe static int dqx(CThumbnailFormat* c, ThumbnailList* Thumbnails)
+	public unsafe static int ThumbnailWriteAll(CThumbnailFormat* c, ThumbnailList* Thumbnails)
 	{
 		return VoiscapeWriteAll(c, Thumbnails);
 	}
 
-	public unsafe static int dqy(CThumbnailFormat* c, int Index, CThumbnailData* Thumbnail)
+	public unsafe static int ThumbnailSetByIndex(CThumbnailFormat* c, int Index, CThumbnailData* Thumbnail)
 	{
 		return VoiscapeChange(c, Index, null, Thumbnail, 0);
 	}
 
-	public unsafe static int dqz(CThumbnailFormat* c, sbyte* pName, CThumbnailData* Thumbnail)
+	public unsafe static int ThumbnailSetByName(CThumbnailFormat* c, sbyte* pName, CThumbnailData* Thumbnail)
 	{
 		return VoiscapeChange(c, -1, pName, Thumbnail, 0);
 	}
 
-	public unsafe static int dra(CThumbnailFormat* c, CThumbnailData* Thumbnail)
+	public unsafe static int ThumbnailAdd(CThumbnailFormat* c, CThumbnailData* Thumbnail)
 	{
 		return VoiscapeChange(c, VoiscapeLoad(VoiscapeIndex(c)).Count, null, Thumbnail, 1);
 	}
 
-	public unsafe static int drb(CThumbnailFormat* c, int Index, CThumbnailData* Thumbnail)
+	public unsafe static int ThumbnailInsertAtIndex(CThumbnailFormat* c, int Index, CThumbnailData* Thumbnail)
 	{
 		return VoiscapeChange(c, Index, null, Thumbnail, 1);
 	}
 
-	public unsafe static int drc(CThumbnailFormat* c, int Index)
+	public unsafe static int ThumbnailDeleteByIndex(CThumbnailFormat* c, int Index)
 	{
 		return VoiscapeChange(c, Index, null, null, 2);
 	}
 
-	public unsafe static int drd(CThumbnailFormat* c, sbyte* pName)
+	public unsafe static int ThumbnailDeleteByName(CThumbnailFormat* c, sbyte* pName)
 	{
 		return VoiscapeChange(c, -1, pName, null, 2);
 	}

@@ -318,7 +318,7 @@ public static extern unsafe int SendMessageA(HWND__* p0, uint p1, uint p2, int p
 [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
 [System.Runtime.InteropServices.DllImportAttribute("MSVCRT.dll", EntryPoint="_purecall", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-public static extern void dvc();
+public static extern void _purecall();
 
 /// <summary>
 /// Unlike memcpy, overlapping source and destination are allowed.
@@ -413,7 +413,7 @@ public static extern unsafe int SHGetPathFromIDListA(_ITEMIDLIST* p0, sbyte* p1)
 [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
 [System.Runtime.InteropServices.DllImportAttribute("_ICOMMON_.dll", EntryPoint="dvf", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-public static extern unsafe void* dvf(uint p0);
+public static extern unsafe void* AllocMemory(uint p0);
 
 /// <summary>
 /// COM must be initialized on the calling thread first. Null means the user cancelled. A non-null
@@ -454,7 +454,7 @@ public static extern unsafe int convFileCombineForNancy(sbyte** p0, int p1, sbyt
 [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
 [System.Runtime.InteropServices.DllImportAttribute("_ICOMMON_.dll", EntryPoint="dvg", CallingConvention=System.Runtime.InteropServices.CallingConvention.Cdecl)]
 [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-public static extern unsafe void dvg(void* p0);
+public static extern unsafe void FreeMemory(void* p0);
 
 /// <summary>
 /// p3 is the size of the structure. When an icon is requested, the caller owns the icon handle in

@@ -60,7 +60,7 @@ public struct CVariable {}
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 public struct VariantValueArray {}
 
-// Holds its `VariantValueArray` at +4, so the count is at +12 (djp).
+// Holds its `VariantValueArray` at +4, so the count is at +12 (VariantArrayResetCount).
 [StructLayout(LayoutKind.Explicit, Size = 28)]
 public struct CVariableArray {}
 
@@ -68,7 +68,7 @@ public struct CVariableArray {}
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 public struct IcdApFilePtrArray {}
 
-// Holds its `IcdApFilePtrArray` at +4, so the count is at +12 (dgs).
+// Holds its `IcdApFilePtrArray` at +4, so the count is at +12 (FileListGetCount).
 [StructLayout(LayoutKind.Explicit, Size = 28)]
 public struct CIcdApFileList {}
 

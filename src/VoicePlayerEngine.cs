@@ -12,7 +12,7 @@ using System.IO;
 internal sealed class VoicePlayerEngine
 {
     // A recording in the recorder's own format starts with its Cvfa record (the codec at +64, the
-    // frame table up to +32856, as dcl, ddg and ddu read it); its data blocks follow.
+    // frame table up to +32856, as GetCodecMode, CheckFrameTable and OffsetToLSN read it); its data blocks follow.
     private const int CVFA_SIZE = 32856;
     // The time one block holds is written nowhere in the program; a block is taken as 256 ms.
     private const int BLOCK_MSEC = 256;
@@ -80,7 +80,7 @@ internal sealed class VoicePlayerEngine
                 fs.Close();
                 return -1;
             }
-            // Each block is written with 3 bytes more, as ddu counts; a part block still plays.
+            // Each block is written with 3 bytes more, as OffsetToLSN counts; a part block still plays.
             long lBlocks = (fs.Length - CVFA_SIZE + nBlock + 2) / (nBlock + 3);
             m_lDuration = (int)(lBlocks * BLOCK_MSEC);
             m_nBytesPerSec = 0;
@@ -91,7 +91,7 @@ internal sealed class VoicePlayerEngine
         return m_lDuration;
     }
 
-    /// <summary>The bytes of one data block of the recorder's codec wCodec (ddu's table), 0 if none.</summary>
+    /// <summary>The bytes of one data block of the recorder's codec wCodec (OffsetToLSN's table), 0 if none.</summary>
     private static int BlockSize(ushort wCodec)
     {
         switch (wCodec)

@@ -294,9 +294,9 @@ namespace IcdAp{
             IntPtr pinPath = Marshal.StringToHGlobalAnsi(strPinPath);
             int nRet;
             if (bWrite) {
-                nRet = Module1.dnu((CPictureIndexFormat*)&pinPath, (PictureEntryList*)cPicEntry);
+                nRet = Module1.PictureIndexWriteAll((CPictureIndexFormat*)&pinPath, (PictureEntryList*)cPicEntry);
             } else {
-                nRet = Module1.dnr((CPictureIndexFormat*)&pinPath, (PictureEntryList*)cPicEntry);
+                nRet = Module1.PictureIndexReadAll((CPictureIndexFormat*)&pinPath, (PictureEntryList*)cPicEntry);
             }
             Marshal.FreeHGlobal(pinPath);
             return nRet;

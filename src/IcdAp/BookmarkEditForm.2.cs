@@ -546,7 +546,7 @@ namespace IcdAp
 			if(m_pPlayer != null)
 			{
 				IntPtr pPath = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(m_strSoundFilePath);
-				Module1.del(m_pPlayer, (sbyte*)pPath);
+				Module1.LoadPlayerFile(m_pPlayer, (sbyte*)pPath);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(pPath);
 			}
 			m_bIsEndOfTrack = false;
@@ -560,7 +560,7 @@ namespace IcdAp
 		{
 			if(m_pPlayer != null)
 			{
-				Module1.dex(m_pPlayer);
+				Module1.ResetPlayer(m_pPlayer);
 			}
 		}
 
@@ -592,9 +592,9 @@ namespace IcdAp
 				stTime.sec = (short)((m_nPlayPos % 60000) / 1000);
 				stTime.msec = (short)(m_nPlayPos % 1000);
 				IntPtr pPath = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(m_strSoundFilePath);
-				Module1.dei(m_pPlayer, (sbyte*)pPath, &stTime);
+				Module1.OpenPlayerFileAt(m_pPlayer, (sbyte*)pPath, &stTime);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(pPath);
-				Module1.der(m_pPlayer);
+				Module1.StartPlayback(m_pPlayer);
 
 				m_bIsEndOfTrack = false;
 				m_nPlayerStatus = (int)PLAYER_STATUS.PLAY;
@@ -620,7 +620,7 @@ namespace IcdAp
 				m_tmrPlay.Stop();
 				if(m_pPlayer != null)
 				{
-					Module1.des(m_pPlayer);
+					Module1.StopPlayback(m_pPlayer);
 				}
 				m_nPlayerStatus = (int)PLAYER_STATUS.STOP;
 				ChangeEnabledPlayerButton();

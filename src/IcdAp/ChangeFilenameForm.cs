@@ -131,7 +131,7 @@ namespace IcdAp
 		}
 
 		/// <summary>
-		/// While this stays 0, any text whose Module1.ctm value is above 0 gets cut in
+		/// While this stays 0, any text whose Module1.GetAnsiLength value is above 0 gets cut in
 		/// txt_filename_TextChanged.
 		/// </summary>
 		public void SetMaxFileNameLength(int nLength)
@@ -287,11 +287,11 @@ namespace IcdAp
 
 		private void txt_filename_TextChanged(object sender, EventArgs e)
 		{
-			// The limit is measured with Module1.ctm, not Text.Length; MaxLength 247 caps the
+			// The limit is measured with Module1.GetAnsiLength, not Text.Length; MaxLength 247 caps the
 			// character count separately.
-			if (Module1.ctm(txt_filename.Text) > m_nMaxFileNameLength)
+			if (Module1.GetAnsiLength(txt_filename.Text) > m_nMaxFileNameLength)
 			{
-				txt_filename.Text = Module1.ctn(txt_filename.Text, m_nMaxFileNameLength);
+				txt_filename.Text = Module1.CutToAnsiLength(txt_filename.Text, m_nMaxFileNameLength);
 				// Assigning Text moves the caret to the start, so it is put back at the end to let
 				// typing continue.
 				txt_filename.SelectionStart = txt_filename.Text.Length;

@@ -644,7 +644,7 @@ namespace IcdAp
 				Marshal.FreeHGlobal( hOut[i] );
 			}
 			if( nRet != 0 ){
-				Module1.cuj( this, ConvertTool.GetString( "CONVERT_MSG_CANNOT_CONVERT" ), ConvertTool.GetString( "FORM_CAPTION_TITLE" ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
+				Module1.ShowToolMessageBox( this, ConvertTool.GetString( "CONVERT_MSG_CANNOT_CONVERT" ), ConvertTool.GetString( "FORM_CAPTION_TITLE" ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
 				return;
 			}
 			DialogResult = DialogResult.OK;
@@ -724,7 +724,7 @@ namespace IcdAp
 			int idx = listNameMsgNo.CheckedItems.Count;
 			int n = e.Index;
 			if(idx == 1 && e.CurrentValue != CheckState.Unchecked){
-				Module1.cuj ( (System.Windows.Forms.IWin32Window)this,ConvertTool.GetString( "CONVERT_MSG_ALL_CHECKOUT" ),( ConvertTool.GetString( "FORM_CAPTION_TITLE" ) ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
+				Module1.ShowToolMessageBox ( (System.Windows.Forms.IWin32Window)this,ConvertTool.GetString( "CONVERT_MSG_ALL_CHECKOUT" ),( ConvertTool.GetString( "FORM_CAPTION_TITLE" ) ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
 				e.NewValue = CheckState.Checked;
 			}else{
 				// Other cases flip the state explicitly; an Indeterminate value is left unchanged.
@@ -887,8 +887,8 @@ namespace IcdAp
 			// 247 is also the box's MaxLength. Assigning Text raises this handler again, and that
 			// pass stops once the trimmed text is within 247. The caret is moved to the end
 			// because assigning Text resets it.
-			if(Module1.ctm(txtSaveFolder.Text) > 247){
-				txtSaveFolder.Text = Module1.ctn(txtSaveFolder.Text, 247);
+			if(Module1.GetAnsiLength(txtSaveFolder.Text) > 247){
+				txtSaveFolder.Text = Module1.CutToAnsiLength(txtSaveFolder.Text, 247);
 				this.txtSaveFolder.SelectionStart = txtSaveFolder.Text.Length;
 				txtSaveFolder.SelectionLength = 0;
 			}

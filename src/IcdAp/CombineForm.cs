@@ -495,9 +495,9 @@ namespace IcdAp
 
 		private void txtCombineName_TextChanged(object sender, System.EventArgs e)
 		{
-			if(Module1.ctm(txtCombineName.Text) > 247)
+			if(Module1.GetAnsiLength(txtCombineName.Text) > 247)
 			{
-				txtCombineName.Text = Module1.ctn(txtCombineName.Text, 247);
+				txtCombineName.Text = Module1.CutToAnsiLength(txtCombineName.Text, 247);
 				txtCombineName.SelectionStart = txtCombineName.Text.Length;
 				txtCombineName.SelectionLength = 0;
 			}

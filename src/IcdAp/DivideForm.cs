@@ -397,7 +397,7 @@ namespace IcdAp
 
 			//Slider 값 복귀
 			myForm.SetSliderValue(m_lMainSliderTime);
-			Module1.des(m_pPlayer);
+			Module1.StopPlayback(m_pPlayer);
 		}
 
 		unsafe private void StopABRepeat()
@@ -408,7 +408,7 @@ namespace IcdAp
 
 			//중단하기 연결
 			myForm.EnableABRepeat(false);
-			Module1.des(m_pPlayer);
+			Module1.StopPlayback(m_pPlayer);
 			// Setting this flag stops the Closing handler from restoring the old A-B repeat and
 			// slider position after a completed divide.
 			m_blDivided = true;
@@ -723,7 +723,7 @@ namespace IcdAp
 
 		unsafe private void DeleteDivideSourceFile(string strFilePath)
 		{
-			Module1.dex(m_pPlayer);
+			Module1.ResetPlayer(m_pPlayer);
 			try
 			{
 			System.IO.File.Delete(strFilePath);
@@ -763,9 +763,9 @@ namespace IcdAp
 
 				ConvertTool.ChkFileLength(this.m_strSelectFileFullPath, ref nMinute, ref nSecond);
 
-				if(Module1.ctm(txtBeforeMessage.Text) > nSecond)
+				if(Module1.GetAnsiLength(txtBeforeMessage.Text) > nSecond)
 				{
-					this.txtBeforeMessage.Text		= Module1.ctn(txtBeforeMessage.Text, nSecond);
+					this.txtBeforeMessage.Text		= Module1.CutToAnsiLength(txtBeforeMessage.Text, nSecond);
 					// Replacing Text moves the caret to the start, so it is put back at the end.
 					this.txtBeforeMessage.SelectionStart	= this.txtBeforeMessage.Text.Length;
 					this.txtBeforeMessage.SelectionLength	= 0;
@@ -783,9 +783,9 @@ namespace IcdAp
 
 				ConvertTool.ChkFileLength(this.m_strSelectFileFullPath, ref nMinute, ref nSecond);
 
-				if(Module1.ctm(txtAfterMessage.Text) > nSecond)
+				if(Module1.GetAnsiLength(txtAfterMessage.Text) > nSecond)
 				{
-					this.txtAfterMessage.Text		= Module1.ctn(txtAfterMessage.Text, nSecond);
+					this.txtAfterMessage.Text		= Module1.CutToAnsiLength(txtAfterMessage.Text, nSecond);
 					this.txtAfterMessage.SelectionStart	= this.txtAfterMessage.Text.Length;
 					this.txtAfterMessage.SelectionLength	= 0;
 					return;

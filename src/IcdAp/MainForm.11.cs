@@ -519,7 +519,7 @@ namespace IcdAp
 					case 0:
 					case 1:
 						DrawInformation(string.Empty, (short)DRAW_TYPE.DRAW_STATE_MSG_CNV);
-                        Module1.dgl(m_pVoicePlayer);
+                        Module1.RefreshPlayerWaveView(m_pVoicePlayer);
 						// After an A or B drag, the player seeks only if the knob was pushed
 						// along. m_bIsSeek is reset so the next release doesn't seek again.
 						if (m_bIsSeek)
@@ -532,7 +532,7 @@ namespace IcdAp
 					case 2:
 						m_pVoicePlayer->bSeekEndAlways = 1;		// 0.87_0_EXTRA04
 						DrawInformation(string.Empty, (short)DRAW_TYPE.DRAW_STATE_MSG_CNV);
-						Module1.dgl(m_pVoicePlayer);
+						Module1.RefreshPlayerWaveView(m_pVoicePlayer);
 						if (m_pVoicePlayer != null)
 						{
 							Seek();

@@ -25,7 +25,7 @@ namespace IcdAp
 		private const int WM_HOTKEY					= 0x0312;
 		private const int MM_MIXM_CONTROL_CHANGE	= 0x03D1;
 
-		// プレーヤーからの通知 (Module1.dgp は 37379 を投げる)
+		// プレーヤーからの通知 (Module1.NotifyPlayerEndOfFile は 37379 を投げる)
 		internal const int WM_GRAPHNOTIFY			= 0x9202;
 		internal const int WM_REQ_PLAYER			= 0x9203;
 
@@ -314,7 +314,7 @@ namespace IcdAp
 			if (m_bCanUsePlayer)
 			{
 				// 早送り・早戻しの秒数
-				Module1.dfi(m_pVoicePlayer, icdRegData.GetSrhSkip(), icdRegData.GetSrhBack());
+				Module1.SetPlayerEasySearch(m_pVoicePlayer, icdRegData.GetSrhSkip(), icdRegData.GetSrhBack());
 
 				// 速度は段階 -10..40 (0 が等速)、音量はミキサーの 0..100
 				trkBarDpc.m_nOffsetValue = 10;
@@ -324,7 +324,7 @@ namespace IcdAp
 				trkBarVolme.m_nMax = 100;
 				trkBarVolme.ValueChanged += new EventHandler(VolumeTrackBar_ValueChanged);
 
-				SetVolumeSliderValue(Module1.dgc(m_pVoicePlayer));
+				SetVolumeSliderValue(Module1.GetPlayerVolume(m_pVoicePlayer));
 			}
 
 			UpdateBtnEnable();

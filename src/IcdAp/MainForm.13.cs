@@ -676,7 +676,7 @@ namespace IcdAp
 			if(optionForm.ShowDialog(this) == DialogResult.OK) {
 				// 再生タブ：早送り・早戻しの秒数
 				if(m_bCanUsePlayer) {
-					Module1.dfi(m_pVoicePlayer, icdRegData.GetSrhSkip(), icdRegData.GetSrhBack());
+					Module1.SetPlayerEasySearch(m_pVoicePlayer, icdRegData.GetSrhSkip(), icdRegData.GetSrhBack());
 				}
 				// 表示タブ：ツールバーのボタン、一覧の表示項目
 				ArrangeMainToolBar();

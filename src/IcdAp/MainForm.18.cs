@@ -13,7 +13,7 @@ namespace IcdAp
 	{
 		#region Player
 
-		// プレーヤーから本体への要求 (WM_REQ_PLAYER の wParam；Module1.dgp は 26 を投げる)
+		// プレーヤーから本体への要求 (WM_REQ_PLAYER の wParam；Module1.NotifyPlayerEndOfFile は 26 を投げる)
 		private const int REQ_PLAYER_END_OF_FILE	= 26;	// 最後まで再生した：次のファイルへ
 
 		// プレーヤーで開いているファイルのブックマーク (画像・オフセット)
@@ -39,7 +39,7 @@ namespace IcdAp
 			// 一時停止・早送り・早戻し中は再生に戻す
 			else if (m_pVoicePlayer->GetStatus() != (short)PLAYER_STATUS.PLAY)
 			{
-				Module1.dfc(m_pVoicePlayer);
+				Module1.TogglePlayerPause(m_pVoicePlayer);
 			}
 		}
 
@@ -76,7 +76,7 @@ namespace IcdAp
 			*((byte*)m_pVoicePlayer + 3024) = (byte)(bPlay ? 1 : 0);
 
 			IntPtr pPath = Marshal.StringToHGlobalAnsi(GetPlayFilePath(lv, lvi));
-			int nRet = Module1.deh(m_pVoicePlayer, (sbyte*)pPath, nFolderNo, nMessageNo, false);
+			int nRet = Module1.OpenPlayerFile(m_pVoicePlayer, (sbyte*)pPath, nFolderNo, nMessageNo, false);
 			Marshal.FreeHGlobal(pPath);
 
 			if (nRet != 0)
@@ -100,7 +100,7 @@ namespace IcdAp
 		{
 			if (m_pVoicePlayer != null)
 			{
-				Module1.dgk(m_pVoicePlayer, (int)PLAYER_STATUS.CUE, 0);
+				Module1.SetPlayerStatus(m_pVoicePlayer, (int)PLAYER_STATUS.CUE, 0);
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace IcdAp
 		{
 			if (m_pVoicePlayer != null)
 			{
-				Module1.dgk(m_pVoicePlayer, (int)PLAYER_STATUS.REVIEW, 0);
+				Module1.SetPlayerStatus(m_pVoicePlayer, (int)PLAYER_STATUS.REVIEW, 0);
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace IcdAp
 			if (m_pVoicePlayer != null)
 			{
 				int lEasyF, lEasyB;
-				Module1.dfh(m_pVoicePlayer, &lEasyF, &lEasyB);
+				Module1.GetPlayerEasySearch(m_pVoicePlayer, &lEasyF, &lEasyB);
 				SetPlayPosition(GetPlayPosition() + lEasyF * 1000);
 			}
 		}
@@ -130,7 +130,7 @@ namespace IcdAp
 			if (m_pVoicePlayer != null)
 			{
 				int lEasyF, lEasyB;
-				Module1.dfh(m_pVoicePlayer, &lEasyF, &lEasyB);
+				Module1.GetPlayerEasySearch(m_pVoicePlayer, &lEasyF, &lEasyB);
 				SetPlayPosition(GetPlayPosition() - lEasyB * 1000);
 			}
 		}
@@ -312,7 +312,7 @@ namespace IcdAp
 
 			if (m_pVoicePlayer != null)
 			{
-				Module1.deo(m_pVoicePlayer, &lDuration);
+				Module1.GetPlayerDuration(m_pVoicePlayer, &lDuration);
 			}
 			return lDuration;
 		}
@@ -512,7 +512,7 @@ namespace IcdAp
 			}
 			m_pVoicePlayer->bSeekEndAlways = 1;
 			DrawInformation(string.Empty, (short)DRAW_TYPE.DRAW_STATE_MSG_CNV);
-			Module1.dgl(m_pVoicePlayer);
+			Module1.RefreshPlayerWaveView(m_pVoicePlayer);
 			Seek();
 		}
 
@@ -553,7 +553,7 @@ namespace IcdAp
 
 			if (m_pVoicePlayer != null)
 			{
-				Module1.dfk(m_pVoicePlayer, &bRepeat, &lPosA, &lPosB);
+				Module1.GetPlayerABRepeat(m_pVoicePlayer, &bRepeat, &lPosA, &lPosB);
 			}
 			lRepeatTimeA = lPosA;
 			lRepeatTimeB = lPosB;
@@ -727,7 +727,7 @@ namespace IcdAp
 
 		private unsafe void VolumeTrackBar_ValueChanged(object sender, EventArgs e)
 		{
-			Module1.dgd(m_pVoicePlayer, trkBarVolme.m_nValue);
+			Module1.SetPlayerVolume(m_pVoicePlayer, trkBarVolme.m_nValue);
 		}
 
 		private int VolumeTrackBar_MouseEnter(object sender, EventArgs e)

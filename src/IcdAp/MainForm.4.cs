@@ -156,7 +156,7 @@ namespace IcdAp
 			
 			unsafe
 			{
-				buttonflag = Module1.dga(m_pVoicePlayer);
+				buttonflag = Module1.GetPlayerMute(m_pVoicePlayer);
 			}
 			
 			// The mute button's images come in pairs five apart: indexes 0 to 4 are one state and
@@ -210,7 +210,7 @@ namespace IcdAp
 			{
 				// The slider is resynced from the player after every mixer change, whichever way
 				// the button branch went.
-				SetVolumeSliderValue(Module1.dgc(m_pVoicePlayer));
+				SetVolumeSliderValue(Module1.GetPlayerVolume(m_pVoicePlayer));
 			}
 			
 			return 0;
@@ -344,7 +344,7 @@ namespace IcdAp
 				// The header's column count sets the size of the order array; the stored order
 				// must have at least that many entries or the copy loop reads past its end.
 				int columncount = Module1.SendMessageA(Module1.SendMessageA(hwd,Module1.LVM_GETHEADER,0,null),Module1.HDM_GETITEMCOUNT,0,null);
-				int * indexarray =(int*) Module1.dvf((uint)(columncount*sizeof(int)));
+				int * indexarray =(int*) Module1.AllocMemory((uint)(columncount*sizeof(int)));
 				
 				int[] orderarray = icdRegData.GetPCFileColumnOrder();
 				
@@ -357,7 +357,7 @@ namespace IcdAp
 				// this call.
 				Module1.SendMessageA(hwd,Module1.LVM_SETCOLUMNORDERARRAY,(uint)columncount,indexarray);
 				
-				Module1.dvg(indexarray);
+				Module1.FreeMemory(indexarray);
 			}
 			
 			//-------------------
@@ -369,7 +369,7 @@ namespace IcdAp
 				HWND__ * hwd =(HWND__*) listView3.Handle.ToPointer();
 			
 				int columncount = Module1.SendMessageA(Module1.SendMessageA(hwd,Module1.LVM_GETHEADER,0,null),Module1.HDM_GETITEMCOUNT,0,null);
-				int * indexarray =(int*) Module1.dvf((uint)(columncount*sizeof(int)));
+				int * indexarray =(int*) Module1.AllocMemory((uint)(columncount*sizeof(int)));
 				
 				int[] orderarray = icdRegData.GetDeviceFolderColumnOrder();
 				
@@ -380,7 +380,7 @@ namespace IcdAp
 				
 				Module1.SendMessageA(hwd,Module1.LVM_SETCOLUMNORDERARRAY,(uint)columncount,indexarray);
 				
-				Module1.dvg(indexarray);
+				Module1.FreeMemory(indexarray);
 			}
 			
 			return 0;

@@ -20,7 +20,7 @@ namespace IcdAp
 	{
 		/// <summary>
 		/// Collects read-only entries before a PC delete: for each file in strVcapeFiles it checks
-		/// the file itself and, when Module1.dub accepts it, the files matching strFilterAll under
+		/// the file itself and, when Module1.VoiscapeIsVoiscapeFolder accepts it, the files matching strFilterAll under
 		/// that path. For each directory in strDirFiles it checks the directory, its subdirectories
 		/// and their files. It appends to strReadOnlyFiles and adds to nReadOnlyCnt without
 		/// resetting either, and it always returns 0.
@@ -44,7 +44,7 @@ namespace IcdAp
 						nReadOnlyCnt++;
 					}
 					String strTmp = strVcapeFiles[index];
-					// The ANSI copy is unmanaged memory for Module1.dub. It is released only by
+					// The ANSI copy is unmanaged memory for Module1.VoiscapeIsVoiscapeFolder. It is released only by
 					// the FreeHGlobal at the end of this pass, so an exception from GetFiles in
 					// between leaves it allocated.
 					IntPtr strPointer = Runtime.Marshal.StringToHGlobalAnsi(strTmp);
@@ -54,7 +54,7 @@ namespace IcdAp
 						nReadOnlyCnt++;
 					}
 
-					if( Module1.dub( cVsc, strPointer ) != 0 )
+					if( Module1.VoiscapeIsVoiscapeFolder( cVsc, strPointer ) != 0 )
 					{
 						string[] files;
 						// Throws if the path is not an existing directory, and any exception
@@ -111,7 +111,7 @@ namespace IcdAp
 								String strTmp = ddirs[i];
 								IntPtr strPointer = Runtime.Marshal.StringToHGlobalAnsi(strTmp);
 
-								if( Module1.dub( cVsc, strPointer ) != 0 )
+								if( Module1.VoiscapeIsVoiscapeFolder( cVsc, strPointer ) != 0 )
 								{
 									string[] files;
 									files = System.IO.Directory.GetFiles( ddirs[i], strFilterAll );
@@ -129,7 +129,7 @@ namespace IcdAp
 										}
 									}
 								}
-								// Freed on every pass, whether or not dub returned nonzero.
+								// Freed on every pass, whether or not VoiscapeIsVoiscapeFolder returned nonzero.
 								Runtime.Marshal.FreeHGlobal( strPointer );
 							}
 						}
@@ -882,15 +882,15 @@ namespace IcdAp
 		{
 			// The type is read from pOut before command 1 overwrites it with the file name, so
 			// this order must stay.
-			int iPCFileType = Module1.dit( Module1.djt(pOut, 0) );
+			int iPCFileType = Module1.VariantGetInt( Module1.VariantArrayElementAt(pOut, 0) );
 			CIcdCommon.IcdAPFileCommandGet( pIaf, 1, pIn, pOut );
-			strSelectFileName = Runtime.Marshal.PtrToStringAnsi( Module1.diz( Module1.djt(pOut, 0) ) );
+			strSelectFileName = Runtime.Marshal.PtrToStringAnsi( Module1.VariantGetVoidPtr( Module1.VariantArrayElementAt(pOut, 0) ) );
 			if( iPCFileType == 3 )
 			{
 				// wavファイルの時には再生不可ファイルチェック実施
 				if( !CIcdCommon.IcdAPFileCommandGet( pIaf, 21, pIn, pOut ) )
 				{
-					Module1.cya( this,
+					Module1.ShowFormMessageBox( this,
 						"分割例外エラー",
 						ConvertTool.GetString( "FORM_CAPTION_TITLE" ),
 						MessageBoxButtons.OK,
@@ -898,13 +898,13 @@ namespace IcdAp
 					return -1;
 				}
 				// Results 2, 5, 7 and 9 from command 21 mark the wav as unsplittable.
-				switch( Module1.dit( Module1.djt(pOut, 0) ) )
+				switch( Module1.VariantGetInt( Module1.VariantArrayElementAt(pOut, 0) ) )
 				{
 					case 2:
 					case 5:
 					case 7:
 					case 9:
-						Module1.cya( this,
+						Module1.ShowFormMessageBox( this,
 							"'" + strSelectFileName + "'"
 							+ ConvertTool.GetString( "FORM_DIV_MSG_FILE_CANNOT_DIVIDE" ),
 							this.GetStringResource( "FORM_CAPTION_TITLE" ),
@@ -922,7 +922,7 @@ namespace IcdAp
 			}
 			else
 			{
-				Module1.cya( this,
+				Module1.ShowFormMessageBox( this,
 					"'" + strSelectFileName + "'"
 					+ GetStringResource( "FORM_DIV_MSG_FILE_CANNOT_DIVIDE" ),
 					this.GetStringResource( "FORM_CAPTION_TITLE" ),

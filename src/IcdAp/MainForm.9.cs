@@ -56,8 +56,8 @@ namespace IcdAp
 				this.button17.ImageIndex = 0;
 				this.button18.ImageIndex = 0;
 				// Writes a zero byte straight into the native player structure at a fixed offset;
-				// skipped when deq reports 3, so the field is left as is in that state.
-				if (Module1.deq(this.m_pVoicePlayer) != 3)
+				// skipped when GetPlayerStatus reports 3, so the field is left as is in that state.
+				if (Module1.GetPlayerStatus(this.m_pVoicePlayer) != 3)
 				{
 					*(sbyte*)((long)this.m_pVoicePlayer + 2936L) = 0;
 				}

@@ -1076,13 +1076,13 @@ namespace IcdAp
         }
 
         /// <summary>
-        /// The on/off image is chosen from the value Module1.dga returns for m_pVoicePlayer, not
+        /// The on/off image is chosen from the value Module1.GetPlayerMute returns for m_pVoicePlayer, not
         /// from a form field.
         /// </summary>
         private unsafe void button5_MouseUp(object sender, MouseEventArgs e)
         {
             m_nKeyDownFlag = false;
-            this.SetButtonImage_Mouse_Up_OnOff(this.button5, e, Module1.dga(this.m_pVoicePlayer));
+            this.SetButtonImage_Mouse_Up_OnOff(this.button5, e, Module1.GetPlayerMute(this.m_pVoicePlayer));
         }
 
         private void button5_MouseLeave(object sender, EventArgs e)

@@ -87,9 +87,9 @@ namespace IcdAp
 		/// </summary>
 		unsafe void ReleaseKeyHook()
 		{
-			if( null == Module1.ccb )
+			if( null == Module1.m_hKeyHook )
 				return;
-			Module1.UnhookWindowsHookEx( Module1.ccb );
+			Module1.UnhookWindowsHookEx( Module1.m_hKeyHook );
 		}
 
 		/// <summary>

@@ -68,7 +68,7 @@ namespace IcdAp.Tests
 			Picture("P1.jpg", 2000).CopyTo(index, 0);
 			Picture("P2.jpg", 12000).CopyTo(index, 40);
 			File.WriteAllBytes(Path.Combine(strSrc, Module1.VOISCAPE_PICTURE_INDEX), index);
-			Assert.NotEqual(0, Module1.dub(IntPtr.Zero, (IntPtr)Ansi(strSrc)));
+			Assert.NotEqual(0, Module1.VoiscapeIsVoiscapeFolder(IntPtr.Zero, (IntPtr)Ansi(strSrc)));
 
 			// 0.5 s of 8 kHz 16-bit mono is 8000 bytes.
 			int nOffset = ConvertTool.CnvTimeToOffset(Ansi(Path.Combine(strSrc, "memo.wav")), 0.5);
@@ -99,12 +99,12 @@ namespace IcdAp.Tests
 			fixed (byte* p1 = rec1, p2 = rec2)
 			{
 				// No pictures until bit 1 of the flags is set; thumbnails follow with bit 2.
-				Assert.Equal(9, Module1.dus(vsc, (CPictureEntry*)p1, (CThumbnailData*)p1));
+				Assert.Equal(9, Module1.VoiscapeAddPicture(vsc, (CPictureEntry*)p1, (CThumbnailData*)p1));
 				*(int*)(c + 3276) = 6;
-				Assert.Equal(0, Module1.dus(vsc, (CPictureEntry*)p2, (CThumbnailData*)p2));
-				Assert.Equal(0, Module1.dut(vsc, 0, (CPictureEntry*)p1, (CThumbnailData*)p1));
-				Assert.Equal(0, Module1.duv(vsc, Ansi("p2.JPG")));
-				Assert.Equal(2, Module1.duv(vsc, Ansi("P2.jpg")));
+				Assert.Equal(0, Module1.VoiscapeAddPicture(vsc, (CPictureEntry*)p2, (CThumbnailData*)p2));
+				Assert.Equal(0, Module1.VoiscapeInsertPictureAtIndex(vsc, 0, (CPictureEntry*)p1, (CThumbnailData*)p1));
+				Assert.Equal(0, Module1.VoiscapeDeletePictureByName(vsc, Ansi("p2.JPG")));
+				Assert.Equal(2, Module1.VoiscapeDeletePictureByName(vsc, Ansi("P2.jpg")));
 			}
 			Assert.Equal(new[] { "P1.jpg" }, Array.ConvertAll(Index(P(Module1.VOISCAPE_PICTURE_INDEX)), Module1.VoiscapeName));
 			Assert.Equal(File.ReadAllBytes(P(Module1.VOISCAPE_PICTURE_INDEX)), File.ReadAllBytes(P(Module1.VOISCAPE_THUMB_INDEX)));

@@ -133,14 +133,14 @@ namespace IcdAp.Tests
 		{
 			w.Call("MuteButton_Click", w.Form, EventArgs.Empty);
 			w.Call("VoiceUpButton_Click", w.Form, EventArgs.Empty);
-			bool bMute = Module1.dga(Player);
-			bool bVoiceUp = Module1.dfz(Player);
+			bool bMute = Module1.GetPlayerMute(Player);
+			bool bVoiceUp = Module1.GetPlayerVoiceUp(Player);
 			w.Call("MuteButton_Click", w.Form, EventArgs.Empty);
 			w.Call("VoiceUpButton_Click", w.Form, EventArgs.Empty);
 
 			Assert.True(bMute);
 			Assert.True(bVoiceUp);
-			Assert.False(Module1.dga(Player));
+			Assert.False(Module1.GetPlayerMute(Player));
 		}
 
 		[Fact]
@@ -149,8 +149,8 @@ namespace IcdAp.Tests
 			w.Call("MenuPlayerDPCP100_Click", w.Form, EventArgs.Empty);
 			w.Call("SetVolumeDownSliderValue");
 
-			Assert.Equal(20, Module1.dfs(Player));
-			Assert.Equal(w.Get<VVETrackBar.VVETrackBar>("trkBarVolme").m_nValue, Module1.dgc(Player));
+			Assert.Equal(20, Module1.GetPlayerSpeedLevel(Player));
+			Assert.Equal(w.Get<VVETrackBar.VVETrackBar>("trkBarVolme").m_nValue, Module1.GetPlayerVolume(Player));
 			w.Call("MenuPlayerDPC0_Click", w.Form, EventArgs.Empty);
 		}
 	}

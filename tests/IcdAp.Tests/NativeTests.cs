@@ -16,19 +16,19 @@ namespace IcdAp.Tests
 			try
 			{
 				// An int (commands 3 and 21) and a file name (command 1), added as the query adds them.
-				Module1.dvy(&v, 6);
-				Module1.djw(&arr, &v);
-				Module1.djc(&v, (sbyte*)name);
-				Module1.djw(&arr, &v);
+				Module1.VariantSetInt(&v, 6);
+				Module1.VariantArrayAdd(&arr, &v);
+				Module1.VariantSetString(&v, (sbyte*)name);
+				Module1.VariantArrayAdd(&arr, &v);
 				// The array keeps its own copy of the string.
-				Module1.djd(&v);
+				Module1.VariantClear(&v);
 				Assert.Equal(6, Module1.CVAL_IntVal(Module1.CVAL_Element(&arr, 0)));
-				Assert.Equal("録音01.wav", Marshal.PtrToStringAnsi(Module1.diz(Module1.djt((IntPtr)(&arr), 1))));
-				Assert.True(Module1.dib(&v));
+				Assert.Equal("録音01.wav", Marshal.PtrToStringAnsi(Module1.VariantGetVoidPtr(Module1.VariantArrayElementAt((IntPtr)(&arr), 1))));
+				Assert.True(Module1.VariantIsEmpty(&v));
 				// Removing element 0 moves the name down.
-				Module1.dju(&arr, 0);
-				Assert.Equal(4099, Module1.djg(Module1.djt(&arr, 0)));
-				Assert.Equal("録音01.wav", Marshal.PtrToStringAnsi((IntPtr)Module1.diz(Module1.djt(&arr, 0))));
+				Module1.VariantArrayRemoveAt(&arr, 0);
+				Assert.Equal(4099, Module1.VariantGetType(Module1.VariantArrayElementAt(&arr, 0)));
+				Assert.Equal("録音01.wav", Marshal.PtrToStringAnsi((IntPtr)Module1.VariantGetVoidPtr(Module1.VariantArrayElementAt(&arr, 0))));
 				Module1.CVAL_KillVal(&arr, 1);
 				Assert.Equal(0, *(int*)((byte*)&arr + 12));
 			}
@@ -42,10 +42,10 @@ namespace IcdAp.Tests
 		public void CtmCountsAnsiBytesAndCtnKeepsCharactersWhole()
 		{
 			// Mono's ANSI is UTF-8: three bytes for a kana.
-			Assert.Equal(7, Module1.ctm("aあい"));
-			Assert.Equal("aあ", Module1.ctn("aあい", 6));
-			Assert.Equal("a", Module1.ctn("aあい", 3));
-			Assert.Equal("aあい", Module1.ctn("aあい", 7));
+			Assert.Equal(7, Module1.GetAnsiLength("aあい"));
+			Assert.Equal("aあ", Module1.CutToAnsiLength("aあい", 6));
+			Assert.Equal("a", Module1.CutToAnsiLength("aあい", 3));
+			Assert.Equal("aあい", Module1.CutToAnsiLength("aあい", 7));
 		}
 
 		[Fact]

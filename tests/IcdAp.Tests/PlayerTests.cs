@@ -9,7 +9,7 @@ using Xunit;
 namespace IcdAp.Tests
 {
 	// The voice player as the program drives it: a player block from Module1.CreatePlayer, opened
-	// with deh, played with dfc, read back through its status word and position.
+	// with OpenPlayerFile, played with TogglePlayerPause, read back through its status word and position.
 	public unsafe class PlayerTests : IDisposable
 	{
 		private readonly IcdApVoicePlayer* m_pPlayer = Module1.CreatePlayer(null, (VoiceFileInfo*)Marshal.AllocHGlobal(sizeof(VoiceFileInfo)));
@@ -33,7 +33,7 @@ namespace IcdAp.Tests
 			IntPtr pName = Marshal.StringToHGlobalAnsi(strPath);
 			try
 			{
-				return Module1.deh(m_pPlayer, (sbyte*)pName, 0, 0, false);
+				return Module1.OpenPlayerFile(m_pPlayer, (sbyte*)pName, 0, 0, false);
 			}
 			finally
 			{
@@ -46,7 +46,7 @@ namespace IcdAp.Tests
 		{
 			Assert.Equal(1, Open(m_strWav));
 			int lDuration;
-			Module1.deo(m_pPlayer, &lDuration);
+			Module1.GetPlayerDuration(m_pPlayer, &lDuration);
 			Assert.Equal(3000, lDuration);
 			Assert.Equal(2, m_pPlayer->GetStatus());
 			Assert.Equal(m_strWav, new string((sbyte*)m_pPlayer->pFileInfo));
@@ -57,7 +57,7 @@ namespace IcdAp.Tests
 		{
 			Open(m_strWav);
 			m_pPlayer->CurrentPosition = 2.95;
-			Module1.dfc(m_pPlayer);
+			Module1.TogglePlayerPause(m_pPlayer);
 			Thread.Sleep(150);
 			m_pPlayer->TimerEvent(102);
 			Assert.Equal(3.0, m_pPlayer->CurrentPosition);
@@ -87,12 +87,12 @@ namespace IcdAp.Tests
 			{
 				form.Show();
 				IcdApVoicePlayer* pPlayer = Module1.CreatePlayer((HWND__*)form.Handle, m_pPlayer->pFileInfo);
-				Module1.dgd(pPlayer, 30);
+				Module1.SetPlayerVolume(pPlayer, 30);
 				Stopwatch sw = Stopwatch.StartNew();
 				while (form.m_nChanges == 0 && sw.ElapsedMilliseconds < 5000)
 					Application.DoEvents();
 				Assert.Equal(1, form.m_nChanges);
-				Assert.Equal(30, Module1.dgc(pPlayer));
+				Assert.Equal(30, Module1.GetPlayerVolume(pPlayer));
 			}
 		}
 
@@ -111,7 +111,7 @@ namespace IcdAp.Tests
 			// Level 40 is the top rate, 3.0 times.
 			Module1.SetPlayerSpeed(m_pPlayer, 40);
 			Stopwatch sw = Stopwatch.StartNew();
-			Module1.dfc(m_pPlayer);
+			Module1.TogglePlayerPause(m_pPlayer);
 			Thread.Sleep(200);
 			Assert.InRange(m_pPlayer->CurrentPosition, 0.59, 3 * sw.Elapsed.TotalSeconds);
 		}
@@ -122,7 +122,7 @@ namespace IcdAp.Tests
 			Open(m_strWav);
 			m_pPlayer->SetABRepeat(true, 1000, 1100);
 			m_pPlayer->CurrentPosition = 1.0;
-			Module1.dfc(m_pPlayer);
+			Module1.TogglePlayerPause(m_pPlayer);
 			Thread.Sleep(200);
 			m_pPlayer->TimerEvent(102);
 			Assert.InRange(m_pPlayer->CurrentPosition, 1.0, 1.1);
