@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-// The player functions that Module1.2.cs and the forms call, on the player block laid out in
+// The player functions that Module1.Variables.cs and the forms call, on the player block laid out in
 // IcdApVoicePlayer.cs; the sound side of each block is its VoicePlayerEngine.
 static partial class Module1
 {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Runtime.InteropServices;
 
-// The voiscape handle and picture-index/thumbnail functions that Module1.3.cs calls.
+// The voiscape handle and picture-index/thumbnail functions that Module1.VoiscapePictures.cs calls.
 // A voiscape is a folder holding one sound file, its picture index (PICTURE.PIN), its thumbnail
 // index (THUMB.PIN) and the JPEG files these name. Both indexes are files of 40-byte records: a
 // CPictureEntry (pid at 0, reservePlay at 1, offset into the sound data at 4) or a CThumbnailData

@@ -51,7 +51,7 @@ public struct CComBSTR {}
 // Opaque handle of one PC file; never read through.
 public struct CIcdApFile {}
 
-// Variant: +16 value or pointer (8 bytes), +24 type code, +28 string length (Module1.2.cs).
+// Variant: +16 value or pointer (8 bytes), +24 type code, +28 string length (Module1.Variables.cs).
 [StructLayout(LayoutKind.Explicit, Size = 32)]
 public struct CVariable {}
 

@@ -1,6 +1,6 @@
 // Stand-in for the outside IcdInfo library: the recorder information types the program names.
 // ICD_MESSAGE_INFO_t carries what CDeviceFileView shows of a recording; VMDInfoDLL and ICDInfoDLL are named only by using aliases
-// (src/IcdAp/MainForm.11.cs), which look them up in the global namespace.
+// (src/IcdAp/MainForm.SliderBar.cs), which look them up in the global namespace.
 namespace IcdInfo
 {
 	public class CIcdInfo
