@@ -1617,8 +1617,8 @@ namespace IcdAp
 		{
 			try{
 				if(e.Button == MouseButtons.Left){
-					StartDragDropViewTabListBox(sender, e);
 					bDragItemCurrentCmd = true;
+					StartDragDropViewTabListBox(sender, e);
 				}
 			}catch(Exception ex){
 				System.Diagnostics.Debug.WriteLine(ex.ToString());
@@ -1726,8 +1726,8 @@ namespace IcdAp
 		{
 			try{
 				if(e.Button == MouseButtons.Left){
-					StartDragDropViewTabListBox(sender, e);
 					bDragItemCurrentCmd = false;
+					StartDragDropViewTabListBox(sender, e);
 				}
 			}catch(Exception ex){
 				System.Diagnostics.Debug.WriteLine(ex.ToString());
@@ -2327,8 +2327,8 @@ namespace IcdAp
 					ListViewItem item = (ListViewItem)lstbCtrl.Items[nDragItemIdx];
 
 					// DoDragDrop does not return until the drag ends. The drop handlers therefore
-					// read nDragItemIdx from the mouse-down and bDragItemCurrentCmd from earlier
-					// move events.
+					// read nDragItemIdx from the mouse-down and bDragItemCurrentCmd from the move
+					// handler, which sets it before calling here.
 					DragDropEffects dde = lstbCtrl.DoDragDrop(item,
 						DragDropEffects.All);
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -172,6 +173,57 @@ namespace IcdAp.Tests
 			{
 				ClickModal("m_miTool_Option", dialog => { Press(dialog, "btnDefaultView"); Press(dialog, "btnOK"); });
 			}
+
+			// A row pressed near its edge starts its drag on the first move; dropped on another row,
+			// it moves there. The drop comes while DoDragDrop runs, then the button is released.
+			ClickModal("m_miTool_Option", dialog =>
+			{
+				TabControl tabOption = (TabControl)dialog.Controls.Find("tabOption", true)[0];
+				tabOption.SelectedTab = tabOption.TabPages["view"];
+				ListBox lstbCurrentCmd = (ListBox)dialog.Controls.Find("lstbCurrentCmd", true)[0];
+				lstbCurrentCmd.TopIndex = 0;
+				object first = lstbCurrentCmd.Items[0];
+				System.Drawing.Rectangle rtRow = lstbCurrentCmd.GetItemRectangle(0);
+				Timer drop = new Timer { Interval = 100 };
+				drop.Tick += (s, e) =>
+				{
+					drop.Stop();
+					System.Drawing.Point pt = lstbCurrentCmd.PointToScreen(new System.Drawing.Point(5, rtRow.Height * 3 + 5));
+					CallOn(dialog, "lstbCurrentCmd_DragDrop", lstbCurrentCmd, new DragEventArgs(new DataObject(DataFormats.Serializable, first), 0, pt.X, pt.Y, DragDropEffects.All, DragDropEffects.Move));
+					ReleaseLeftButton(lstbCurrentCmd);
+				};
+				drop.Start();
+				CallOn(dialog, "lstbCurrentCmd_MouseDown", lstbCurrentCmd, new MouseEventArgs(MouseButtons.Left, 1, 5, rtRow.Bottom - 1, 0));
+				CallOn(dialog, "lstbCurrentCmd_MouseMove", lstbCurrentCmd, new MouseEventArgs(MouseButtons.Left, 0, 5, rtRow.Bottom + 20, 0));
+
+				Assert.Same(first, lstbCurrentCmd.Items[2]);
+				Press(dialog, "btnCancel");
+			});
+		}
+
+		[DllImport("libX11")]
+		private static extern IntPtr XOpenDisplay(IntPtr pName);
+		[DllImport("libX11")]
+		private static extern int XSendEvent(IntPtr pDisplay, IntPtr hWindow, bool bPropagate, IntPtr nEventMask, long[] xevent);
+		[DllImport("libX11")]
+		private static extern int XCloseDisplay(IntPtr pDisplay);
+
+		// Sends the control's window the release of the left button, which ends a drag
+		private static void ReleaseLeftButton(Control control)
+		{
+			long[] xevent = new long[24];
+			xevent[0] = 5;									// ButtonRelease
+			xevent[4] = control.Handle.ToInt64();			// window
+			xevent[10] = (1L << 32) | 0x100;				// button 1, Button1Mask held
+			xevent[11] = 1;									// same_screen
+			IntPtr pDisplay = XOpenDisplay(IntPtr.Zero);
+			XSendEvent(pDisplay, control.Handle, false, IntPtr.Zero, xevent);
+			XCloseDisplay(pDisplay);
+		}
+
+		private static void CallOn(Form dialog, string strMethod, params object[] args)
+		{
+			dialog.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, args);
 		}
 
 		[Fact]
